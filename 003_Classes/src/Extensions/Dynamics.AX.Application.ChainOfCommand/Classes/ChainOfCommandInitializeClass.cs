@@ -1,0 +1,85 @@
+namespace Dynamics.AX.Application.ChainOfCommand
+{
+    /// <summary>
+    /// Registers the Chain of Command and extension implementations for extensions in this package.
+    /// </summary>
+    public class ChainOfCommandInitializeClass
+    {
+        [System.Diagnostics.DebuggerHidden]
+        [System.Diagnostics.DebuggerStepThrough]
+        public static void InitMethod()
+        {
+            PcSourceDocumentLineUtility.PcSourceDocumentLineUtilityCoCHelper.updateSalesLineDetailsList.Add(DLWWPEPCSourceDocumentLineUtilityClass_Extension.updateSalesLineDetails);
+            PcSourceDocumentLineUtility.PcSourceDocumentLineUtilityCoCHelper.updateSalesLineDetailsTypeList.Add(typeof(PcSourceDocumentLineUtility));
+            PcSourceDocumentLineUtility.PcSourceDocumentLineUtilityCoCHelper.updateSalesQuotationLineDetailsList.Add(DLWWPEPCSourceDocumentLineUtilityClass_Extension.updateSalesQuotationLineDetails);
+            PcSourceDocumentLineUtility.PcSourceDocumentLineUtilityCoCHelper.updateSalesQuotationLineDetailsTypeList.Add(typeof(PcSourceDocumentLineUtility));
+            PcAdaptorVisitorDocumentReference.PcAdaptorVisitorDocumentReferenceCoCHelper.appendAttributeInformationList.Add(DLWWPEPCAdaptorVisitorDocumentReferenceClass_Extension.appendAttributeInformation);
+            PcAdaptorVisitorDocumentReference.PcAdaptorVisitorDocumentReferenceCoCHelper.appendAttributeInformationTypeList.Add(typeof(PcAdaptorVisitorDocumentReference));
+            PcAdaptorVisitorDocumentReference.PcAdaptorVisitorDocumentReferenceCoCHelper.appendComponentHeaderList.Add(DLWWPEPCAdaptorVisitorDocumentReferenceClass_Extension.appendComponentHeader);
+            PcAdaptorVisitorDocumentReference.PcAdaptorVisitorDocumentReferenceCoCHelper.appendComponentHeaderTypeList.Add(typeof(PcAdaptorVisitorDocumentReference));
+            ProdTableListPageInteraction.ProdTableListPageInteractionCoCHelper.initializeQueryList.Add(DLWWPEProdTableListPageInteractionClass_Extension.initializeQuery);
+            ProdTableListPageInteraction.ProdTableListPageInteractionCoCHelper.initializeQueryTypeList.Add(typeof(ProdTableListPageInteraction));
+            ProdTableListPageInteraction.ProdTableListPageInteractionCoCHelper.setButtonAccessList.Add(DLWWPEProdTableListPageInteractionClass_Extension.setButtonAccess);
+            ProdTableListPageInteraction.ProdTableListPageInteractionCoCHelper.setButtonAccessTypeList.Add(typeof(ProdTableListPageInteraction));
+            PurchAutoCreate_Sales.PurchAutoCreate_SalesCoCHelper.createPurchaseLineList.Add(DLWWPEPurchAutoCreate_SalesClass_Extension.createPurchaseLine);
+            PurchAutoCreate_Sales.PurchAutoCreate_SalesCoCHelper.createPurchaseLineTypeList.Add(typeof(PurchAutoCreate_Sales));
+            Dynamics.AX.Application.Forms.ProdTable.ProdTableCoCHelper.enableControlsActiveList.Add(DLWWPEProdTableForm_Extension.enableControlsActive);
+            Dynamics.AX.Application.Forms.ProdTable.ProdTableCoCHelper.enableControlsActiveTypeList.Add(typeof(Dynamics.AX.Application.Forms.ProdTable));
+            Dynamics.AX.Application.Forms.ProdTable.ProdTableCoCHelper.initList.Add(DLWWPEProdTableForm_Extension.init);
+            Dynamics.AX.Application.Forms.ProdTable.ProdTableCoCHelper.initTypeList.Add(typeof(Dynamics.AX.Application.Forms.ProdTable));
+            Microsoft.Dynamics.Ax.Xpp.FormNestedElementsCoCSubscriptionsManager.Register("SalesTable", "DLWWPESalesTable_SalesLineDataSource_Extension,Dynamics.AX.BRALERIXWholesaleProductionEnhancements", "SalesLine", 117, "active");
+            SalesLine.SalesLineCoCHelper.insertList.Add(DLWWPESalesLineTable_Extension.insert);
+            SalesLine.SalesLineCoCHelper.insertTypeList.Add(typeof(SalesLine));
+            SalesLine.SalesLineCoCHelper.modifyFieldList.Add(DLWWPESalesLineTable_Extension.modifyField);
+            SalesLine.SalesLineCoCHelper.modifyFieldTypeList.Add(typeof(SalesLine));
+            SalesLine.SalesLineCoCHelper.initSalesQtyList.Add(DLWWPESalesLineTable_Extension.initSalesQty);
+            SalesLine.SalesLineCoCHelper.initSalesQtyTypeList.Add(typeof(SalesLine));
+            SalesLine.SalesLineCoCHelper.initFromSalesTableList.Add(DLWWPESalesLineTable_Extension.initFromSalesTable);
+            SalesLine.SalesLineCoCHelper.initFromSalesTableTypeList.Add(typeof(SalesLine));
+            SalesLine.SalesLineCoCHelper.checkDeleteList.Add(DLWWPESalesLineTable_Extension.checkDelete);
+            SalesLine.SalesLineCoCHelper.checkDeleteTypeList.Add(typeof(SalesLine));
+            SalesQuotationTableInteraction.SalesQuotationTableInteractionCoCHelper.enableCommonActionsList.Add(DLWWPESalesQuotationTableInteractionClass_Extension.enableCommonActions);
+            SalesQuotationTableInteraction.SalesQuotationTableInteractionCoCHelper.enableCommonActionsTypeList.Add(typeof(SalesQuotationTableInteraction));
+            SalesQuotationTableInteraction.SalesQuotationTableInteractionCoCHelper.enableLineActionsList.Add(DLWWPESalesQuotationTableInteractionClass_Extension.enableLineActions);
+            SalesQuotationTableInteraction.SalesQuotationTableInteractionCoCHelper.enableLineActionsTypeList.Add(typeof(SalesQuotationTableInteraction));
+            SalesTableInteraction.SalesTableInteractionCoCHelper.enableLineActionsList.Add(DLWWPESalesTableInteractionClass_Extension.enableLineActions);
+            SalesTableInteraction.SalesTableInteractionCoCHelper.enableLineActionsTypeList.Add(typeof(SalesTableInteraction));
+            AxPurchLine.AxPurchLineCoCHelper.setNameList.Add(DLWWPEAxPurchLineClass_Extension.setName);
+            AxPurchLine.AxPurchLineCoCHelper.setNameTypeList.Add(typeof(AxPurchLine));
+            SalesQuotationLine.SalesQuotationLineCoCHelper.insertList.Add(DLWWPESalesQuotationLineTable_Extension.insert);
+            SalesQuotationLine.SalesQuotationLineCoCHelper.insertTypeList.Add(typeof(SalesQuotationLine));
+            SalesQuotationLine.SalesQuotationLineCoCHelper.modifiedFieldList.Add(DLWWPESalesQuotationLineTable_Extension.modifiedField);
+            SalesQuotationLine.SalesQuotationLineCoCHelper.modifiedFieldTypeList.Add(typeof(SalesQuotationLine));
+            SalesQuotationLine.SalesQuotationLineCoCHelper.initFromInventTableList.Add(DLWWPESalesQuotationLineTable_Extension.initFromInventTable);
+            SalesQuotationLine.SalesQuotationLineCoCHelper.initFromInventTableTypeList.Add(typeof(SalesQuotationLine));
+            SalesQuotationLine.SalesQuotationLineCoCHelper.initFromSalesQuotationLineList.Add(DLWWPESalesQuotationLineTable_Extension.initFromSalesQuotationLine);
+            SalesQuotationLine.SalesQuotationLineCoCHelper.initFromSalesQuotationLineTypeList.Add(typeof(SalesQuotationLine));
+            ReqTransPoMarkFirm.ReqTransPoMarkFirmCoCHelper.updateInventReferenceList.Add(DLWWPEReqTransPoMarkFirmClass_Extension.updateInventReference);
+            ReqTransPoMarkFirm.ReqTransPoMarkFirmCoCHelper.updateInventReferenceTypeList.Add(typeof(ReqTransPoMarkFirm));
+            ReqTransPoMarkFirm.ReqTransPoMarkFirmCoCHelper.createPurchLineList.Add(DLWWPEReqTransPoMarkFirmClass_Extension.createPurchLine);
+            ReqTransPoMarkFirm.ReqTransPoMarkFirmCoCHelper.createPurchLineTypeList.Add(typeof(ReqTransPoMarkFirm));
+            ProdTable.ProdTableCoCHelper.modifiedInventDimList.Add(DLWWPEProdTableTable_Extension.modifiedInventDim);
+            ProdTable.ProdTableCoCHelper.modifiedInventDimTypeList.Add(typeof(ProdTable));
+            Dynamics.AX.Application.Forms.PCRuntimeConfigurator.PCRuntimeConfiguratorCoCHelper.initList.Add(DLWWPEPCRuntimeConfiguratorForm_Extension.init);
+            Dynamics.AX.Application.Forms.PCRuntimeConfigurator.PCRuntimeConfiguratorCoCHelper.initTypeList.Add(typeof(Dynamics.AX.Application.Forms.PCRuntimeConfigurator));
+            SalesLineType.SalesLineTypeCoCHelper.syncPurchLineList.Add(DLWWPESalesLineTypeClass_Extension.syncPurchLine);
+            SalesLineType.SalesLineTypeCoCHelper.syncPurchLineTypeList.Add(typeof(SalesLineType));
+            SalesLineType.SalesLineTypeCoCHelper.createArgumentsForProductionOrderFormList.Add(DLWWPESalesLineTypeClass_Extension.createArgumentsForProductionOrderForm);
+            SalesLineType.SalesLineTypeCoCHelper.createArgumentsForProductionOrderFormTypeList.Add(typeof(SalesLineType));
+            SalesLineType.SalesLineTypeCoCHelper.initSourcingOriginList.Add(DLWWPESalesLineTypeClass_Extension.initSourcingOrigin);
+            SalesLineType.SalesLineTypeCoCHelper.initSourcingOriginTypeList.Add(typeof(SalesLineType));
+            SalesLineType.SalesLineTypeCoCHelper.initFromSalesLineList.Add(DLWWPESalesLineTypeClass_Extension.initFromSalesLine);
+            SalesLineType.SalesLineTypeCoCHelper.initFromSalesLineTypeList.Add(typeof(SalesLineType));
+            SalesLineType.SalesLineTypeCoCHelper.initFromCustInvoiceTransList.Add(DLWWPESalesLineTypeClass_Extension.initFromCustInvoiceTrans);
+            SalesLineType.SalesLineTypeCoCHelper.initFromCustInvoiceTransTypeList.Add(typeof(SalesLineType));
+            SalesLineType.SalesLineTypeCoCHelper.initFromTmpSuppItemList.Add(DLWWPESalesLineTypeClass_Extension.initFromTmpSuppItem);
+            SalesLineType.SalesLineTypeCoCHelper.initFromTmpSuppItemTypeList.Add(typeof(SalesLineType));
+            Dynamics.AX.Application.Forms.SalesQuotationTable.SalesQuotationTableCoCHelper.enableHeaderUpdateActionsList.Add(DLWWPESalesQuotationTableForm_Extension.enableHeaderUpdateActions);
+            Dynamics.AX.Application.Forms.SalesQuotationTable.SalesQuotationTableCoCHelper.enableHeaderUpdateActionsTypeList.Add(typeof(Dynamics.AX.Application.Forms.SalesQuotationTable));
+            SalesQuotationEditLinesForm_Sales_Confir.SalesQuotationEditLinesForm_Sales_ConfirCoCHelper.initSalesLineList.Add(DLWWPESalesQuotationEditLinesForm_Sales_ConfirClass_Extension.initSalesLine);
+            SalesQuotationEditLinesForm_Sales_Confir.SalesQuotationEditLinesForm_Sales_ConfirCoCHelper.initSalesLineTypeList.Add(typeof(SalesQuotationEditLinesForm_Sales_Confir));
+            InventTable.InventTableCoCHelper.validateWriteList.Add(DLWWPEInventTableTable_Extension.validateWrite);
+            InventTable.InventTableCoCHelper.validateWriteTypeList.Add(typeof(InventTable));
+        }
+    }
+}

@@ -1,0 +1,134 @@
+namespace Dynamics.AX.Application
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.Runtime.CompilerServices;
+    using System.Diagnostics;
+    using Microsoft.Dynamics.Ax.Xpp;
+    using Microsoft.Dynamics.AX.XppExecutionTraces;
+    using Dynamics.AX.Application;
+    using Dynamics.AX.Application.Attributes;
+
+    [CompilerType(default(CompilerElementType))]
+    [ExtensionOf("ProdTable")]
+    public sealed class DLWWPEProdTableForm_Extension : Microsoft.Dynamics.Ax.Xpp.XppObjectBase
+    {
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        public static readonly int __k_DLWWPEProdTableForm_ExtensionId;
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        static private ConditionalWeakTable<Dynamics.AX.Application.Forms.ProdTable, DLWWPEProdTableForm_Extension> __HostToExtensionMap__;
+        public static XppPrePostDelegate  cp;
+        public static XppPrePostDelegate  cq;
+        public static XppPrePostDelegate  cr;
+        public static XppPrePostDelegate  cs;
+        
+        [DebuggerHidden]
+        public DLWWPEProdTableForm_Extension()
+        {
+        }
+         
+        [GeneratedCode(@"xppc",@"7.0.0.0")]
+        static DLWWPEProdTableForm_Extension()
+        {
+            try
+            {
+                __HostToExtensionMap__ = new ConditionalWeakTable<Dynamics.AX.Application.Forms.ProdTable, DLWWPEProdTableForm_Extension>();
+
+                ReflectionCallHelper.InitializeXppType(@"DLWWPEProdTableForm_Extension");
+                __k_DLWWPEProdTableForm_ExtensionId  = PredefinedFunctions.ClassName2Id(@"DLWWPEProdTableForm_Extension");
+            }
+            catch (Exception ex)
+            {
+                throw new ApplicationException("InvalidObjectIDAssignment: No ID could be assigned by runtime", ex);
+            }
+        }
+        public override int handle()
+        {
+            return __k_DLWWPEProdTableForm_ExtensionId;
+        }
+        
+        [DebuggerHidden]
+        public static DLWWPEProdTableForm_Extension __GetExtensionFromHost__(Dynamics.AX.Application.Forms.ProdTable _host)
+        {
+            return __HostToExtensionMap__.GetOrCreateValue (_host);
+        }
+        
+        public static void enableControlsActive(Dynamics.AX.Application.Forms.ProdTable _this)
+        {
+            bool noticePublisherMethodScopeEnded = false;
+            XppPrePostArgs args = null;
+            
+            bool enabled = false;
+            try
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPEProdTableForm_Extension.xpp", @"Dynamics.AX.Application.DLWWPEProdTableForm_Extension::enableControlsActive", 19);
+                noticePublisherMethodScopeEnded = ManagedSessionState.EnterPublisherScope("class:DLWWPEProdTableForm_Extension.enableControlsActive", 1, "ixsalio");
+                if (cp != null || cq != null)
+                {
+                    args = new XppPrePostArgs(_this);
+                    if (cp != null)
+                    {
+                        cp(args);
+                    }
+                }
+                if (((ProdTable)((FormObjectSet)_this.dataSource("prodTable")).cursor()).ProdStatus == ExtensibleEnumValues.ProdStatus_Values.Released
+                    || ((ProdTable)((FormObjectSet)_this.dataSource("prodTable")).cursor()).ProdStatus == ExtensibleEnumValues.ProdStatus_Values.StartedUp
+                    || ((ProdTable)((FormObjectSet)_this.dataSource("prodTable")).cursor()).ProdStatus == ExtensibleEnumValues.ProdStatus_Values.ReportedFinished)
+                {
+                    enabled = true;
+                }
+                ((FormFunctionButtonControl)_this.design().controlName("DLWWPEAppMobileProdTracking")).visible(CastHelper.ToBoolean((int)(Microsoft.Dynamics.Ax.Xpp.NoYes)ProdParameters.find().getFieldValue("DLWWPEAppMobilePointageProd")));
+                ((FormFunctionButtonControl)_this.design().controlName("DLWWPEAppMobileProdTracking")).enabled(enabled);
+                Dynamics.AX.Application.Forms.ProdTable.ProdTableCoCHelper.__n8df48f98ed123c891fd3f0f3(_this);
+                if (cq != null)
+                {
+                    args.setCalledWhen(XppEventHandlerCalledWhen.Post);
+                    cq(args);
+                }
+            }
+            finally
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPEProdTableForm_Extension.xpp", @"Dynamics.AX.Application.DLWWPEProdTableForm_Extension::enableControlsActive", 19);
+                if (noticePublisherMethodScopeEnded)
+                {
+                    ManagedSessionState.LeavePublisherScope("class:DLWWPEProdTableForm_Extension.enableControlsActive", 1, "ixsalio");
+                }
+            }
+        }
+        
+        public static void init(Dynamics.AX.Application.Forms.ProdTable _this)
+        {
+            XppPrePostArgs args = null;
+            
+            bool noticePublisherMethodScopeEnded = false;
+            try
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPEProdTableForm_Extension.xpp", @"Dynamics.AX.Application.DLWWPEProdTableForm_Extension::init", 29);
+                noticePublisherMethodScopeEnded = ManagedSessionState.EnterPublisherScope("class:DLWWPEProdTableForm_Extension.init", 1, "ixsalio");
+                if (cr != null || cs != null)
+                {
+                    args = new XppPrePostArgs(_this);
+                    if (cr != null)
+                    {
+                        cr(args);
+                    }
+                }
+                Dynamics.AX.Application.Forms.ProdTable.ProdTableCoCHelper.__nedf5550e2b3a412e32b4d4bc(_this);
+                ((FormFunctionButtonControl)_this.design().controlName("DLWWPEAppMobileProdTracking")).visible(CastHelper.ToBoolean((int)(Microsoft.Dynamics.Ax.Xpp.NoYes)ProdParameters.find().getFieldValue("DLWWPEAppMobilePointageProd")));
+                if (cs != null)
+                {
+                    args.setCalledWhen(XppEventHandlerCalledWhen.Post);
+                    cs(args);
+                }
+            }
+            finally
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPEProdTableForm_Extension.xpp", @"Dynamics.AX.Application.DLWWPEProdTableForm_Extension::init", 29);
+                if (noticePublisherMethodScopeEnded)
+                {
+                    ManagedSessionState.LeavePublisherScope("class:DLWWPEProdTableForm_Extension.init", 1, "ixsalio");
+                }
+            }
+        }
+    }
+}
