@@ -264,7 +264,7 @@ namespace Dynamics.AX.Application
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
         [Microsoft.Dynamics.Ax.Xpp.OptionalParameterGeneratedMethodAttribute()]
         [System.Diagnostics.DebuggerHidden()]
-        public override InventDim inventDim([System.Runtime.InteropServices.InAttribute()] bool _forUpdate, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.DefaultParameterValueAttribute(true)] bool _optional)
+        public InventDim inventDim([System.Runtime.InteropServices.InAttribute()] bool _forUpdate, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.DefaultParameterValueAttribute(true)] bool _optional)
         {
             if ((_optional == true))
             {
@@ -345,7 +345,7 @@ namespace Dynamics.AX.Application
         }
         
         [System.Diagnostics.DebuggerHidden()]
-        public override bool modifyInventDim([System.Runtime.InteropServices.InAttribute()] InventDim _inventDim, [System.Runtime.InteropServices.InAttribute()] int _dimFieldId)
+        public bool modifyInventDim([System.Runtime.InteropServices.InAttribute()] InventDim _inventDim, [System.Runtime.InteropServices.InAttribute()] int _dimFieldId)
         {
             if ((DLWWPEReportAsFinishedTrackingTmpCoCHelper.modifyInventDimList.Count > 0))
             {
@@ -430,7 +430,7 @@ namespace Dynamics.AX.Application
         
         [System.Diagnostics.DebuggerHidden()]
         [SuppressBPWarning(@"BPLocalVariableNotUsed", @"ok")]
-        public override bool modifyInventDimSet([System.Runtime.InteropServices.InAttribute()] InventDim _inventDim, [System.Runtime.InteropServices.InAttribute()] Microsoft.Dynamics.Ax.Xpp.Set _dimFieldIdSet)
+        public bool modifyInventDimSet([System.Runtime.InteropServices.InAttribute()] InventDim _inventDim, [System.Runtime.InteropServices.InAttribute()] Microsoft.Dynamics.Ax.Xpp.Set _dimFieldIdSet)
         {
             if ((DLWWPEReportAsFinishedTrackingTmpCoCHelper.modifyInventDimSetList.Count > 0))
             {
@@ -525,7 +525,7 @@ namespace Dynamics.AX.Application
         }
         
         [System.Diagnostics.DebuggerHidden()]
-        public override bool existNotReceivedSubContractedWork()
+        public bool existNotReceivedSubContractedWork()
         {
             if ((DLWWPEReportAsFinishedTrackingTmpCoCHelper.existNotReceivedSubContractedWorkList.Count > 0))
             {

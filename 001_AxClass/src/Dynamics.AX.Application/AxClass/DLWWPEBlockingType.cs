@@ -1,5 +1,15 @@
 using Dynamics.AX.Application.ExtensibleEnumValues;
 
+namespace Dynamics.AX.Application
+{
+   public enum DLWWPEBlockingType
+   {
+      None = 0,
+      Warning = 1,
+      Error = 2,
+   }
+}
+
 namespace Dynamics.AX.Application.ExtensibleEnumValues
 {
    public sealed class DLWWPEBlockingType_Values

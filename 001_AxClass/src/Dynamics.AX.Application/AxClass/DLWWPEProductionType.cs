@@ -1,5 +1,14 @@
 using Dynamics.AX.Application.ExtensibleEnumValues;
 
+namespace Dynamics.AX.Application
+{
+   public enum DLWWPEProductionType
+   {
+      Production = 0,
+      Task = 1,
+   }
+}
+
 namespace Dynamics.AX.Application.ExtensibleEnumValues
 {
    public sealed class DLWWPEProductionType_Values

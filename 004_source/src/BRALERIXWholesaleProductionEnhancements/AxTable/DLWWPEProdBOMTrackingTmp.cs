@@ -279,7 +279,7 @@ namespace Dynamics.AX.Application
         }
         
         [EditorBrowsable(EditorBrowsableState.Never),OptionalParameterGeneratedMethodAttribute,DebuggerHidden]
-        public override InventDim inventDim(bool _forUpdate,[DefaultParameterValue(true)] bool _calledFromInventDim)
+        public InventDim inventDim(bool _forUpdate,[DefaultParameterValue(true)] bool _calledFromInventDim)
         {
             if (_calledFromInventDim)
             {
@@ -352,7 +352,7 @@ namespace Dynamics.AX.Application
         }
         
         [DebuggerHidden]
-        public override bool modifyInventDim(InventDim _inventDim,int _dimFieldId)
+        public bool modifyInventDim(InventDim _inventDim,int _dimFieldId)
         {
             if (DLWWPEProdBOMTrackingTmp.DLWWPEProdBOMTrackingTmpCoCHelper.modifyInventDimList.Count > 0)
             {
@@ -426,7 +426,7 @@ namespace Dynamics.AX.Application
         }
         
         [DebuggerHidden,SuppressBPWarning("BPLocalVariableNotUsed","ok")]
-        public override bool modifyInventDimSet(InventDim _inventDim,Set _dimFieldIdSet)
+        public bool modifyInventDimSet(InventDim _inventDim,Set _dimFieldIdSet)
         {
             if (DLWWPEProdBOMTrackingTmp.DLWWPEProdBOMTrackingTmpCoCHelper.modifyInventDimSetList.Count > 0)
             {

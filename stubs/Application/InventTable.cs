@@ -1,0 +1,38 @@
+// Stand-in for the Dynamics 365 host: released products (InventTable) and warehouses (InventLocation).
+namespace Dynamics.AX.Application
+{
+    using Microsoft.Dynamics.Ax.Xpp;
+
+    public class InventTable : Common
+    {
+        public static readonly int __k_InventTableId = PredefinedFunctions.Tablename2id("InventTable");
+        public static int __k_ItemId_ID => Fid(__k_InventTableId, "ItemId");
+        public InventTable() : base(__k_InventTableId) { }
+        public override Common makeRecord() => new InventTable();
+
+        public string ItemId { get => Get<string>(); set => Set(value); }
+        public string NameAlias { get => Get<string>(); set => Set(value); }
+        /// <summary>Stand-in: the item's product and storage dimension groups are kept on the item.</summary>
+        public long ProductDimensionGroup { get => Get<long>(); set => Set(value); }
+        public long StorageDimensionGroup { get => Get<long>(); set => Set(value); }
+
+        public long productDimensionGroup() => ProductDimensionGroup;
+        public long storageDimensionGroup() => StorageDimensionGroup;
+
+        public static InventTable find(string _itemId, bool _forUpdate = false) => findBy<InventTable>(_forUpdate, "ItemId", _itemId);
+    }
+
+    public class InventLocation : Common
+    {
+        public static readonly int __k_InventLocationId = PredefinedFunctions.Tablename2id("InventLocation");
+        public static int __k_InventLocationId_ID => Fid(__k_InventLocationId, "InventLocationId");
+        public InventLocation() : base(__k_InventLocationId) { }
+        public override Common makeRecord() => new InventLocation();
+
+        public string InventLocationId { get => Get<string>(); set => Set(value); }
+        public string InventSiteId { get => Get<string>(); set => Set(value); }
+        public string Name { get => Get<string>(); set => Set(value); }
+
+        public static InventLocation find(string _inventLocationId, bool _forUpdate = false) => findBy<InventLocation>(_forUpdate, "InventLocationId", _inventLocationId);
+    }
+}
