@@ -200,7 +200,7 @@ namespace Dynamics.AX.Application.Forms
         }
 
         [DebuggerHidden]
-        public override void clearAllRanges()
+        public void clearAllRanges()
         {
             if (DLWWPEAppMobileProdTracking.DLWWPEAppMobileProdTrackingCoCHelper.clearAllRangesList.Count > 0)
             {
@@ -224,7 +224,7 @@ namespace Dynamics.AX.Application.Forms
         }
 
         [DebuggerHidden]
-        public override void clearAllTmpDS()
+        public void clearAllTmpDS()
         {
             if (DLWWPEAppMobileProdTracking.DLWWPEAppMobileProdTrackingCoCHelper.clearAllTmpDSList.Count > 0)
             {
@@ -248,7 +248,7 @@ namespace Dynamics.AX.Application.Forms
         }
 
         [DebuggerHidden]
-        public override void refreshAllTmpDS()
+        public void refreshAllTmpDS()
         {
             if (DLWWPEAppMobileProdTracking.DLWWPEAppMobileProdTrackingCoCHelper.refreshAllTmpDSList.Count > 0)
             {
@@ -272,7 +272,7 @@ namespace Dynamics.AX.Application.Forms
         }
 
         [DebuggerHidden]
-        public override void closeAllTabs()
+        public void closeAllTabs()
         {
             if (DLWWPEAppMobileProdTracking.DLWWPEAppMobileProdTrackingCoCHelper.closeAllTabsList.Count > 0)
             {
@@ -296,7 +296,7 @@ namespace Dynamics.AX.Application.Forms
         }
 
         [DebuggerHidden]
-        public override void updateDesign([In] InventDimFormDesignUpdate mode)
+        public void updateDesign([In] InventDimFormDesignUpdate mode)
         {
             if (DLWWPEAppMobileProdTracking.DLWWPEAppMobileProdTrackingCoCHelper.updateDesignList.Count > 0)
             {

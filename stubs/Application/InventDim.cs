@@ -5,7 +5,7 @@ namespace Dynamics.AX.Application
     using System.Linq;
     using Microsoft.Dynamics.Ax.Xpp;
 
-    public class InventDim : Common
+    public partial class InventDim : Common
     {
         public static readonly int __k_InventDimId = PredefinedFunctions.Tablename2id("InventDim");
         public static int __k_inventDimId_ID => Fid(__k_InventDimId, "inventDimId");
@@ -93,7 +93,7 @@ namespace Dynamics.AX.Application
     }
 
     /// <summary>The dimensions marked on (flags named like the InventDim field plus "Flag").</summary>
-    public class InventDimParm : Common
+    public partial class InventDimParm : Common
     {
         public static readonly int __k_InventDimParmId = PredefinedFunctions.Tablename2id("InventDimParm");
         public InventDimParm() : base(__k_InventDimParmId) { }
@@ -116,7 +116,7 @@ namespace Dynamics.AX.Application
     }
 
     /// <summary>Which dimension fields are active in a product or storage dimension group.</summary>
-    public class EcoResProductDimensionGroupFldSetup : Common
+    public partial class EcoResProductDimensionGroupFldSetup : Common
     {
         public static readonly int __k_EcoResProductDimensionGroupFldSetupId = PredefinedFunctions.Tablename2id("EcoResProductDimensionGroupFldSetup");
         public EcoResProductDimensionGroupFldSetup() : base(__k_EcoResProductDimensionGroupFldSetupId) { }
@@ -135,7 +135,7 @@ namespace Dynamics.AX.Application
         }
     }
 
-    public class EcoResStorageDimensionGroupFldSetup : EcoResProductDimensionGroupFldSetup
+    public partial class EcoResStorageDimensionGroupFldSetup : EcoResProductDimensionGroupFldSetup
     {
         public static readonly int __k_EcoResStorageDimensionGroupFldSetupId = PredefinedFunctions.Tablename2id("EcoResStorageDimensionGroupFldSetup");
         public EcoResStorageDimensionGroupFldSetup() : base(__k_EcoResStorageDimensionGroupFldSetupId) { }
@@ -145,7 +145,7 @@ namespace Dynamics.AX.Application
     }
 
     /// <summary>The dimension setup of an item: its product and storage dimension groups.</summary>
-    public class InventDimGroupSetup : XppObjectBase
+    public partial class InventDimGroupSetup : XppObjectBase
     {
         public string ItemId;
 
@@ -159,7 +159,7 @@ namespace Dynamics.AX.Application
         }
     }
 
-    public class InventDistinctProductValidator : XppObjectBase
+    public partial class InventDistinctProductValidator : XppObjectBase
     {
         public static InventDistinctProductValidator construct() => new InventDistinctProductValidator();
 

@@ -3,7 +3,7 @@ namespace Dynamics.AX.Application
 {
     using Microsoft.Dynamics.Ax.Xpp;
 
-    public class InventTable : Common
+    public partial class InventTable : Common
     {
         public static readonly int __k_InventTableId = PredefinedFunctions.Tablename2id("InventTable");
         public static int __k_ItemId_ID => Fid(__k_InventTableId, "ItemId");
@@ -22,7 +22,7 @@ namespace Dynamics.AX.Application
         public static InventTable find(string _itemId, bool _forUpdate = false) => findBy<InventTable>(_forUpdate, "ItemId", _itemId);
     }
 
-    public class InventLocation : Common
+    public partial class InventLocation : Common
     {
         public static readonly int __k_InventLocationId = PredefinedFunctions.Tablename2id("InventLocation");
         public static int __k_InventLocationId_ID => Fid(__k_InventLocationId, "InventLocationId");

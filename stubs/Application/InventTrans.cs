@@ -4,7 +4,7 @@ namespace Dynamics.AX.Application
     using Microsoft.Dynamics.Ax.Xpp;
     using Microsoft.Dynamics.Ax.Xpp.AxShared;
 
-    public class InventTransOrigin : Common
+    public partial class InventTransOrigin : Common
     {
         public static readonly int __k_InventTransOriginId = PredefinedFunctions.Tablename2id("InventTransOrigin");
         public static int __k_InventTransId_ID => Fid(__k_InventTransOriginId, "InventTransId");
@@ -19,7 +19,7 @@ namespace Dynamics.AX.Application
         public static InventTransOrigin findByInventTransId(string _inventTransId, bool _forUpdate = false) => findBy<InventTransOrigin>(_forUpdate, "InventTransId", _inventTransId);
     }
 
-    public class InventTrans : Common
+    public partial class InventTrans : Common
     {
         public static readonly int __k_InventTransId = PredefinedFunctions.Tablename2id("InventTrans");
         public InventTrans() : base(__k_InventTransId) { }

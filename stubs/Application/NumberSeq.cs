@@ -4,7 +4,7 @@ namespace Dynamics.AX.Application
     using System.Collections.Generic;
     using Microsoft.Dynamics.Ax.Xpp;
 
-    public class NumberSeq : XppObjectBase
+    public partial class NumberSeq : XppObjectBase
     {
         private string sequence;
 
@@ -24,7 +24,7 @@ namespace Dynamics.AX.Application
     }
 
     /// <summary>The number sequence a parameter table names for a kind of id.</summary>
-    public class NumberSequenceReference : XppObjectBase
+    public partial class NumberSequenceReference : XppObjectBase
     {
         public string Prefix;
 

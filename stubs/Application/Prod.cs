@@ -3,7 +3,7 @@ namespace Dynamics.AX.Application
 {
     using Microsoft.Dynamics.Ax.Xpp;
 
-    public class ProdBOM : Common
+    public partial class ProdBOM : Common
     {
         public static readonly int __k_ProdBOMId = PredefinedFunctions.Tablename2id("ProdBOM");
         public static int __k_ProdId_ID => Fid(__k_ProdBOMId, "ProdId");

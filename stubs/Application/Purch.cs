@@ -4,7 +4,7 @@ namespace Dynamics.AX.Application
     using System.Linq;
     using Microsoft.Dynamics.Ax.Xpp;
 
-    public class PurchLine : Common
+    public partial class PurchLine : Common
     {
         public static readonly int __k_PurchLineId = PredefinedFunctions.Tablename2id("PurchLine");
         public PurchLine() : base(__k_PurchLineId) { }

@@ -37,14 +37,38 @@ namespace Dynamics.AX.Application.Attributes
     }
 }
 
-namespace Microsoft.Dynamics.AX.Xpp.Support { }
-namespace Microsoft.Dynamics.Ax.Xpp.Server { }
-namespace Microsoft.Dynamics.Ax.Xpp.Report { }
-namespace Microsoft.Dynamics.Ax.Xpp.Io { }
-namespace Microsoft.Dynamics.Ax.Xpp.Forms { }
-namespace Microsoft.Dynamics.Ax.Xpp.Data { }
-namespace Microsoft.Dynamics.Ax.Xpp.Connectivity { }
-namespace Microsoft.Dynamics.Ax.Xpp.Helpers.Proxy { }
-namespace Microsoft.Dynamics.Ax.Xpp.FastProperties { }
-namespace Microsoft.Dynamics.Ax.Xpp.FastPrimitives { }
-namespace Dynamics.AX.Application.Proxy.Attributes { }
+namespace Microsoft.Dynamics.AX.Xpp.Support { public static class NamespaceMarker { } }
+namespace Microsoft.Dynamics.Ax.Xpp.Server { public static class NamespaceMarker { } }
+namespace Microsoft.Dynamics.Ax.Xpp.Report { public static class NamespaceMarker { } }
+namespace Microsoft.Dynamics.Ax.Xpp.Io { public static class NamespaceMarker { } }
+namespace Microsoft.Dynamics.Ax.Xpp.Forms { public static class NamespaceMarker { } }
+namespace Microsoft.Dynamics.Ax.Xpp.Data { public static class NamespaceMarker { } }
+namespace Microsoft.Dynamics.Ax.Xpp.Connectivity { public static class NamespaceMarker { } }
+namespace Microsoft.Dynamics.Ax.Xpp.Helpers.Proxy { public static class NamespaceMarker { } }
+namespace Microsoft.Dynamics.Ax.Xpp.FastProperties { public static class NamespaceMarker { } }
+namespace Microsoft.Dynamics.Ax.Xpp.FastPrimitives { public static class NamespaceMarker { } }
+namespace Dynamics.AX.Application.Proxy.Attributes { public static class NamespaceMarker { } }
+
+namespace Microsoft.Dynamics.Ax.Xpp.AxShared
+{
+    public static class AxSharedGlobalStaticMethods { }
+    public class SysDictTable { }
+}
+
+namespace Dynamics.AX.Application.Attributes
+{
+    using System;
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public class DataContractAttribute : Attribute
+    {
+    }
+
+    /// <summary>Marks a parm method of a data contract as a data member (shown in the operation's dialog).</summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    public class DataMemberAttribute : Attribute
+    {
+        public DataMemberAttribute() { }
+        public DataMemberAttribute(string _name) { }
+    }
+}

@@ -13,7 +13,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
     using System.Linq;
     using Microsoft.Dynamics.AX.DataAccess.Kernel;
 
-    public class Common : XppObjectBase, ICursor
+    public partial class Common : XppObjectBase, ICursor
     {
         internal Dictionary<int, object> values = new Dictionary<int, object>();
         internal Dictionary<int, object> origValues;
@@ -630,6 +630,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
                 case Enum e: return System.Convert.ToDecimal(e);
                 case bool b: return b ? 1m : 0m;
                 case AxShared.Date d: return d.DateValue;
+                case AxShared.utcdatetime u: return u.Value;
                 case string s: return s;
                 case DateTime t: return t;
                 case Common c: return (decimal)c.RecId;

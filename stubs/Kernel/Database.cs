@@ -185,7 +185,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
                 case "int": return typeof(int);
                 case "long": case "int64": case "recid": return typeof(long);
                 case "date": return typeof(AxShared.Date);
-                case "utcdatetime": return typeof(DateTime);
+                case "utcdatetime": return typeof(AxShared.utcdatetime);
                 case "noyes": return typeof(NoYes);
                 case "container": return typeof(object[]);
             }
@@ -229,6 +229,10 @@ namespace Microsoft.Dynamics.Ax.Xpp
             if (type == typeof(AxShared.Date))
             {
                 return value is DateTime dt ? new AxShared.Date(dt) : value;
+            }
+            if (type == typeof(AxShared.utcdatetime))
+            {
+                return value is DateTime dt ? new AxShared.utcdatetime(dt) : value;
             }
             if (type == typeof(string))
             {

@@ -78,7 +78,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
     }
 
     /// <summary>Base of X++ classes.</summary>
-    public class XppObjectBase
+    public partial class XppObjectBase
     {
         public virtual int handle()
         {
@@ -169,6 +169,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
                 case Common c: return c.RecId != 0;
                 case Date d: return !d.IsNull;
                 case DateTime t: return t > TableDict.Global_utcNull;
+                case utcdatetime u: return u.Value > TableDict.Global_utcNull;
                 case object[] con: return con.Length > 0;
                 case Enum e: return Convert.ToInt64(e) != 0;
                 case IConvertible n: return Convert.ToDecimal(n) != 0;

@@ -54,10 +54,10 @@ namespace Dynamics.AX.Application.Forms
                     return;
                 }
 
-                __nedf5550e2b3a412e32b4d4bc();
+                initImpl();
             }
 
-            public override void __nedf5550e2b3a412e32b4d4bc()
+            public void initImpl()
             {
                 var enter = false;
                 try
@@ -93,10 +93,10 @@ namespace Dynamics.AX.Application.Forms
                         args));
                 }
 
-                return __nc17c2e91d92137fa308bd418();
+                return activeImpl();
             }
 
-            public override int __nc17c2e91d92137fa308bd418()
+            public int activeImpl()
             {
                 var enter = false;
                 try
@@ -140,10 +140,10 @@ namespace Dynamics.AX.Application.Forms
                     return;
                 }
 
-                __n995b7d92b48676e535db934e();
+                executeQueryImpl();
             }
 
-            public override void __n995b7d92b48676e535db934e()
+            public void executeQueryImpl()
             {
                 var enter = false;
                 try
@@ -225,10 +225,10 @@ namespace Dynamics.AX.Application.Forms
                         args));
                 }
 
-                return __nc17c2e91d92137fa308bd418();
+                return activeImpl();
             }
 
-            public override int __nc17c2e91d92137fa308bd418()
+            public int activeImpl()
             {
                 var enter = false;
                 try
@@ -259,7 +259,7 @@ namespace Dynamics.AX.Application.Forms
             }
 
             [DebuggerHidden]
-            public override decimal RemainingQty([In] DLWWPEProdBOMTrackingTmp _DLWWPEProdBOMTrackingTmp)
+            public decimal RemainingQty([In] DLWWPEProdBOMTrackingTmp _DLWWPEProdBOMTrackingTmp)
             {
                 if (FormNestedElementsCoCSubscriptionsManager.HasExtensionMethod("RemainingQty",
                         "DLWWPEProdBOMTrackingTmp", "DLWWPEAppMobileProdTracking"))
@@ -271,10 +271,10 @@ namespace Dynamics.AX.Application.Forms
                         "RemainingQty", args));
                 }
 
-                return __ne826d1399dd5bd49ae2a388c(_DLWWPEProdBOMTrackingTmp);
+                return RemainingQtyImpl(_DLWWPEProdBOMTrackingTmp);
             }
 
-            public override decimal __ne826d1399dd5bd49ae2a388c([In] DLWWPEProdBOMTrackingTmp _DLWWPEProdBOMTrackingTmp)
+            public decimal RemainingQtyImpl([In] DLWWPEProdBOMTrackingTmp _DLWWPEProdBOMTrackingTmp)
             {
                 var enter = false;
                 try
@@ -326,10 +326,10 @@ namespace Dynamics.AX.Application.Forms
                     return;
                 }
 
-                __nc1a40b49b5813a6d145d2510(_append, _usedefault);
+                createImpl(_append, _usedefault);
             }
 
-            public override void __nc1a40b49b5813a6d145d2510([In] bool _append,
+            public void createImpl([In] bool _append,
                 [In] [DefaultParameterValue(true)] bool _usedefault)
             {
                 var enter = false;
@@ -372,10 +372,10 @@ namespace Dynamics.AX.Application.Forms
                     return;
                 }
 
-                __n94c64f38c8cd41aaf067bcc7();
+                initValueImpl();
             }
 
-            public override void __n94c64f38c8cd41aaf067bcc7()
+            public void initValueImpl()
             {
                 var enter = false;
                 try
@@ -448,10 +448,10 @@ namespace Dynamics.AX.Application.Forms
                         args));
                 }
 
-                return __nc17c2e91d92137fa308bd418();
+                return activeImpl();
             }
 
-            public override int __nc17c2e91d92137fa308bd418()
+            public int activeImpl()
             {
                 var enter = false;
                 try
@@ -481,7 +481,7 @@ namespace Dynamics.AX.Application.Forms
             }
         }
 
-        class EndJob : FormDataObject
+        partial class EndJob : FormDataObject
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             DLWWPEAppMobileProdTracking _form;

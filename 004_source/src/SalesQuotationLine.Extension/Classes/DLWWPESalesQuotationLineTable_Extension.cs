@@ -10,7 +10,6 @@ using Microsoft.Dynamics.Ax.Xpp.Connectivity;
 using Microsoft.Dynamics.Ax.Xpp.Report;
 using Microsoft.Dynamics.Ax.Xpp.Server;
 using static Microsoft.Dynamics.Ax.Xpp.AxShared.AxSharedGlobalStaticMethods;
-using static Microsoft.Dynamics.Ax.Xpp.AxShared.AxSharedGlobalStaticMethods.__n4edaf0011b82ec76acd10c92;
 
 
 
