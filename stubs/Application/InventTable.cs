@@ -1,6 +1,8 @@
 // Stand-in for the Dynamics 365 host: released products (InventTable) and warehouses (InventLocation).
 namespace Dynamics.AX.Application
 {
+    using System;
+    using System.Collections.Generic;
     using Microsoft.Dynamics.Ax.Xpp;
 
     public partial class InventTable : Common
@@ -15,6 +17,27 @@ namespace Dynamics.AX.Application
         /// <summary>Stand-in: the item's product and storage dimension groups are kept on the item.</summary>
         public long ProductDimensionGroup { get => Get<long>(); set => Set(value); }
         public long StorageDimensionGroup { get => Get<long>(); set => Set(value); }
+
+        public override bool validateWrite() => validateWrite(false);
+
+        public virtual bool validateWrite(bool _skipProductVariantUnitConversionValidation) =>
+            CoC.Run(this, "validateWrite", InventTableCoCHelper.validateWriteList, InventTableCoCHelper.validateWriteTypeList,
+                d => d(this, _skipProductVariantUnitConversionValidation), () => validateWriteBody());
+
+        /// <summary>The standard check: an item needs its number.</summary>
+        private bool validateWriteBody()
+        {
+            return !string.IsNullOrEmpty(ItemId) || Global.checkFailed(PredefinedFunctions.strfmt(LabelHelper.GetLabel("SYS", "@SYS84753"), "ItemId"));
+        }
+
+        public static class InventTableCoCHelper
+        {
+            public static List<Func<InventTable, bool, bool>> validateWriteList = new List<Func<InventTable, bool, bool>>();
+            public static List<Type> validateWriteTypeList = new List<Type>();
+
+            public static bool validateWriteNext(InventTable instance, bool _skipProductVariantUnitConversionValidation, bool _skipIsDefault) =>
+                CoC.Next(instance, "validateWrite", validateWriteList, validateWriteTypeList, d => d(instance, _skipProductVariantUnitConversionValidation), () => instance.validateWriteBody());
+        }
 
         public long productDimensionGroup() => ProductDimensionGroup;
         public long storageDimensionGroup() => StorageDimensionGroup;
