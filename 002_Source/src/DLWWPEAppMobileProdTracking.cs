@@ -26,7 +26,9 @@ namespace Dynamics.AX.Application.Forms
         public DLWWPEAppMobileProdTrackingHelper appMobileProdTrackingHelper;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private ProdTable _ProdTable;
+        private global::Dynamics.AX.Application.ProdTable _ProdTable;
+
+        public FormDataSource ProdTable_ds;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Query _ProdTable_q;
@@ -47,6 +49,8 @@ namespace Dynamics.AX.Application.Forms
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private DLWWPEProdBOMTrackingTmp _DLWWPEProdBOMTrackingTmp;
+
+        public FormDataSource DLWWPEProdBOMTrackingTmp_ds;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Query _DLWWPEProdBOMTrackingTmp_q;
@@ -90,6 +94,8 @@ namespace Dynamics.AX.Application.Forms
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private DLWWPEReportAsFinishedTrackingTmp _DLWWPEReportAsFinishedTrackingTmp;
 
+        public FormDataSource DLWWPEReportAsFinishedTrackingTmp_ds;
+
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Query _DLWWPEReportAsFinishedTrackingTmp_q;
 
@@ -106,6 +112,8 @@ namespace Dynamics.AX.Application.Forms
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private QueryRun _InventDimReportAsFinished_qr;
+
+        public FormStringControl prodId_Ctrl;
 
         public Form form;
 
@@ -136,6 +144,34 @@ namespace Dynamics.AX.Application.Forms
         public override int kernelhandle()
         {
             return DLWWPEAppMobileProdTracking.n;
+        }
+
+        [GeneratedCode("xppc", "7.0.0.0")]
+        public override void __InitMember()
+        {
+            bool publisherScopeEntered = false;
+            try
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp", "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking::__InitMember", 0U);
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope(@"form:DLWWPEAppMobileProdTracking.__InitMember", 1, @"ixsalio");
+                this.ProdTable_ds = (FormDataSource)(this.dataSource(@"ProdTable"));
+                this.InventDimProdTable_ds = (FormDataSource)(this.dataSource(@"InventDimProdTable"));
+                this.DLWWPEProdBOMTrackingTmp_ds = (FormDataSource)(this.dataSource(@"DLWWPEProdBOMTrackingTmp"));
+                this.InventDim_ds = (FormDataSource)(this.dataSource(@"InventDim"));
+                this.ProdBom_ds = (FormDataSource)(this.dataSource(@"ProdBom"));
+                this.DLWWPEProdRouteTrackingTmp_ds = (FormDataSource)(this.dataSource(@"DLWWPEProdRouteTrackingTmp"));
+                this.DLWWPEReportAsFinishedTrackingTmp_ds = (FormDataSource)(this.dataSource(@"DLWWPEReportAsFinishedTrackingTmp"));
+                this.InventDimReportAsFinished_ds = (FormDataSource)(this.dataSource(@"InventDimReportAsFinished"));
+                this.prodId_Ctrl = (FormStringControl)(this.design().controlName(@"ProdTable_ProdId"));
+            }
+            finally
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp", "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking::__InitMember", 0U);
+                if (publisherScopeEntered)
+                {
+                    ManagedSessionState.LeavePublisherScope(@"form:DLWWPEAppMobileProdTracking.__InitMember", 1, @"ixsalio");
+                }
+            }
         }
 
         [GeneratedCode("xppc", "7.0.0.0")]
@@ -319,6 +355,54 @@ namespace Dynamics.AX.Application.Forms
             this.updateDesignImpl(mode);
         }
 
+        [DebuggerHidden]
+        public void process()
+        {
+            if (DLWWPEAppMobileProdTracking.DLWWPEAppMobileProdTrackingCoCHelper.processList.Count > 0)
+            {
+                Stack<int> callStackGuard = this.__EnterCallStackGuard(@"process");
+                callStackGuard.Push(0);
+                try
+                {
+                    DLWWPEAppMobileProdTracking.DLWWPEAppMobileProdTrackingCoCHelper.process(this);
+                    return;
+                }
+                finally
+                {
+                    callStackGuard.Pop();
+                    if (callStackGuard.Count <= 0)
+                    {
+                        this.__ExitCallStackGuard(@"process");
+                    }
+                }
+            }
+            this.processImpl();
+        }
+
+        [DebuggerHidden]
+        public void updateCallers()
+        {
+            if (DLWWPEAppMobileProdTracking.DLWWPEAppMobileProdTrackingCoCHelper.updateCallersList.Count > 0)
+            {
+                Stack<int> callStackGuard = this.__EnterCallStackGuard(@"updateCallers");
+                callStackGuard.Push(0);
+                try
+                {
+                    DLWWPEAppMobileProdTracking.DLWWPEAppMobileProdTrackingCoCHelper.updateCallers(this);
+                    return;
+                }
+                finally
+                {
+                    callStackGuard.Pop();
+                    if (callStackGuard.Count <= 0)
+                    {
+                        this.__ExitCallStackGuard(@"updateCallers");
+                    }
+                }
+            }
+            this.updateCallersImpl();
+        }
+
         public static XppPrePostDelegate inventDimSetupObjectPreDelegate;
 
         public static XppPrePostDelegate inventDimSetupObjectPostDelegate;
@@ -347,13 +431,13 @@ namespace Dynamics.AX.Application.Forms
 
         public static XppPrePostDelegate updateDesignPostDelegate;
 
-        public static XppPrePostDelegate additionalPreDelegate1;
+        public static XppPrePostDelegate processPreDelegate;
 
-        public static XppPrePostDelegate additionalPostDelegate1;
+        public static XppPrePostDelegate processPostDelegate;
 
-        public static XppPrePostDelegate additionalPreDelegate2;
+        public static XppPrePostDelegate updateCallersPreDelegate;
 
-        public static XppPrePostDelegate additionalPostDelegate2;
+        public static XppPrePostDelegate updateCallersPostDelegate;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Dictionary<string, Stack<int>> callStackGuards;
@@ -431,7 +515,7 @@ namespace Dynamics.AX.Application.Forms
                 {
                     using (ReflectionCallHelper.DisposableInitExtDesignETWEvent())
                     {
-                        this.__InitializeExtDesign(this);
+                        DLWWPEAppMobileProdTracking.__InitializeExtDesign(this);
                     }
                     if (init_pre_call_delegate != null || init_post_call_delegate != null)
                     {
@@ -449,7 +533,7 @@ namespace Dynamics.AX.Application.Forms
                             this.updateDesign(InventDimFormDesignUpdate.Init);
                             if (TrueFalseHelper.TrueFalse(this.args().caller()) == false)
                             {
-                                this.ProdTable = new ProdTable();
+                                this.ProdTable = new global::Dynamics.AX.Application.ProdTable();
                                 this.ProdTable.SetNullCursor();
                                 this.ProdTable_ds.query().dataSourceTable(Dynamics.AX.Application.ProdTable.__k_ProdTableId).addRange(Dynamics.AX.Application.ProdTable.__k_ProdId_ID).value(SysQuery.valueEmptyString());
                                 this.ProdTable_ds.executeQuery();
@@ -475,7 +559,7 @@ namespace Dynamics.AX.Application.Forms
                         this.updateDesign(InventDimFormDesignUpdate.Init);
                         if (TrueFalseHelper.TrueFalse(this.args().caller()) == false)
                         {
-                            this.ProdTable = new ProdTable();
+                            this.ProdTable = new global::Dynamics.AX.Application.ProdTable();
                             this.ProdTable.SetNullCursor();
                             this.ProdTable_ds.query().dataSourceTable(Dynamics.AX.Application.ProdTable.__k_ProdTableId).addRange(Dynamics.AX.Application.ProdTable.__k_ProdId_ID).value(SysQuery.valueEmptyString());
                             this.ProdTable_ds.executeQuery();
@@ -519,7 +603,7 @@ namespace Dynamics.AX.Application.Forms
                     }
                     this.prodId_Ctrl.text(@"");
                     this.prodId_Ctrl.modified();
-                    this.ProdTable = new ProdTable();
+                    this.ProdTable = new global::Dynamics.AX.Application.ProdTable();
                     this.ProdTable.SetNullCursor();
                     this.ProdTable_ds.allowEdit(true);
                     this.ProdTable_ds.research();
@@ -540,7 +624,7 @@ namespace Dynamics.AX.Application.Forms
                 {
                     this.prodId_Ctrl.text(@"");
                     this.prodId_Ctrl.modified();
-                    this.ProdTable = new ProdTable();
+                    this.ProdTable = new global::Dynamics.AX.Application.ProdTable();
                     this.ProdTable.SetNullCursor();
                     this.ProdTable_ds.allowEdit(true);
                     this.ProdTable_ds.research();
@@ -707,6 +791,279 @@ namespace Dynamics.AX.Application.Forms
                 if (publisherScopeEntered)
                 {
                     ManagedSessionState.LeavePublisherScope(@"form:DLWWPEAppMobileProdTracking.closeAllTabs", 1, @"ixsalio");
+                }
+            }
+        }
+
+        public void updateDesignImpl([In] InventDimFormDesignUpdate mode)
+        {
+            XppPrePostDelegate updateDesign_pre_call_delegate = DLWWPEAppMobileProdTracking.updateDesignPreDelegate;
+            XppPrePostDelegate updateDesign_post_call_delegate = DLWWPEAppMobileProdTracking.updateDesignPostDelegate;
+            bool publisherScopeEntered = false;
+            try
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp", "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking::updateDesign", 122U);
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope(@"form:DLWWPEAppMobileProdTracking.updateDesign", 1, @"ixsalio");
+                if (updateDesign_pre_call_delegate != null || updateDesign_post_call_delegate != null)
+                {
+                    XppPrePostArgs args = new XppPrePostArgs(this);
+                    if (updateDesign_pre_call_delegate != null)
+                    {
+                        args.addArg(@"mode", mode);
+                        updateDesign_pre_call_delegate(args);
+                    }
+                    switch (mode)
+                    {
+                        case InventDimFormDesignUpdate.Init:
+                            this.inventDimFormSetupBOM = InventDimCtrl_Frm_EditDimensions.newFromForm(this, this.InventDim_ds);
+                            this.inventDimFormSetupRAF = InventDimCtrl_Frm_EditDimensions.newFromForm(this, this.InventDimReportAsFinished_ds);
+                            break;
+                        case InventDimFormDesignUpdate.Active:
+                        case InventDimFormDesignUpdate.LinkActive:
+                        case InventDimFormDesignUpdate.LinkedJoin:
+                            this.inventDimFormSetupBOM.formActiveSetup(InventDimGroupSetup.newItemId(this.DLWWPEProdBOMTrackingTmp.ItemId));
+                            this.inventDimFormSetupBOM.formSetControls(true);
+                            this.inventDimFormSetupRAF.formActiveSetup(InventDimGroupSetup.newItemId(this.DLWWPEReportAsFinishedTrackingTmp.ItemId));
+                            this.inventDimFormSetupRAF.formSetControls(true);
+                            break;
+                    }
+                    if (updateDesign_post_call_delegate != null)
+                    {
+                        args.setCalledWhen(XppEventHandlerCalledWhen.Post);
+                        updateDesign_post_call_delegate(args);
+                    }
+                }
+                else
+                {
+                    switch (mode)
+                    {
+                        case InventDimFormDesignUpdate.Init:
+                            this.inventDimFormSetupBOM = InventDimCtrl_Frm_EditDimensions.newFromForm(this, this.InventDim_ds);
+                            this.inventDimFormSetupRAF = InventDimCtrl_Frm_EditDimensions.newFromForm(this, this.InventDimReportAsFinished_ds);
+                            break;
+                        case InventDimFormDesignUpdate.Active:
+                        case InventDimFormDesignUpdate.LinkActive:
+                        case InventDimFormDesignUpdate.LinkedJoin:
+                            this.inventDimFormSetupBOM.formActiveSetup(InventDimGroupSetup.newItemId(this.DLWWPEProdBOMTrackingTmp.ItemId));
+                            this.inventDimFormSetupBOM.formSetControls(true);
+                            this.inventDimFormSetupRAF.formActiveSetup(InventDimGroupSetup.newItemId(this.DLWWPEReportAsFinishedTrackingTmp.ItemId));
+                            this.inventDimFormSetupRAF.formSetControls(true);
+                            break;
+                    }
+                }
+            }
+            finally
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp", "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking::updateDesign", 122U);
+                if (publisherScopeEntered)
+                {
+                    ManagedSessionState.LeavePublisherScope(@"form:DLWWPEAppMobileProdTracking.updateDesign", 1, @"ixsalio");
+                }
+            }
+        }
+
+        public void processImpl()
+        {
+            XppPrePostDelegate process_pre_call_delegate = DLWWPEAppMobileProdTracking.processPreDelegate;
+            XppPrePostDelegate process_post_call_delegate = DLWWPEAppMobileProdTracking.processPostDelegate;
+            bool publisherScopeEntered = false;
+            try
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp", "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking::process", 160U);
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope(@"form:DLWWPEAppMobileProdTracking.process", 1, @"ixsalio");
+                if (process_pre_call_delegate != null || process_post_call_delegate != null)
+                {
+                    XppPrePostArgs args = new XppPrePostArgs(this);
+                    if (process_pre_call_delegate != null)
+                    {
+                        process_pre_call_delegate(args);
+                    }
+                    if (!string.IsNullOrEmpty(this.ProdTable.ProdId))
+                    {
+                        this.appMobileProdTrackingHelper = new DLWWPEAppMobileProdTrackingHelper();
+                        if (this.ProdTable.ProdStatus == ProdStatus.Released)
+                        {
+                            DLWWPEAppMobileProdTrackingHelper.prodStartUp(this.ProdTable.ProdId);
+                        }
+                        this.appMobileProdTrackingHelper.insertBOMTmpRecords(this.ProdTable.ProdId);
+                        this.appMobileProdTrackingHelper.insertRouteTmpRecords(this.ProdTable.ProdId);
+                        this.appMobileProdTrackingHelper.insertRAFTmpRecords(this.ProdTable.ProdId);
+                        this.DLWWPEProdBOMTrackingTmp.linkPhysicalTableInstance(this.appMobileProdTrackingHelper.getProdBOMTmpTable());
+                        this.DLWWPEProdRouteTrackingTmp.linkPhysicalTableInstance(this.appMobileProdTrackingHelper.getProdRouteTmpTable());
+                        this.DLWWPEReportAsFinishedTrackingTmp.linkPhysicalTableInstance(this.appMobileProdTrackingHelper.getRAFTmpTable());
+                        FormTabPageControl control = this.design().controlName(@"BOM") as FormTabPageControl;
+                        FormTabPageControl control1 = this.design().controlName(@"Route") as FormTabPageControl;
+                        FormTabPageControl control2 = this.design().controlName(@"ReportAsFinished") as FormTabPageControl;
+                        control.visible(true);
+                        control.fastTabExpanded(1);
+                        control1.visible(true);
+                        control1.fastTabExpanded(1);
+                        control2.visible(true);
+                        control2.fastTabExpanded(1);
+                        this.refreshAllTmpDS();
+                    }
+                    else
+                    {
+                        this.closeAllTabs();
+                    }
+                    if (process_post_call_delegate != null)
+                    {
+                        args.setCalledWhen(XppEventHandlerCalledWhen.Post);
+                        process_post_call_delegate(args);
+                    }
+                }
+                else
+                {
+                    if (!string.IsNullOrEmpty(this.ProdTable.ProdId))
+                    {
+                        this.appMobileProdTrackingHelper = new DLWWPEAppMobileProdTrackingHelper();
+                        if (this.ProdTable.ProdStatus == ProdStatus.Released)
+                        {
+                            DLWWPEAppMobileProdTrackingHelper.prodStartUp(this.ProdTable.ProdId);
+                        }
+                        this.appMobileProdTrackingHelper.insertBOMTmpRecords(this.ProdTable.ProdId);
+                        this.appMobileProdTrackingHelper.insertRouteTmpRecords(this.ProdTable.ProdId);
+                        this.appMobileProdTrackingHelper.insertRAFTmpRecords(this.ProdTable.ProdId);
+                        this.DLWWPEProdBOMTrackingTmp.linkPhysicalTableInstance(this.appMobileProdTrackingHelper.getProdBOMTmpTable());
+                        this.DLWWPEProdRouteTrackingTmp.linkPhysicalTableInstance(this.appMobileProdTrackingHelper.getProdRouteTmpTable());
+                        this.DLWWPEReportAsFinishedTrackingTmp.linkPhysicalTableInstance(this.appMobileProdTrackingHelper.getRAFTmpTable());
+                        FormTabPageControl control = this.design().controlName(@"BOM") as FormTabPageControl;
+                        FormTabPageControl control1 = this.design().controlName(@"Route") as FormTabPageControl;
+                        FormTabPageControl control2 = this.design().controlName(@"ReportAsFinished") as FormTabPageControl;
+                        control.visible(true);
+                        control.fastTabExpanded(1);
+                        control1.visible(true);
+                        control1.fastTabExpanded(1);
+                        control2.visible(true);
+                        control2.fastTabExpanded(1);
+                        this.refreshAllTmpDS();
+                    }
+                    else
+                    {
+                        this.closeAllTabs();
+                    }
+                }
+            }
+            finally
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp", "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking::process", 160U);
+                if (publisherScopeEntered)
+                {
+                    ManagedSessionState.LeavePublisherScope(@"form:DLWWPEAppMobileProdTracking.process", 1, @"ixsalio");
+                }
+            }
+        }
+
+        public void updateCallersImpl()
+        {
+            XppPrePostDelegate updateCallers_pre_call_delegate = DLWWPEAppMobileProdTracking.updateCallersPreDelegate;
+            XppPrePostDelegate updateCallers_post_call_delegate = DLWWPEAppMobileProdTracking.updateCallersPostDelegate;
+            bool publisherScopeEntered = false;
+            try
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp", "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking::updateCallers", 196U);
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope(@"form:DLWWPEAppMobileProdTracking.updateCallers", 1, @"ixsalio");
+                if (updateCallers_pre_call_delegate != null || updateCallers_post_call_delegate != null)
+                {
+                    XppPrePostArgs args = new XppPrePostArgs(this);
+                    if (updateCallers_pre_call_delegate != null)
+                    {
+                        updateCallers_pre_call_delegate(args);
+                    }
+                    Common callerRecord = this.args().record();
+                    if (callerRecord != null && TrueFalseHelper.TrueFalse(callerRecord))
+                    {
+                        FormDataSource callerDataSource = FormDataUtil.getFormDataSource(callerRecord);
+                        if (callerDataSource != null)
+                        {
+                            callerDataSource.research(true);
+                        }
+                    }
+                    if (updateCallers_post_call_delegate != null)
+                    {
+                        args.setCalledWhen(XppEventHandlerCalledWhen.Post);
+                        updateCallers_post_call_delegate(args);
+                    }
+                }
+                else
+                {
+                    Common callerRecord = this.args().record();
+                    if (callerRecord != null && TrueFalseHelper.TrueFalse(callerRecord))
+                    {
+                        FormDataSource callerDataSource = FormDataUtil.getFormDataSource(callerRecord);
+                        if (callerDataSource != null)
+                        {
+                            callerDataSource.research(true);
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp", "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking::updateCallers", 196U);
+                if (publisherScopeEntered)
+                {
+                    ManagedSessionState.LeavePublisherScope(@"form:DLWWPEAppMobileProdTracking.updateCallers", 1, @"ixsalio");
+                }
+            }
+        }
+
+        public void refreshInventDimDatasource()
+        {
+            bool publisherScopeEntered = false;
+            try
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp", "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking::refreshInventDimDatasource", 213U);
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope(@"form:DLWWPEAppMobileProdTracking.refreshInventDimDatasource", 1, @"ixsalio");
+                this.InventDim_ds.research();
+                this.InventDimReportAsFinished_ds.research();
+            }
+            finally
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp", "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking::refreshInventDimDatasource", 213U);
+                if (publisherScopeEntered)
+                {
+                    ManagedSessionState.LeavePublisherScope(@"form:DLWWPEAppMobileProdTracking.refreshInventDimDatasource", 1, @"ixsalio");
+                }
+            }
+        }
+
+        public void modifyInventDimField([In] int _dimFieldId)
+        {
+            bool publisherScopeEntered = false;
+            try
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp", "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking::modifyInventDimField", 222U);
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope(@"form:DLWWPEAppMobileProdTracking.modifyInventDimField", 1, @"ixsalio");
+                this.DLWWPEProdBOMTrackingTmp.modifyInventDim(this.InventDim, _dimFieldId);
+                this.refreshInventDimDatasource();
+            }
+            finally
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp", "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking::modifyInventDimField", 222U);
+                if (publisherScopeEntered)
+                {
+                    ManagedSessionState.LeavePublisherScope(@"form:DLWWPEAppMobileProdTracking.modifyInventDimField", 1, @"ixsalio");
+                }
+            }
+        }
+
+        public void modifyRafInventDimField([In] int _dimFieldId)
+        {
+            bool publisherScopeEntered = false;
+            try
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp", "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking::modifyRafInventDimField", 246U);
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope(@"form:DLWWPEAppMobileProdTracking.modifyRafInventDimField", 1, @"ixsalio");
+                this.DLWWPEReportAsFinishedTrackingTmp.modifyInventDim(this.InventDimReportAsFinished, _dimFieldId);
+                this.refreshInventDimDatasource();
+            }
+            finally
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp", "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking::modifyRafInventDimField", 246U);
+                if (publisherScopeEntered)
+                {
+                    ManagedSessionState.LeavePublisherScope(@"form:DLWWPEAppMobileProdTracking.modifyRafInventDimField", 1, @"ixsalio");
                 }
             }
         }

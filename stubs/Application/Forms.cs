@@ -93,6 +93,7 @@ namespace Dynamics.AX.Application
 
     public partial class xFormRun : XppObjectBase
     {
+        public virtual Form form() => null;
     }
 
     /// <summary>A running form: its data sources and controls come from its design (stand-in code for standard forms, the model's design file for its own).</summary>
@@ -147,7 +148,7 @@ namespace Dynamics.AX.Application
         public void RegisterXppILImplementation(string _name) { }
         public void addDisplayMethod(string _name, int _a, int _b, int _c, int _d, string _dataSource, bool _e) { }
 
-        public Form form() => formValue;
+        public override Form form() => formValue;
         public xArgs args() => argsValue;
         public FormDesign design() => designValue;
         public string name() => formValue.name();
@@ -619,7 +620,8 @@ namespace Dynamics.AX.Application
             return true;
         }
 
-        public virtual bool validate() => true;
+        /// <summary>Validates the value: a bound control asks its data source field.</summary>
+        public virtual bool validate() => dataSourceValue == null || dataSourceValue.@object(dataField()).validate();
         public virtual void clicked() { }
 
         /// <summary>The user stand-in types a value into the control.</summary>

@@ -48,13 +48,20 @@ namespace Dynamics.AX.Application
         public void clearDynalinks() { }
         public IEnumerable<QueryBuildRange> Ranges => ranges;
 
-        /// <summary>Adds the ranges to a select on the data source's table: a value matches equal, "" (SysQuery::valueEmptyString) the empty value; no value, no range.</summary>
+        /// <summary>Adds the ranges to a select on the data source's table: a value matches equal, "" (SysQuery::valueEmptyString) the empty value; no value, no range.
+        /// Ranges on the same field are or-ed, ranges on different fields and-ed.</summary>
         internal void ApplyRanges(Common _buffer)
         {
-            foreach (QueryBuildRange range in ranges.Where(r => r.value() != ""))
+            foreach (IGrouping<int, QueryBuildRange> field in ranges.Where(r => r.value() != "").GroupBy(r => r.field()))
             {
-                string value = range.value() == SysQuery.valueEmptyString() ? "" : range.value().Trim('"');
-                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(_buffer, range.field()), new valueNode(value), 18), _buffer);
+                exprNode any = null;
+                foreach (QueryBuildRange range in field)
+                {
+                    string value = range.value() == SysQuery.valueEmptyString() ? "" : range.value().Trim('"');
+                    binNode equal = PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(_buffer, range.field()), new valueNode(value), 18);
+                    any = any == null ? equal : PredefinedFunctions.newBinNode(any, equal, 14);
+                }
+                PredefinedFunctions.Where(any, _buffer);
             }
         }
     }

@@ -241,6 +241,17 @@ namespace Microsoft.Dynamics.Ax.Xpp
             origValues = null;
         }
 
+        /// <summary>The kernel's spelling of clear() and insert() that xppc emits on some buffers.</summary>
+        public void Clear()
+        {
+            clear();
+        }
+
+        public void Insert()
+        {
+            insert();
+        }
+
         public void selectForUpdate(bool _forUpdate)
         {
             forUpdate = _forUpdate;

@@ -237,6 +237,9 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public static void TrackFormInitializationMethodEnded(object _form, string _method) { }
         public static IDisposable DisposableInitExtDesignETWEvent(object _form) => null;
         public static IDisposable DisposableInitExtDesignETWEvent(string _form) => null;
+        public static IDisposable DisposableInitExtDesignETWEvent() => null;
+        public static void TrackFormInitializationMethodStarted(string _method, object _form) { }
+        public static void TrackFormInitializationMethodEnded(string _method, object _form) { }
     }
 
     public static class ManagedSessionState

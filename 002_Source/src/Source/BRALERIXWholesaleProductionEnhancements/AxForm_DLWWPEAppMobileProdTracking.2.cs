@@ -110,7 +110,7 @@ namespace Dynamics.AX.Application.Forms
                     ret = base.active();
                     if (!string.IsNullOrEmpty(this.form.ProdTable.ProdId))
                     {
-                        this.form.ah.text(this.form.ProdTable.ProdId);
+                        this.form.prodId_Ctrl.text(this.form.ProdTable.ProdId);
                     }
 
                     return ret;
@@ -153,7 +153,7 @@ namespace Dynamics.AX.Application.Forms
                         "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking+ProdTable::executeQuery", 368);
                     enter = ManagedSessionState.EnterPublisherScope("form:DLWWPEAppMobileProdTracking.executeQuery", 1, "ixsalio");
                     base.executeQuery();
-                    string tc = EdtHelper.GetEdtStringTruncated(this.form.ah.text(), "ProdId");
+                    string tc = EdtHelper.GetEdtStringTruncated(this.form.prodId_Ctrl.text(), "ProdId");
                     if (!string.IsNullOrEmpty(tc))
                     {
                         this.form.ProdBom_ds.query().dataSourceTable(ProdBOM.__k_ProdBOMId).addRange(ProdBOM.__k_ProdId_ID)
@@ -342,7 +342,7 @@ namespace Dynamics.AX.Application.Forms
                     enter = ManagedSessionState.EnterPublisherScope("form:DLWWPEAppMobileProdTracking.create", 1,
                         "ixsalio");
                     this.form.DLWWPEProdBOMTrackingTmp.ProdId =
-                        EdtHelper.GetEdtStringTruncated(this.form.ah.text(), "ProdId");
+                        EdtHelper.GetEdtStringTruncated(this.form.prodId_Ctrl.text(), "ProdId");
                     base.create(_append);
                 }
                 finally

@@ -20,19 +20,19 @@ namespace Dynamics.AX.Application.Forms
                     throw XppExceptions.Throw((int)Global.error(LabelHelper.GetLabel("DLWWPE", "DLWWPE1041")));
                 }
 
-                if (!form.appMobileProdTrackingHelper.checkDoNotOverReportAsFinished(form.prodIdControl.text()))
+                if (!form.appMobileProdTrackingHelper.checkDoNotOverReportAsFinished(form.prodId_Ctrl.text()))
                 {
                     throw XppExceptions.Throw((int)Global.error(LabelHelper.GetLabel("DLWWPE", "DLWWPE1043")));
                 }
 
                 //Post changes to Bom
-                form.appMobileProdTrackingHelper.postBOMTmp(form.prodIdControl.text());
+                form.appMobileProdTrackingHelper.postBOMTmp(form.prodId_Ctrl.text());
 
                 //Post changes to Route
-                form.appMobileProdTrackingHelper.postRouteTmp(form.prodIdControl.text());
+                form.appMobileProdTrackingHelper.postRouteTmp(form.prodId_Ctrl.text());
 
                 //Post changes to Raf
-                form.appMobileProdTrackingHelper.postRAFTmp(form.prodIdControl.text());
+                form.appMobileProdTrackingHelper.postRAFTmp(form.prodId_Ctrl.text());
 
                 if (form.prodTableRecId != 0)
                 {
@@ -51,7 +51,7 @@ namespace Dynamics.AX.Application.Forms
                                 callerDataSource.research(true);
 
                                 //Get the prod table from caller and refresh data
-                                callerDataSource.findRecord(ProdTable.findRecId(form.prodTableRecId));
+                                callerDataSource.findRecord(global::Dynamics.AX.Application.ProdTable.findRecId(form.prodTableRecId));
                             }
                         }
                     }

@@ -102,21 +102,28 @@ namespace Dynamics.AX.Application.Forms
             }
         }
 
-        System.Collections.Generic.Stack<int> refBased(string _t)
+        System.Collections.Generic.Stack<int> __EnterCallStackGuard(string _t)
         {
-            if (__refStacks == null)
-                __refStacks = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.Stack<int>>();
+            if (callStackGuards == null)
+                callStackGuards = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.Stack<int>>();
             System.Collections.Generic.Stack<int> stack;
-            if (__refStacks.TryGetValue(_t, out stack) == false)
+            if (callStackGuards.TryGetValue(_t, out stack) == false)
             {
                 stack = new System.Collections.Generic.Stack<int>();
-                __refStacks.Add(_t, stack);
+                callStackGuards.Add(_t, stack);
             }
             return stack;
         }
-        void delBased(string _t)
+        void __ExitCallStackGuard(string _t)
         {
-            __refStacks.Remove(_t);
+            callStackGuards.Remove(_t);
+        }
+        System.Collections.Generic.Stack<int> getCoCHelperStackByMethodName(string _t)
+        {
+            System.Collections.Generic.Stack<int> stack = null;
+            if (callStackGuards != null)
+                callStackGuards.TryGetValue(_t, out stack);
+            return stack;
         }
 
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.RootHidden)]

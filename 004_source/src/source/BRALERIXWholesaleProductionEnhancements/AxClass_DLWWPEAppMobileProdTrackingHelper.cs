@@ -1045,7 +1045,9 @@ namespace Dynamics.AX.Application
                 this.DLWWPEProdRouteTrackingTmp.AggregationList(new Microsoft.Dynamics.Ax.Xpp.FieldList()
                 {
                     {Dynamics.AX.Application.DLWWPEProdRouteTrackingTmp.__k_SetupTime_ID, 119},
-                    {Dynamics.AX.Application.DLWWPEProdRouteTrackingTmp.__k_ProcessTime_ID, 119}
+                    {Dynamics.AX.Application.DLWWPEProdRouteTrackingTmp.__k_ProcessTime_ID, 119},
+                    {Dynamics.AX.Application.DLWWPEProdRouteTrackingTmp.__k_QtyGood_ID, 119},
+                    {Dynamics.AX.Application.DLWWPEProdRouteTrackingTmp.__k_QtyError_ID, 119}
                 });
                 DLWWPEProdRouteTrackingTmp dlwwpeProdRouteTrackingTmp;
                 dlwwpeProdRouteTrackingTmp = this.DLWWPEProdRouteTrackingTmp;
