@@ -59,7 +59,7 @@ namespace Dynamics.AX.Application
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesTableInteractionClass_Extension.xpp", "Dynamics.AX.Application.DLWWPESalesTableInteractionClass_Extension::enableLineActions", 49u);
                 __managedSessionStateSet = ManagedSessionState.EnterPublisherScope("class:DLWWPESalesTableInteractionClass_Extension.enableLineActions", 1, "ixsalio");
-                SalesTableInteraction.SalesTableInteractionCoCHelper.__n1984c1997613b5bf6972aa7c(_this);
+                SalesTableInteraction.SalesTableInteractionCoCHelper.enableLineActionsNext(_this);
 
                 bool productionRequired = false;
 

@@ -426,7 +426,11 @@ namespace Dynamics.AX.Application
             {
                 marked.Add(_record.RecId);
             }
+            selectionChanged();
         }
+
+        /// <summary>The user changed which records are marked.</summary>
+        public virtual void selectionChanged() { }
 
         private int markPosition;
 

@@ -80,7 +80,7 @@ namespace Dynamics.AX.Application
 
                 }
 
-                Dynamics.AX.Application.Forms.SalesQuotationTable.SalesQuotationTableCoCHelper.__nfa06839324e2dd2cbed2c147(_this);
+                Dynamics.AX.Application.Forms.SalesQuotationTable.SalesQuotationTableCoCHelper.enableHeaderUpdateActionsNext(_this);
                 salesQuotationLine = new SalesQuotationLine();
                 salesQuotationLine.Find(salesQuotationLine.__tablehandle());
                 salesQuotationLine.FirstOnly();

@@ -134,7 +134,7 @@ namespace Dynamics.AX.Application
                     DLWWPEinitMarginCostPrice(__this);
                 }
                 bool _priorAlert = CastHelper.ToBoolean((int)(NoYes)((Common)__this.orig()).getFieldValue(@"DLWWPEMarginAlert"));
-                SalesLine.SalesLineCoCHelper.__n46720a636037894659642cf8(__this, _dropInvent, _findMarkup, _childBuffer, _skipCreditLimitCheck, _skipWHSProcesses, _interCompanyInventTransId, false, false, false, false, false, false);
+                SalesLine.SalesLineCoCHelper.insertNext(__this, _dropInvent, _findMarkup, _childBuffer, _skipCreditLimitCheck, _skipWHSProcesses, _interCompanyInventTransId, false, false, false, false, false, false);
                 SalesTable _saleTable = __this.salesTable();
                 SalesLine _salesline = __this;
                 ((Common)_salesline).selectForUpdate(true);
@@ -195,7 +195,7 @@ namespace Dynamics.AX.Application
                         _uiEnabled = CastHelper.ToBoolean(__xppPrePostArgs.getArg(@"_uiEnabled"));
                     }
                 }
-                SalesLine.SalesLineCoCHelper.__nd90f336e87bb8828d6e533a9(__this, _fieldId, _userInput, _uiEnabled, false, false);
+                SalesLine.SalesLineCoCHelper.modifyFieldNext(__this, _fieldId, _userInput, _uiEnabled, false, false);
                 bool _priorAlert = CastHelper.ToBoolean((int)(NoYes)((Common)__this.orig()).getFieldValue(@"DLWWPEMarginAlert"));
                 if (EqualHelper.Equal(_fieldId, SalesLine.__k_SalesUnit_ID))
                 {
@@ -605,7 +605,7 @@ namespace Dynamics.AX.Application
                         DLWWPESalesLineTable_Extension.initSalesQtyPreHandler(__xppPrePostArgs);
                     }
                 }
-                SalesLine.SalesLineCoCHelper.__na84d6d7257d4ec746052881f(__this);
+                SalesLine.SalesLineCoCHelper.initSalesQtyNext(__this);
                 DLWWPEinitMarginCostPrice(__this);
                 #region Postconditions
                 if (!(DLWWPESalesLineTable_Extension.initSalesQtyPostHandler == null)) // Any post event registered?
@@ -945,7 +945,7 @@ namespace Dynamics.AX.Application
                         _ignoreInventDim = CastHelper.ToBoolean(__xppPrePostArgs.getArg(@"_ignoreInventDim"));
                     }
                 }
-                SalesLine.SalesLineCoCHelper.__ne93f2270dbb4d6c484b96920(__this, _salesTable, _ignoreInventDim, false);
+                SalesLine.SalesLineCoCHelper.initFromSalesTableNext(__this, _salesTable, _ignoreInventDim, false);
                 #region Postconditions
                 if (!(DLWWPESalesLineTable_Extension.initFromSalesTablePostHandler == null)) // Any post event registered?
                 {
@@ -1029,7 +1029,7 @@ namespace Dynamics.AX.Application
                     }
                 }
                 bool _ret = false;
-                _ret = SalesLine.SalesLineCoCHelper.__nff623416741addbfa7c30430(__this, _useWarning, _treatInvoicedOrderUpdateWarningAsError, false, false);
+                _ret = SalesLine.SalesLineCoCHelper.checkDeleteNext(__this, _useWarning, _treatInvoicedOrderUpdateWarningAsError, false, false);
 
                 if ((__this.InventRefType == ExtensibleEnumValues.InventRefType_Values.Purch || __this.InventRefType == ExtensibleEnumValues.InventRefType_Values.InventTransfer || __this.InventRefType == ExtensibleEnumValues.InventRefType_Values.Production) && !string.IsNullOrEmpty(__this.InventRefId))
                 {

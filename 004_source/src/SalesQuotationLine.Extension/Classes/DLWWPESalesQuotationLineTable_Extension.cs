@@ -124,7 +124,7 @@ namespace Dynamics.AX.Application
 			}
 			if (!TrueFalseHelper.TrueFalse(((decimal)((Common)(_this)).getFieldValue("DLWWPEMarginCostPrice"))))
 				DLWWPEinitMarginCostPrice(_this);
-			SalesQuotationLine.SalesQuotationLineCoCHelper.__n46720a636037894659642cf8(_this, _dropInvent, _findMarkup, _childBuffer, _skipsalesQuotationTableUpdate, default(bool), default(bool), default(bool), default(bool));
+			SalesQuotationLine.SalesQuotationLineCoCHelper.insertNext(_this, _dropInvent, _findMarkup, _childBuffer, _skipsalesQuotationTableUpdate, default(bool), default(bool), default(bool), default(bool));
 			SalesQuotationLine SalesQuotationLineTable3 = _this;
 			((Common)(SalesQuotationLineTable3)).selectForUpdate(true);
 			if ((TrueFalseHelper.TrueFalse(((decimal)((Common)(_this)).getFieldValue("DLWWPEMarginCostPrice")))) && (DLWWPEFindRelatedPriceJournalNotAccountRelated(_this, _this.ItemId)) && (!DLWWPEFindRelatedPriceJournal(_this, _this.ItemId, _this.CustAccount)))
@@ -204,7 +204,7 @@ namespace Dynamics.AX.Application
 					_userInput = CastHelper.ToBoolean(__xppPrePostArgs.getArg("_userInput"));
 				}
 			}
-			SalesQuotationLine.SalesQuotationLineCoCHelper.__nb21526bccfbf4889e08fa2e2(_this, _fieldId, _userInput, default(bool));
+			SalesQuotationLine.SalesQuotationLineCoCHelper.modifiedFieldNext(_this, _fieldId, _userInput, default(bool));
 			int fieldId = _fieldId;
 			if (EqualHelper.Equal(fieldId, SalesQuotationLine.__k_SalesPrice_ID))
 			{
@@ -267,7 +267,7 @@ namespace Dynamics.AX.Application
 					_inventTable = inventTableArg;
 				}
 			}
-			SalesQuotationLine.SalesQuotationLineCoCHelper.__n65b0c27a7af6a3f568ff1d9b(_this, _inventTable);
+			SalesQuotationLine.SalesQuotationLineCoCHelper.initFromInventTableNext(_this, _inventTable);
 			DLWWPEinitMarginCostPrice(_this);
 			if (DLWWPESalesQuotationLineTable_Extension.postInitFromInventTableHandler != null)
 			{
@@ -539,7 +539,7 @@ namespace Dynamics.AX.Application
 					_cwQty = CastHelper.ObjectToReal(__xppPrePostArgs.getArg("_cwQty"));
 				}
 			}
-			SalesQuotationLine.SalesQuotationLineCoCHelper.__nb8a78f067dd32893f9b68b06(_this, _salesQuotationLine, _copyPrecisely, _copyPriceDisc, _copyQty, _qty, _cwQty, default(bool), default(bool), default(bool), default(bool), default(bool));
+			SalesQuotationLine.SalesQuotationLineCoCHelper.initFromSalesQuotationLineNext(_this, _salesQuotationLine, _copyPrecisely, _copyPriceDisc, _copyQty, _qty, _cwQty, default(bool), default(bool), default(bool), default(bool), default(bool));
 			((Common)(_this)).setFieldValue("DLWWPEMarginControlDone",(NoYes)((Common)(_salesQuotationLine)).getFieldValue("DLWWPEMarginControlDone"));
 			((Common)(_this)).setFieldValue("DLWWPEMarginControlDateTime",(Microsoft.Dynamics.Ax.Xpp.AxShared.utcdatetime)((Common)(_salesQuotationLine)).getFieldValue("DLWWPEMarginControlDateTime"));
 			((Common)(_this)).setFieldValue("DLWWPEMarginControlReleasedBy",EdtHelper.GetEdtStringTruncated((string)((Common)(_salesQuotationLine)).getFieldValue("DLWWPEMarginControlReleasedBy"), "SysUserId"));

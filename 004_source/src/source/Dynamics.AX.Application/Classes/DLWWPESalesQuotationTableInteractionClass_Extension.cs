@@ -10,7 +10,7 @@ namespace Dynamics.AX.Application
         {
             var localSalesQuotationLine = new SalesQuotationLine();
             
-            SalesQuotationTableInteraction.SalesQuotationTableInteractionCoCHelper.__n39b70d63830de7ee2331ec85(_this);
+            SalesQuotationTableInteraction.SalesQuotationTableInteractionCoCHelper.enableCommonActionsNext(_this);
 
             Common lineBuffer = localSalesQuotationLine;
             lineBuffer.Find(localSalesQuotationLine.__tablehandle());
@@ -39,7 +39,7 @@ namespace Dynamics.AX.Application
 
         public static void enableLineActions(SalesQuotationTableInteraction _this)
         {
-            SalesQuotationTableInteraction.SalesQuotationTableInteractionCoCHelper.__n1984c1997613b5bf6972aa7c(_this);
+            SalesQuotationTableInteraction.SalesQuotationTableInteractionCoCHelper.enableLineActionsNext(_this);
             _this.page().actionPaneControlEnabled("SalesQuotationLine_DLWWPEMarginAlert", (NoYes.Yes == (NoYes)((Common)_this.salesQuotationLine).getFieldValue("DLWWPEMarginAlert")));
         }
     }

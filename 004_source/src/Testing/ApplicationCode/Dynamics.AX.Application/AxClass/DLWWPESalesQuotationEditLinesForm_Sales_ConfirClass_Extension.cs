@@ -67,7 +67,7 @@ namespace Dynamics.AX.Application
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(TraceSource, TraceMethod, 20u);
                 inPublisherScope = ManagedSessionState.EnterPublisherScope(InitSalesLinePublisherScope, 1, "ixsalio");
 
-                SalesLine salesLine = SalesQuotationEditLinesForm_Sales_Confir.SalesQuotationEditLinesForm_Sales_ConfirCoCHelper.__naa6c684ccf96e266894af769(_host, _salesTable, _salesQuotationLineUpdate);
+                SalesLine salesLine = SalesQuotationEditLinesForm_Sales_Confir.SalesQuotationEditLinesForm_Sales_ConfirCoCHelper.initSalesLineNext(_host, _salesTable, _salesQuotationLineUpdate);
                 salesLine.setFieldValue("DLWWPEMarginAlert", (NoYes)_salesQuotationLineUpdate.getFieldValue("DLWWPEMarginAlert"));
                 salesLine.setFieldValue("DLWWPEMarginControlDateTime", (utcdatetime)_salesQuotationLineUpdate.getFieldValue("DLWWPEMarginControlDateTime"));
                 salesLine.setFieldValue("DLWWPEMarginControlDone", (NoYes)_salesQuotationLineUpdate.getFieldValue("DLWWPEMarginControlDone"));
