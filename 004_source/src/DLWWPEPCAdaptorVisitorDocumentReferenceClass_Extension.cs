@@ -133,7 +133,7 @@ namespace Dynamics.AX.Application {
                     DLWWPEaddComponent(_this, PCClass.find(extension.productConfigurationModel.RootComponentClass), extension.productConfigurationModel);
                 }
 
-                PcAdaptorVisitorDocumentReference.PcAdaptorVisitorDocumentReferenceCoCHelper.__n02aea5c7bdabb12d855a2dc3(_this, _attributeEnumerator);
+                PcAdaptorVisitorDocumentReference.PcAdaptorVisitorDocumentReferenceCoCHelper.appendAttributeInformationNext(_this, _attributeEnumerator);
             }
             finally {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(TraceSourceFile, "Dynamics.AX.Application.DLWWPEPCAdaptorVisitorDocumentReferenceClass_Extension::appendAttributeInformation", 64u);
@@ -461,7 +461,7 @@ namespace Dynamics.AX.Application {
                 if (ManagedSessionState.EnterPublisherScope("class:DLWWPEPCAdaptorVisitorDocumentReferenceClass_Extension.appendComponentHeader",1,"ixsalio")) {
                     leaveScope = true;
                 }
-                PcAdaptorVisitorDocumentReference.PcAdaptorVisitorDocumentReferenceCoCHelper.__nf307ce3b7612bbf29cf1afc5(_this, _adaptorComponent);
+                PcAdaptorVisitorDocumentReference.PcAdaptorVisitorDocumentReferenceCoCHelper.appendComponentHeaderNext(_this, _adaptorComponent);
 
                 _this.notes = EdtHelper.GetEdtStringTruncated(PredefinedFunctions.remove(_this.notes, "\n"), "Notes");
 

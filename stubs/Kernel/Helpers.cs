@@ -181,7 +181,8 @@ namespace Microsoft.Dynamics.Ax.Xpp
     public static class EdtHelper
     {
         public static string GetEdtStringTruncated(string _value, string _edt) => _value ?? "";
-        public static string GetEdtStringConcatenated(string _a, string _b, string _edt) => (_a ?? "") + (_b ?? "");
+        /// <summary>The text to append to a field's current value (x += text on a string EDT); the stand-in has no EDT lengths to cut it to.</summary>
+        public static string GetEdtStringConcatenated(string _text, string _edt, string _current) => _text ?? "";
     }
 
     public static class LabelHelper

@@ -84,7 +84,7 @@ namespace Dynamics.AX.Application
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxClass_DLWWPEAxPurchLineClass_Extension.xpp", "Dynamics.AX.Application.DLWWPEAxPurchLineClass_Extension::setName", 17U);
                 _shouldLeavePublisherScope = ManagedSessionState.EnterPublisherScope("class:DLWWPEAxPurchLineClass_Extension.setName", 1, "ixsalio");
                 var sal = DLWWPEParmSalesLine(_this);
-                AxPurchLine.AxPurchLineCoCHelper.__nc1014530439eb76c1fa20d55(_this);
+                AxPurchLine.AxPurchLineCoCHelper.setNameNext(_this);
                 if (!EqualHelper.Equal(sal.Name, ""))
                 {
                     _this.parmName(sal.Name);

@@ -114,7 +114,7 @@ namespace Dynamics.AX.Application
                     }
                 }
     
-                AxPurchLine return_syncPurchLine = SalesLineType.SalesLineTypeCoCHelper.__n3c07da3170195052dbf108f6(@this, _salesLine, _purchLine, _create, false, false);
+                AxPurchLine return_syncPurchLine = SalesLineType.SalesLineTypeCoCHelper.syncPurchLineNext(@this, _salesLine, _purchLine, _create, false, false);
     
                 var DLWWParmSalesLine = return_syncPurchLine;
                 if (DLWWParmSalesLine == null)
@@ -161,7 +161,7 @@ namespace Dynamics.AX.Application
                     "Dynamics.AX.Application.DLWWPESalesLineTypeClass_Extension::createArgumentsForProductionOrderForm", 33);
                 scopeEntered = ManagedSessionState.EnterPublisherScope("class:DLWWPESalesLineTypeClass_Extension.createArgumentsForProductionOrderForm", (int)1, (string)"ixsalio");
     
-                var args = SalesLineType.SalesLineTypeCoCHelper.__n7f6147e90c594b56a18f86a3(@this, _formName, _salesLine, _element);
+                var args = SalesLineType.SalesLineTypeCoCHelper.createArgumentsForProductionOrderFormNext(@this, _formName, _salesLine, _element);
                 var name = args.name();
                 _formName = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(_formName, "FormName");
                 if (Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(name, "ProdTable"))
@@ -203,7 +203,7 @@ namespace Dynamics.AX.Application
                     }
                 }
     
-                SalesLineType.SalesLineTypeCoCHelper.__n2ada9fb2984a9d6dad866546(@this);
+                SalesLineType.SalesLineTypeCoCHelper.initSourcingOriginNext(@this);
                 if (DLWWPESalesLineTypeClass_Extension.initSourcingOriginPost != null)
                 {
                     eventArgs.setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
@@ -257,7 +257,7 @@ namespace Dynamics.AX.Application
                     }
                 }
     
-                SalesLineType.SalesLineTypeCoCHelper.__n0fe28d5df59d5da5479aa14f(@this, _salesLine, copyPrecisely, copyPriceDisc, copyQty, qty, _cwQty, false);
+                SalesLineType.SalesLineTypeCoCHelper.initFromSalesLineNext(@this, _salesLine, copyPrecisely, copyPriceDisc, copyQty, qty, _cwQty, false);
                 if (DLWWPESalesLineTypeClass_Extension.initFromSalesLinePost != null)
                 {
                     eventArgs.setArg(@"_salesLine", _salesLine);
@@ -317,7 +317,7 @@ namespace Dynamics.AX.Application
                     }
                 }
     
-                SalesLineType.SalesLineTypeCoCHelper.__n5fee48a69165f34da0bcc938(@this, custInvoiceTrans, copyPrecisely, copyPriceDisc, copyQty, qty, _pdsCWQty, false);
+                SalesLineType.SalesLineTypeCoCHelper.initFromCustInvoiceTransNext(@this, custInvoiceTrans, copyPrecisely, copyPriceDisc, copyQty, qty, _pdsCWQty, false);
                 if (DLWWPESalesLineTypeClass_Extension.initFromCustInvoiceTransPost != null)
                 {
                     eventArgs.setArg(@"custInvoiceTrans", custInvoiceTrans);
@@ -367,7 +367,7 @@ namespace Dynamics.AX.Application
                     }
                 }
     
-                SalesLineType.SalesLineTypeCoCHelper.__n127d637e60723b21d759e63f(@this, _tmpSuppItem);
+                SalesLineType.SalesLineTypeCoCHelper.initFromTmpSuppItemNext(@this, _tmpSuppItem);
                 if (DLWWPESalesLineTypeClass_Extension.initFromTmpSuppItemPost != null)
                 {
                     eventArgs.setArg(@"_tmpSuppItem", _tmpSuppItem);

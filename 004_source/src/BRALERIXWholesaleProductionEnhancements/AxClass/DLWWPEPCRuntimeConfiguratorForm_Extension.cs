@@ -101,7 +101,7 @@ namespace Dynamics.AX.Application
                 _strReplacement = PredefinedFunctions.GetNullString();
                 _strTarget = PredefinedFunctions.GetNullString();
                 _salesParameters = SalesParameters.find();
-                Forms.PCRuntimeConfigurator.PCRuntimeConfiguratorCoCHelper.__nedf5550e2b3a412e32b4d4bc(@this);
+                Forms.PCRuntimeConfigurator.PCRuntimeConfiguratorCoCHelper.initNext(@this);
                 _DLWWPEEnableReconfig = (NoYes)(object)_salesParameters.getFieldValue("DLWWPEPCActivateReconfigurationWhenMarking") != NoYes.No && !EqualHelper.Equal((string)(object)_salesParameters.getFieldValue("DLWWPEPCReconfigurationSolverName"), "");
                 _DLWWPEEnableCopyDis = (NoYes)(object)_salesParameters.getFieldValue("DLWWPEPCActivateCopyDiscount") != NoYes.No && !EqualHelper.Equal((string)(object)_salesParameters.getFieldValue("DLWWPEPCDiscountSolverName"), "");
 

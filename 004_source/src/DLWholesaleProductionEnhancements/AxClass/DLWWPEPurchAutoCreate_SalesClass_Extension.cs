@@ -71,7 +71,7 @@ public sealed class DLWWPEPurchAutoCreate_SalesClass_Extension : XppObjectBase
             Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxClass_DLWWPEPurchAutoCreate_SalesClass_Extension.xpp", "Dynamics.AX.Application.DLWWPEPurchAutoCreate_SalesClass_Extension::createPurchaseLine", 31u);
             publisherScopeEntered = ManagedSessionState.EnterPublisherScope("class:DLWWPEPurchAutoCreate_SalesClass_Extension.createPurchaseLine", 1, @"ixsalio");
             PurchLine _DLWWPESPurchLine = new PurchLine();
-            PurchAutoCreate_Sales.PurchAutoCreate_SalesCoCHelper.__n0c43c38b0d89352000993146(@this, _purchLine);
+            PurchAutoCreate_Sales.PurchAutoCreate_SalesCoCHelper.createPurchaseLineNext(@this, _purchLine);
 
             _DLWWPESPurchLine = _purchLine;
             _DLWWPESPurchLine.Reread();

@@ -46,14 +46,14 @@ namespace Dynamics.AX.Application
                 bomVersionNew.InventDimId = EdtHelper.GetEdtStringTruncated(InventDim.findOrCreate(bomInventDim).inventDimId, "InventDimId");
                 bomVersionNew.insert();
 
-                variantActive = PCVariantConfiguration.findByProductMasterAndProductDimensions(EcoResProductMaster.find(_salesLine.inventTable().Product),
+                variantActive = PCVariantConfiguration.findByProductMasterAndProductDimensions(EcoResProductMaster.find(_salesLine.inventTable().Product().RecId),
                                                                                                 inventDimActive.configId,
                                                                                                 inventDimActive.InventSizeId,
                                                                                                 inventDimActive.InventColorId,
                                                                                                 inventDimActive.InventStyleId,
                                                                                                 inventDimActive.InventVersionId,
                                                                                                 true);
-                variantNew = PCVariantConfiguration.findByProductMasterAndProductDimensions(EcoResProductMaster.find(_salesLine.inventTable().Product),
+                variantNew = PCVariantConfiguration.findByProductMasterAndProductDimensions(EcoResProductMaster.find(_salesLine.inventTable().Product().RecId),
                                                                                              inventDimNew.configId,
                                                                                              inventDimNew.InventSizeId,
                                                                                              inventDimNew.InventColorId,
@@ -61,7 +61,7 @@ namespace Dynamics.AX.Application
                                                                                              inventDimNew.InventVersionId,
                                                                                              true);
                 variantNew.DistinctProductVariant = variantActive.DistinctProductVariant;
-                ((Common)variantNew).GetConcreteTable().Update();
+                ((Common)variantNew).GetConcreteTable().update();
                 ((PCProductConfiguration)((Common)variantActive).GetConcreteTable()).delete();
 
                 PredefinedFunctions.ttscommit();
@@ -105,7 +105,7 @@ namespace Dynamics.AX.Application
 
             }
 
-            PcSourceDocumentLineUtility.PcSourceDocumentLineUtilityCoCHelper.__nca11194670a44f44051d1803(_this, _salesLine, _bomId, _routeId, _price, _deliveryDate, _newInventDimId, _update, false);
+            PcSourceDocumentLineUtility.PcSourceDocumentLineUtilityCoCHelper.updateSalesLineDetailsNext(_this, _salesLine, _bomId, _routeId, _price, _deliveryDate, _newInventDimId, _update, false);
 
             if((decimal)((Common)_salesLine).getFieldValue("DLWWPEMarginCostPrice") != 0m)
             {
@@ -165,7 +165,7 @@ namespace Dynamics.AX.Application
 
             }
 
-            PcSourceDocumentLineUtility.PcSourceDocumentLineUtilityCoCHelper.__n87bda00d7de4276f664d9dc3(_this, _salesQuotationLine, _bomId, _routeId, _price, _newInventDimId, _update, false);
+            PcSourceDocumentLineUtility.PcSourceDocumentLineUtilityCoCHelper.updateSalesQuotationLineDetailsNext(_this, _salesQuotationLine, _bomId, _routeId, _price, _newInventDimId, _update, false);
 
             if((decimal)((Common)_salesQuotationLine).getFieldValue("DLWWPEMarginCostPrice") != 0m)
             {

@@ -107,7 +107,7 @@ namespace Dynamics.AX.Application
                     _this.reqMarkUpdate = ExtensibleEnumValues.ReqMarkUpdate_Values.No;
                 }
 
-                ReqTransPoMarkFirm.ReqTransPoMarkFirmCoCHelper.__nc20211fab3e7de4d2e50b77c(_this, _reqTrans);
+                ReqTransPoMarkFirm.ReqTransPoMarkFirmCoCHelper.updateInventReferenceNext(_this, _reqTrans);
             }
             finally
             {
@@ -137,7 +137,7 @@ namespace Dynamics.AX.Application
                     reqGroup = ReqGroup.find(ReqParameters.find().StandardReqGroupId);
                 }
 
-                PurchLine purchLine = ReqTransPoMarkFirm.ReqTransPoMarkFirmCoCHelper.__ne16e987b622ee1ad401dde6f(_this, _reqTrans, _reqPO, _prodBOMParent, false);
+                PurchLine purchLine = ReqTransPoMarkFirm.ReqTransPoMarkFirmCoCHelper.createPurchLineNext(_this, _reqTrans, _reqPO, _prodBOMParent, false);
                 InventTable inventTable = InventTable.find(purchLine.ItemId);
                 EcoResProductMaster ecoResProductMaster = inventTable.Product().GetConcreteTable() as EcoResProductMaster;
 
