@@ -7,7 +7,6 @@ namespace Dynamics.AX.Application
     public enum ProdStatus { Created = 0, CostEstimated = 1, Scheduled = 2, Released = 3, StartedUp = 4, ReportedFinished = 5, Completed = 6 }
     public enum RouteJobType { Setup = 0, Process = 1 }
     public enum RouteOprPriority { Primary = 0 }
-    public enum ModuleInventPurchSales { Invent = 0, Purch = 1, Sales = 2 }
 
     public partial class ProdTable : Common
     {
@@ -215,33 +214,5 @@ namespace Dynamics.AX.Application
 
         /// <summary>Stand-in: the product's name is the item's name alias.</summary>
         public string productNameInUserLanguage() => NameAlias;
-    }
-
-    /// <summary>The item's setup per module (inventory, purchase, sales): its unit.</summary>
-    public partial class InventTableModule : Common
-    {
-        public static readonly int __k_InventTableModuleId = PredefinedFunctions.Tablename2id("InventTableModule");
-        public InventTableModule() : base(__k_InventTableModuleId) { }
-        public override Common makeRecord() => new InventTableModule();
-
-        public string ItemId { get => Get<string>(); set => Set(value); }
-        public ModuleInventPurchSales ModuleType { get => Get<ModuleInventPurchSales>(); set => Set(value); }
-        public string UnitId { get => Get<string>(); set => Set(value); }
-
-        public static InventTableModule find(string _itemId, ModuleInventPurchSales _moduleType, bool _forUpdate = false) => findBy<InventTableModule>(_forUpdate, "ItemId", _itemId, "ModuleType", _moduleType);
-    }
-
-    /// <summary>Converts quantities between units of a released product (stand-in: no unit conversions are set up, the quantity is kept).</summary>
-    public partial class EcoResProductUnitConverter : XppObjectBase
-    {
-        public static decimal convertGivenUnitSymbolsForReleasedProduct(string _itemId, string _inventDimId, decimal _qty, string _fromUnit, string _toUnit, NoYes _roundAbsoluteValue) => _qty;
-    }
-}
-
-namespace Dynamics.AX.Application.ExtensibleEnumValues
-{
-    public static class ModuleInventPurchSales_Values
-    {
-        public static readonly ModuleInventPurchSales Invent = ModuleInventPurchSales.Invent, Purch = ModuleInventPurchSales.Purch, Sales = ModuleInventPurchSales.Sales;
     }
 }
