@@ -10,7 +10,7 @@ namespace BRALERIXWholesaleProductionEnhancements.Example
 {
     public static partial class Program
     {
-        private static Session session;
+        public static Session session;
 
         public static void Main()
         {
@@ -18,10 +18,28 @@ namespace BRALERIXWholesaleProductionEnhancements.Example
             Session.LoadModel("Dynamics.AX.BRALERIXWholesaleProductionEnhancements");
             Console.WriteLine("Model loaded.");
             Items();
+            SalesOrders();
+            Quotations();
+            Purchase();
+            Configurator();
+            ProductionOrders();
+            ProductionFromSalesLines();
+            ShopFloorTracking();
+            QualityOrders();
         }
 
+        // The jobs of each area, in their own files (example/*.cs).
+        static partial void SalesOrders();
+        static partial void Quotations();
+        static partial void Purchase();
+        static partial void Configurator();
+        static partial void ProductionOrders();
+        static partial void ProductionFromSalesLines();
+        static partial void ShopFloorTracking();
+        static partial void QualityOrders();
+
         /// <summary>Saves a record as a form does: validateWrite, then insert; prints what the infolog got.</summary>
-        private static bool Save(Common record, string what)
+        public static bool Save(Common record, string what)
         {
             int before = session.Infolog.Count;
             bool ok = record.validateWrite();
@@ -34,7 +52,7 @@ namespace BRALERIXWholesaleProductionEnhancements.Example
             return ok;
         }
 
-        private static void PrintInfolog(int from)
+        public static void PrintInfolog(int from)
         {
             for (int i = from; i < session.Infolog.Count; i++)
             {
