@@ -11,7 +11,7 @@ namespace Dynamics.AX.Application
     public partial class xArgs : XppObjectBase
     {
         private string nameValue = "";
-        private object callerValue;
+        private XppObjectBase callerValue;
         private Common recordValue;
         private string parmValue = "";
         private int parmEnumValue;
@@ -22,8 +22,8 @@ namespace Dynamics.AX.Application
 
         public string name() => nameValue;
         public string name(string _name) => nameValue = _name;
-        public object caller() => callerValue;
-        public object caller(object _caller) => callerValue = _caller;
+        public XppObjectBase caller() => callerValue;
+        public XppObjectBase caller(XppObjectBase _caller) => callerValue = _caller;
         public Common record() => recordValue ?? new Common();
         public Common record(Common _record) => recordValue = _record;
         public int dataset() => recordValue == null ? 0 : recordValue.TableId;
@@ -102,6 +102,8 @@ namespace Dynamics.AX.Application
         private Form formValue;
         internal readonly List<FormDataSource> dataSources = new List<FormDataSource>();
         internal readonly FormDesign designValue = new FormDesign();
+        /// <summary>The data source the user last acted in (moved to or marked a record, clicked a button of).</summary>
+        internal FormDataSource selectionDataSource;
         public bool Closed;
         public bool ClosedOk;
 
@@ -400,6 +402,7 @@ namespace Dynamics.AX.Application
         /// <summary>Moves to a record, as a user clicking it in the grid; it becomes active.</summary>
         public virtual bool findRecord(Common _record)
         {
+            formRunValue.selectionDataSource = this;
             positionTo(_record.RecId);
             return cursorValue.RecId == _record.RecId && _record.RecId != 0;
         }
@@ -421,6 +424,7 @@ namespace Dynamics.AX.Application
         // Marking, as the user selects lines in the grid.
         public void markRecord(Common _record, int _mark)
         {
+            formRunValue.selectionDataSource = this;
             marked.Remove(_record.RecId);
             if (_mark != 0)
             {
@@ -715,6 +719,7 @@ namespace Dynamics.AX.Application
             if (ds != null)
             {
                 args.record(ds.cursor());
+                formRun().selectionDataSource = ds;
             }
             string[] item = Metadata.MenuItems.TryGetValue(menuItem, out string[] found) ? found : new[] { menuItem, "display" };
             new MenuFunction(menuItem, item[1] == "action" ? MenuItemType.Action : MenuItemType.Display).run(args);
@@ -749,7 +754,7 @@ namespace Dynamics.AX.Application
         public static MultiSelectionHelper createFromCaller(object _caller)
         {
             MultiSelectionHelper helper = construct();
-            helper.parmDatasource((_caller as FormRun)?.dataSource(1));
+            helper.parmDatasource((_caller as FormRun)?.selectionDataSource ?? (_caller as FormRun)?.dataSource(1));
             return helper;
         }
 

@@ -92,7 +92,8 @@ namespace Dynamics.AX.Application
         protected virtual bool canRunInNewSession() => true;
         public virtual bool canGoBatch() => false;
         public virtual void run() { }
-        public virtual string caption() => description();
+        /// <summary>The job's caption: the static description() its class declares, else description().</summary>
+        public virtual string caption() => GetType().GetMethod("description", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy, null, Type.EmptyTypes, null)?.Invoke(null, null) as string ?? description();
         public virtual string description() => GetType().Name;
         public bool parmInBatch() => batch;
 
@@ -212,9 +213,9 @@ namespace Dynamics.AX.Application
         {
             foreach (MethodInfo member in DataMembers(contract.GetType()))
             {
-                string label = member.GetCustomAttribute<SysOperationLabelAttribute>()?.Label;
+                string label = MemberAttribute<SysOperationLabelAttribute>(member)?.Label;
                 DialogField field = dialogValue.addFieldValue(member.Name, member.Invoke(contract, new object[0]), label == null ? member.Name : LabelHelper.GetLabel("", label));
-                field.visible(member.GetCustomAttribute<SysOperationControlVisibilityAttribute>()?.Visible ?? true);
+                field.visible(MemberAttribute<SysOperationControlVisibilityAttribute>(member)?.Visible ?? true);
                 bindInfoValue.fields[member.Name] = field;
             }
         }
@@ -232,6 +233,10 @@ namespace Dynamics.AX.Application
                 setter?.Invoke(contract, new[] { TableDict.Convert(field.value(), member.ReturnType) });
             }
         }
+
+        /// <summary>An attribute of a data member, from whichever of its overloads carries it.</summary>
+        internal static T MemberAttribute<T>(MethodInfo _member) where T : Attribute =>
+            _member.DeclaringType.GetMethods(BindingFlags.Public | BindingFlags.Instance).Where(m => m.Name == _member.Name).Select(m => m.GetCustomAttribute<T>()).FirstOrDefault(a => a != null);
 
         /// <summary>The contract's data members: its parm methods marked DataMember, in their getter form.</summary>
         internal static IEnumerable<MethodInfo> DataMembers(Type _contract)

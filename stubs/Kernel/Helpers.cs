@@ -45,6 +45,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
 {
     using System;
     using System.Collections.Generic;
+    using System.Linq;
     using AxShared;
 
     public enum NoYes
@@ -137,7 +138,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public static decimal ObjectToReal(object _value) => _value == null ? 0 : Convert.ToDecimal(_value is Enum ? Convert.ToInt64(_value) : _value);
         public static Date ObjectToDate(object _value) => _value is Date d ? d : _value is DateTime t ? new Date(t) : new Date();
         public static object[] ObjectToContainer(object _value) => _value as object[] ?? new object[0];
-        public static object ObjectToCommon(object _value) => _value as Common;
+        public static Common ObjectToCommon(object _value) => _value as Common;
 
         /// <summary>A record seen as a map or another table: the same buffer when it is one, else a copy of the common fields.</summary>
         public static T CastCommon<T>(Common _record, CommonCastMode _mode, CommonCastContext _context) where T : Common
@@ -154,7 +155,8 @@ namespace Microsoft.Dynamics.Ax.Xpp
 
     public static class EqualHelper
     {
-        public static bool Equal(object _a, object _b) => ValueComparer.Instance.Compare(_a, _b) == 0;
+        /// <summary>x == y: containers element by element, other values as the database compares them.</summary>
+        public static bool Equal(object _a, object _b) => _a is object[] x && _b is object[] y ? x.Length == y.Length && x.Zip(y, Equal).All(e => e) : ValueComparer.Instance.Compare(_a, _b) == 0;
     }
 
     public static class TrueFalseHelper

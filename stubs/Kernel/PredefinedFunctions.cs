@@ -61,6 +61,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public static void ReplaceRetryCount(int _count) { }
         public static int TryStart(ref string _prefix) { _prefix = ""; return Session.Current.Db.TtsLevel; }
         public static int TryStart(ref object _prefix) { _prefix = null; return Session.Current.Db.TtsLevel; }
+        public static int TryStart(ref nint _prefix) { _prefix = 0; return Session.Current.Db.TtsLevel; }
         public static int TryBlockLevelCount() => 0;
         public static void EnterTryBlock() { }
         public static void SetTryBlockLevelCount(int _count) { }
@@ -107,6 +108,8 @@ namespace Microsoft.Dynamics.Ax.Xpp
 
         public static decimal Min(decimal _a, decimal _b) => Math.Min(_a, _b);
         public static int Min(int _a, int _b) => Math.Min(_a, _b);
+        /// <summary>min(...) over values of any one type (numbers, dates): the smallest as the database compares them.</summary>
+        public static object Min(params object[] _values) => _values.OrderBy(v => v, ValueComparer.Instance).First();
         public static decimal Max(decimal _a, decimal _b) => Math.Max(_a, _b);
 
         // Session.

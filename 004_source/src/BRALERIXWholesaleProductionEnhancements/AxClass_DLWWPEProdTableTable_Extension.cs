@@ -78,7 +78,7 @@ public  sealed class DLWWPEProdTableTable_Extension : Microsoft.Dynamics.Ax.Xpp.
                     _inventDimFieldId = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToInt(xppPrePostArgs.getArg("_inventDimFieldId"));
                 }
             }
-            ProdTable.ProdTableCoCHelper.__n9a458b02f761eeb5d65317e6(_this, _inventDim, _inventDimFieldId);
+            ProdTable.ProdTableCoCHelper.modifiedInventDimNext(_this, _inventDim, _inventDimFieldId);
             if (_inventDimFieldId == InventDim.__k_InventLocationId_ID)
             {
                 InventTable inventTable_ = InventTable.find(_this.ItemId);

@@ -125,7 +125,7 @@ namespace Dynamics.AX.Application
                     rangeSalesId.value(salesTable.SalesId);
                 }
 
-                ProdTableListPageInteraction.ProdTableListPageInteractionCoCHelper.__nd3ccbde669ea5ed0675d07ab(_this, _query);
+                ProdTableListPageInteraction.ProdTableListPageInteractionCoCHelper.initializeQueryNext(_this, _query);
                 if (it != null)
                 {
                     xppEventArgs.setArg(@"_query", _query);
@@ -189,7 +189,7 @@ namespace Dynamics.AX.Application
                 listPage.actionPaneControlVisible(@"DLWWPEAppMobileProdTracking", CastHelper.ToBoolean((int)(Microsoft.Dynamics.Ax.Xpp.NoYes)ProdParameters.find().getFieldValue(@"DLWWPEAppMobilePointageProd")));
                 listPage.actionPaneControlEnabled(@"DLWWPEAppMobileProdTracking", disabled);
 
-                ProdTableListPageInteraction.ProdTableListPageInteractionCoCHelper.__n63453aea59414843cb0da734(_this);
+                ProdTableListPageInteraction.ProdTableListPageInteractionCoCHelper.setButtonAccessNext(_this);
 
                 if(iv != null)
                 {

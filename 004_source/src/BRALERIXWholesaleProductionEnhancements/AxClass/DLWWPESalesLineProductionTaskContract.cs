@@ -777,6 +777,114 @@ namespace Dynamics.AX.Application
             return this.parmSiteLevelSplitParameterCore(_siteLevelSplitParameter, useDefault);
         }
 
+        [DebuggerHidden]
+        public Microsoft.Dynamics.Ax.Xpp.AxShared.Date parmDlvDate()
+        {
+            return this.parmDlvDate(this.dlvDate, true);
+        }
+
+        [DebuggerHidden]
+        public Microsoft.Dynamics.Ax.Xpp.AxShared.Date parmDlvDate(Microsoft.Dynamics.Ax.Xpp.AxShared.Date _dlvDate)
+        {
+            return this.parmDlvDate(_dlvDate, false);
+        }
+
+        [DebuggerHidden]
+        public string parmComment()
+        {
+            return this.parmComment(this.comment, true);
+        }
+
+        [DebuggerHidden]
+        public string parmComment(string _comment)
+        {
+            return this.parmComment(_comment, false);
+        }
+
+        [DebuggerHidden]
+        public NoYes parmSplit()
+        {
+            return this.parmSplit(this.split, true);
+        }
+
+        [DebuggerHidden]
+        public NoYes parmSplit(NoYes _split)
+        {
+            return this.parmSplit(_split, false);
+        }
+
+        [DebuggerHidden]
+        public int parmSplitBy()
+        {
+            return this.parmSplitBy(this.splitBy, true);
+        }
+
+        [DebuggerHidden]
+        public int parmSplitBy(int _splitBy)
+        {
+            return this.parmSplitBy(_splitBy, false);
+        }
+
+        [DebuggerHidden]
+        public string parmInventLocationId()
+        {
+            return this.parmInventLocationId(this.inventLocationId, true);
+        }
+
+        [DebuggerHidden]
+        public string parmInventLocationId(string _inventLocationId)
+        {
+            return this.parmInventLocationId(_inventLocationId, false);
+        }
+
+        [DebuggerHidden]
+        public object[] parmSalesLineCon()
+        {
+            return this.parmSalesLineCon(this.salesLineCon, true);
+        }
+
+        [DebuggerHidden]
+        public object[] parmSalesLineCon(object[] _salesLineCon)
+        {
+            return this.parmSalesLineCon(_salesLineCon, false);
+        }
+
+        [DebuggerHidden]
+        public bool parmProdParameterCompanyUsage()
+        {
+            return this.parmProdParameterCompanyUsage(this.prodParameterCompanyUsage, true);
+        }
+
+        [DebuggerHidden]
+        public bool parmProdParameterCompanyUsage(bool _prodParameterCompanyUsage)
+        {
+            return this.parmProdParameterCompanyUsage(_prodParameterCompanyUsage, false);
+        }
+
+        [DebuggerHidden]
+        public bool parmSiteLevelSODateParameter()
+        {
+            return this.parmSiteLevelSODateParameter(this.siteLevelSODateParameter, true);
+        }
+
+        [DebuggerHidden]
+        public bool parmSiteLevelSODateParameter(bool _siteLevelSODateParameter)
+        {
+            return this.parmSiteLevelSODateParameter(_siteLevelSODateParameter, false);
+        }
+
+        [DebuggerHidden]
+        public bool parmSiteLevelSplitParameter()
+        {
+            return this.parmSiteLevelSplitParameter(this.siteLevelSplitParameter, true);
+        }
+
+        [DebuggerHidden]
+        public bool parmSiteLevelSplitParameter(bool _siteLevelSplitParameter)
+        {
+            return this.parmSiteLevelSplitParameter(_siteLevelSplitParameter, false);
+        }
+
         public class DLWWPESalesLineProductionTaskContractCoCHelper
         {
             public static List<DLWWPESalesLineProductionTaskContract.ParmDlvDateHandler> parmDlvDateList = new List<DLWWPESalesLineProductionTaskContract.ParmDlvDateHandler>(4);

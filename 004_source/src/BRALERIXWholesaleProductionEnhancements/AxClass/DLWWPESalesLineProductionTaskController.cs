@@ -668,7 +668,8 @@ namespace Dynamics.AX.Application
                 }
 
                 // setter verdiene på controllerens kontrakt
-                _contract.parmSplit(split);
+                _contract.parmSplit(split ? NoYes.Yes : NoYes.No);
+                _contract.parmSplitBy(1);
                 _contract.parmProdParameterCompanyUsage(this.prodParameterCompanyUsage);
                 _contract.parmSiteLevelSODateParameter(this.siteLevelSODateParameter);
                 _contract.parmSiteLevelSplitParameter(this.siteLevelSplitParameter);

@@ -11,6 +11,31 @@ namespace Dynamics.AX.Application
 
     public partial class DLWWPESalesLineProductionTaskHandler : Runbase
     {
+        public static XppPrePostDelegate na;
+        public static XppPrePostDelegate nb;
+        public static XppPrePostDelegate nc;
+        public static XppPrePostDelegate nd;
+        public static XppPrePostDelegate ne;
+        public static XppPrePostDelegate nf;
+        public static XppPrePostDelegate ng;
+        public static XppPrePostDelegate nh;
+        public static XppPrePostDelegate ni;
+        public static XppPrePostDelegate nj;
+        public static XppPrePostDelegate nk;
+        public static XppPrePostDelegate nl;
+        public static XppPrePostDelegate nm;
+        public static XppPrePostDelegate nn;
+        public static XppPrePostDelegate no;
+        public static XppPrePostDelegate np;
+        public static XppPrePostDelegate nq;
+        public static XppPrePostDelegate nr;
+
+        [DebuggerHidden]
+        public override bool unpack([In] object[] packedClass)
+        {
+            return this.ob(packedClass);
+        }
+
         public bool ob([In] object[] packedClass)
         {
             XppPrePostArgs args1 = null;
@@ -74,7 +99,7 @@ namespace Dynamics.AX.Application
                 Stack<int> stack = null;
                 try
                 {
-                    stack = this.ol(@"validate");
+                    stack = this.getCoCCounter(@"validate");
                     stack.Push(0);
                     return DLWWPESalesLineProductionTaskHandlerCoCHelper.qm(this, _calledFrom, chainCalls);
                 }
@@ -83,7 +108,7 @@ namespace Dynamics.AX.Application
                     stack.Pop();
                     if (stack.Count <= 0)
                     {
-                        this.om(@"validate");
+                        this.removeCoCCounter(@"validate");
                     }
                 }
             }
@@ -145,19 +170,19 @@ namespace Dynamics.AX.Application
             {
                 try
                 {
-                    if (oo() == null)
+                    if (getSessionStack1() == null)
                     {
-                        op(new Stack<int>());
+                        setSessionStack1(new Stack<int>());
                     }
-                    oo().Push(0);
+                    getSessionStack1().Push(0);
                     return DLWWPESalesLineProductionTaskHandlerCoCHelper.qn(null);
                 }
                 finally
                 {
-                    oo().Pop();
-                    if (oo().Count <= 0)
+                    getSessionStack1().Pop();
+                    if (getSessionStack1().Count <= 0)
                     {
-                        op(null);
+                        setSessionStack1(null);
                     }
                 }
             }
@@ -208,19 +233,19 @@ namespace Dynamics.AX.Application
             {
                 try
                 {
-                    if (oq() == null)
+                    if (getSessionStack2() == null)
                     {
-                        os(new Stack<int>());
+                        setSessionStack2(new Stack<int>());
                     }
-                    oq().Push(0);
+                    getSessionStack2().Push(0);
                     return DLWWPESalesLineProductionTaskHandlerCoCHelper.qo(null);
                 }
                 finally
                 {
-                    oq().Pop();
-                    if (oq().Count <= 0)
+                    getSessionStack2().Pop();
+                    if (getSessionStack2().Count <= 0)
                     {
-                        os(null);
+                        setSessionStack2(null);
                     }
                 }
             }
@@ -264,6 +289,18 @@ namespace Dynamics.AX.Application
             return str;
         }
 
+        [DebuggerHidden]
+        public FormDataSource parmSalesLineDataSource()
+        {
+            return this.parmSalesLineDataSource(this.salesLineDataSource, true);
+        }
+
+        [DebuggerHidden]
+        public FormDataSource parmSalesLineDataSource([In] FormDataSource _salesLineDataSource)
+        {
+            return this.parmSalesLineDataSource(_salesLineDataSource, false);
+        }
+
         [EditorBrowsable(EditorBrowsableState.Never), OptionalParameterGeneratedMethod, DebuggerHidden]
         public virtual FormDataSource parmSalesLineDataSource([In] FormDataSource _salesLineDataSource, [In, DefaultParameterValue(true)] bool chainCalls)
         {
@@ -276,7 +313,7 @@ namespace Dynamics.AX.Application
                 Stack<int> stack = null;
                 try
                 {
-                    stack = this.ol(@"parmSalesLineDataSource");
+                    stack = this.getCoCCounter(@"parmSalesLineDataSource");
                     stack.Push(0);
                     return DLWWPESalesLineProductionTaskHandlerCoCHelper.qp(this, _salesLineDataSource, chainCalls);
                 }
@@ -285,7 +322,7 @@ namespace Dynamics.AX.Application
                     stack.Pop();
                     if (stack.Count <= 0)
                     {
-                        this.om(@"parmSalesLineDataSource");
+                        this.removeCoCCounter(@"parmSalesLineDataSource");
                     }
                 }
             }
@@ -337,6 +374,18 @@ namespace Dynamics.AX.Application
             return result;
         }
 
+        [DebuggerHidden]
+        public SalesLine parmSalesLine()
+        {
+            return this.parmSalesLine(this.salesLine, true);
+        }
+
+        [DebuggerHidden]
+        public SalesLine parmSalesLine([In] SalesLine _salesLine)
+        {
+            return this.parmSalesLine(_salesLine, false);
+        }
+
         [EditorBrowsable(EditorBrowsableState.Never), OptionalParameterGeneratedMethod, DebuggerHidden]
         public virtual SalesLine parmSalesLine([In] SalesLine _salesLine, [In, DefaultParameterValue(true)] bool chainCalls)
         {
@@ -349,7 +398,7 @@ namespace Dynamics.AX.Application
                 Stack<int> stack = null;
                 try
                 {
-                    stack = this.ol(@"parmSalesLine");
+                    stack = this.getCoCCounter(@"parmSalesLine");
                     stack.Push(0);
                     return DLWWPESalesLineProductionTaskHandlerCoCHelper.qq(this, _salesLine, chainCalls);
                 }
@@ -358,7 +407,7 @@ namespace Dynamics.AX.Application
                     stack.Pop();
                     if (stack.Count <= 0)
                     {
-                        this.om(@"parmSalesLine");
+                        this.removeCoCCounter(@"parmSalesLine");
                     }
                 }
             }
@@ -426,6 +475,126 @@ namespace Dynamics.AX.Application
                 }
             }
             return result;
+        }
+        public class DLWWPESalesLineProductionTaskHandlerCoCHelper
+        {
+            public static List<Func<DLWWPESalesLineProductionTaskHandler, XppObjectBase, bool>> validateList = new List<Func<DLWWPESalesLineProductionTaskHandler, XppObjectBase, bool>>(4);
+            public static List<Type> validateTypeList = new List<Type>(4);
+            public static List<Func<DLWWPESalesLineProductionTaskHandler>> constructList = new List<Func<DLWWPESalesLineProductionTaskHandler>>(4);
+            public static List<Type> constructTypeList = new List<Type>(4);
+            public static List<Func<string>> descriptionList = new List<Func<string>>(4);
+            public static List<Type> descriptionTypeList = new List<Type>(4);
+            public static List<Func<DLWWPESalesLineProductionTaskHandler, FormDataSource, FormDataSource>> parmSalesLineDataSourceList = new List<Func<DLWWPESalesLineProductionTaskHandler, FormDataSource, FormDataSource>>(4);
+            public static List<Type> parmSalesLineDataSourceTypeList = new List<Type>(4);
+            public static List<Func<DLWWPESalesLineProductionTaskHandler, SalesLine, SalesLine>> parmSalesLineList = new List<Func<DLWWPESalesLineProductionTaskHandler, SalesLine, SalesLine>>(4);
+            public static List<Type> parmSalesLineTypeList = new List<Type>(4);
+            public static List<Action<DLWWPESalesLineProductionTaskHandler, string, object[]>> MarkInventTransOKList = new List<Action<DLWWPESalesLineProductionTaskHandler, string, object[]>>(4);
+            public static List<Type> MarkInventTransOKTypeList = new List<Type>(4);
+            public static List<Action<Args>> mainList = new List<Action<Args>>(4);
+            public static List<Type> mainTypeList = new List<Type>(4);
+            public static List<Func<DLWWPESalesLineProductionTaskHandler, bool>> canRunInNewSessionList = new List<Func<DLWWPESalesLineProductionTaskHandler, bool>>(4);
+            public static List<Type> canRunInNewSessionTypeList = new List<Type>(4);
+            public static List<Func<SalesLine, DLWWPEProductionType>> productionTypeForSalesLineList = new List<Func<SalesLine, DLWWPEProductionType>>(4);
+            public static List<Type> productionTypeForSalesLineTypeList = new List<Type>(4);
+
+            private static int nextIndex(DLWWPESalesLineProductionTaskHandler instance, Stack<int> s, int count, List<Type> typeList)
+            {
+                if (s == null || s.Count == 0)
+                {
+                    return count;
+                }
+                int i = s.Pop();
+                while (i < count && i < typeList.Count && !instance.GetType().Equals(typeList[i]) && !instance.GetType().IsSubclassOf(typeList[i]))
+                {
+                    i++;
+                }
+                s.Push(i < count ? i + 1 : i);
+                return i;
+            }
+
+            private static int nextStaticIndex(Stack<int> s, int count)
+            {
+                if (s == null || s.Count == 0)
+                {
+                    return count;
+                }
+                int i = s.Pop();
+                s.Push(i < count ? i + 1 : i);
+                return i;
+            }
+
+            [DebuggerHidden]
+            public static bool qm(DLWWPESalesLineProductionTaskHandler instance, XppObjectBase _calledFrom, bool chainCalls)
+            {
+                int i = nextIndex(instance, instance.getCoCCounter(@"validate"), validateList.Count, validateTypeList);
+                return i < validateList.Count ? validateList[i](instance, _calledFrom) : instance.oc(_calledFrom, chainCalls);
+            }
+
+            [DebuggerHidden]
+            public static DLWWPESalesLineProductionTaskHandler qn(DLWWPESalesLineProductionTaskHandler instance)
+            {
+                int i = nextStaticIndex(getSessionStack1(), constructList.Count);
+                return i < constructList.Count ? constructList[i]() : DLWWPESalesLineProductionTaskHandler.od();
+            }
+
+            [DebuggerHidden]
+            public static string qo(DLWWPESalesLineProductionTaskHandler instance)
+            {
+                int i = nextStaticIndex(getSessionStack2(), descriptionList.Count);
+                return i < descriptionList.Count ? descriptionList[i]() : DLWWPESalesLineProductionTaskHandler.oe();
+            }
+
+            [DebuggerHidden]
+            public static FormDataSource qp(DLWWPESalesLineProductionTaskHandler instance, FormDataSource _salesLineDataSource, bool chainCalls)
+            {
+                int i = nextIndex(instance, instance.getCoCCounter(@"parmSalesLineDataSource"), parmSalesLineDataSourceList.Count, parmSalesLineDataSourceTypeList);
+                return i < parmSalesLineDataSourceList.Count ? parmSalesLineDataSourceList[i](instance, _salesLineDataSource) : instance.of(_salesLineDataSource, chainCalls);
+            }
+
+            [DebuggerHidden]
+            public static SalesLine qq(DLWWPESalesLineProductionTaskHandler instance, SalesLine _salesLine, bool chainCalls)
+            {
+                int i = nextIndex(instance, instance.getCoCCounter(@"parmSalesLine"), parmSalesLineList.Count, parmSalesLineTypeList);
+                return i < parmSalesLineList.Count ? parmSalesLineList[i](instance, _salesLine) : instance.og(_salesLine, chainCalls);
+            }
+
+            [DebuggerHidden]
+            public static void NextMarkInventTransOK(DLWWPESalesLineProductionTaskHandler instance, string _inventMarkingIssueTransId, object[] _container)
+            {
+                int i = nextIndex(instance, instance.getCoCCounter(@"MarkInventTransOK"), MarkInventTransOKList.Count, MarkInventTransOKTypeList);
+                if (i < MarkInventTransOKList.Count)
+                {
+                    MarkInventTransOKList[i](instance, _inventMarkingIssueTransId, _container);
+                    return;
+                }
+                instance.MarkInventTransOK_Original(_inventMarkingIssueTransId, _container);
+            }
+
+            [DebuggerHidden]
+            public static void qs(DLWWPESalesLineProductionTaskHandler instance, Args args)
+            {
+                int i = nextStaticIndex(getMainCoCStack(), mainList.Count);
+                if (i < mainList.Count)
+                {
+                    mainList[i](args);
+                    return;
+                }
+                DLWWPESalesLineProductionTaskHandler.mainImplementation(args);
+            }
+
+            [DebuggerHidden]
+            public static bool qt(DLWWPESalesLineProductionTaskHandler instance)
+            {
+                int i = nextIndex(instance, instance.getCoCCounter(@"canRunInNewSession"), canRunInNewSessionList.Count, canRunInNewSessionTypeList);
+                return i < canRunInNewSessionList.Count ? canRunInNewSessionList[i](instance) : instance.canRunInNewSessionImplementation();
+            }
+
+            [DebuggerHidden]
+            public static DLWWPEProductionType qu(DLWWPESalesLineProductionTaskHandler instance, SalesLine _salesLine)
+            {
+                int i = nextStaticIndex(ov(), productionTypeForSalesLineList.Count);
+                return i < productionTypeForSalesLineList.Count ? productionTypeForSalesLineList[i](_salesLine) : DLWWPESalesLineProductionTaskHandler.productionTypeForSalesLineImplementation(_salesLine);
+            }
         }
     }
 }

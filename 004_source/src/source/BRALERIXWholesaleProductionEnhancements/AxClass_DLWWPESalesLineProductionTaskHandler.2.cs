@@ -75,7 +75,7 @@ namespace Dynamics.AX.Application
                     ptable.SchedStart = ptable.SchedDate;
                     ptable.SchedEnd = ptable.SchedDate;
 
-                    ptable.setFieldValue("DLWWPESplit", NoYes.No);
+                    ptable.setFieldValue("DLWWPESplit", Microsoft.Dynamics.Ax.Xpp.NoYes.No);
                     ptable.setFieldValue("DLWWPESplitBy", 0);
                     ptable.setFieldValue("DLWWPEComment", Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(comment, "Description"));
                     ptable.setFieldValue("DLWWPESalesId", Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(_salesLine.SalesId, "SalesId"));
@@ -96,7 +96,7 @@ namespace Dynamics.AX.Application
                     ttsbonnbomtable.BOMQty = qty;
                     ttsbonnbomtable.ProdLineType = BOMType.Item;
 
-                    ttsbonnbomtable.setFieldValue("DLWWPEleadingSerialItem", NoYes.Yes);
+                    ttsbonnbomtable.setFieldValue("DLWWPEleadingSerialItem", Microsoft.Dynamics.Ax.Xpp.NoYes.Yes);
 
                     ttsbonnbomtable.QtyInventCalc = ttsbonnbomtable.BOMQty;
                     ttsbonnbomtable.RemainBOMPhysical = ttsbonnbomtable.BOMQty;
@@ -431,6 +431,8 @@ namespace Dynamics.AX.Application
             return result;
         }
 
+        private System.Collections.Generic.Dictionary<string, System.Collections.Generic.Stack<int>> ns;
+
         private System.Collections.Generic.Stack<int> getCoCCounter(string _p1)
         {
             if (ns == null) ns = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.Stack<int>>();
@@ -469,6 +471,21 @@ namespace Dynamics.AX.Application
         public static System.Collections.Generic.Stack<int> getMainCoCStack()
         {
             return (System.Collections.Generic.Stack<int>)Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetObjectInSession(Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetKey((long)typeof(DLWWPESalesLineProductionTaskHandler).TypeHandle.Value, 3));
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        public static void ou(System.Collections.Generic.Stack<int> value)
+        {
+            Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.SetObjectInSession(Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetKey((long)typeof(DLWWPESalesLineProductionTaskHandler).TypeHandle.Value, 3), value);
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        public static System.Collections.Generic.Stack<int> ov()
+        {
+            return (System.Collections.Generic.Stack<int>)Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetObjectInSession(Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetKey((long)typeof(DLWWPESalesLineProductionTaskHandler).TypeHandle.Value, 4));
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        public static void ow(System.Collections.Generic.Stack<int> value)
+        {
+            Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.SetObjectInSession(Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetKey((long)typeof(DLWWPESalesLineProductionTaskHandler).TypeHandle.Value, 4), value);
         }
     }
 }

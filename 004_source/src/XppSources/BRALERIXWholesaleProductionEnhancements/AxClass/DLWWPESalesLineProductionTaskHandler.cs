@@ -291,7 +291,7 @@ namespace Dynamics.AX.Application
                 global::System.Collections.Generic.Stack<int> s = null;
                 try
                 {
-                    s = InitializeFlowControlState("MarkInventTransOK");
+                    s = getCoCCounter("MarkInventTransOK");
                     s.Push(0);
                     DLWWPESalesLineProductionTaskHandlerCoCHelper.NextMarkInventTransOK(this, _inventMarkingIssueTransId, _container);
                     return;
@@ -302,7 +302,7 @@ namespace Dynamics.AX.Application
 
                     if (s.Count <= 0)
                     {
-                        CleanupFlowControlState("MarkInventTransOK");
+                        removeCoCCounter("MarkInventTransOK");
                     }
                 }
             }

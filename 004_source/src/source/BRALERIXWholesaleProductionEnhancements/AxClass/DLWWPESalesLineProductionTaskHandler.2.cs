@@ -95,7 +95,7 @@ namespace Dynamics.AX.Application
                     if (!prodExists)
                     {
                         promptRequired = true;
-                        if (this.productionTypeForSalesLine(salesLine) == Dynamics.AX.Application.ExtensibleEnumValues.DLWWPEProductionType_Values.Task)
+                        if (productionTypeForSalesLine(salesLine) == Dynamics.AX.Application.ExtensibleEnumValues.DLWWPEProductionType_Values.Task)
                         {
                             hasTaskLines = true;
                         }
@@ -240,7 +240,7 @@ namespace Dynamics.AX.Application
                     }
                     else
                     {
-                        if (this.productionTypeForSalesLine(salesLine) == Dynamics.AX.Application.ExtensibleEnumValues.DLWWPEProductionType_Values.Task)
+                        if (productionTypeForSalesLine(salesLine) == Dynamics.AX.Application.ExtensibleEnumValues.DLWWPEProductionType_Values.Task)
                         {
                             this.createTaskOrder(salesLine);
                         }

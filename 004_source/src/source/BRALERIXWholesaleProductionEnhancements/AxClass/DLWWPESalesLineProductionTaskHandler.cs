@@ -120,6 +120,11 @@ namespace Dynamics.AX.Application
             return new object[] { 1, PredefinedFunctions.ContainerPack(comment) };
         }
 
+        public override void run()
+        {
+            this.createProductionOrTask();
+        }
+
         public virtual bool runsImpersonated()
         {
             return true;

@@ -180,6 +180,10 @@ namespace Dynamics.AX.Application
                 {
                     this.createTransferOrder(_salesLine, _contract);
                 }
+                else if (DLWWPESalesLineProductionTaskController.productionTypeForSalesLine(_salesLine) == Dynamics.AX.Application.ExtensibleEnumValues.DLWWPEProductionType_Values.Task)
+                {
+                    this.createTaskOrder(_salesLine, _contract);
+                }
                 else
                 {
                     this.createProductionOrder(_salesLine, _contract);
@@ -289,7 +293,14 @@ namespace Dynamics.AX.Application
                     {
                         throw Microsoft.Dynamics.Ax.Xpp.XppExceptions.Throw(Global.error(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.strfmt(Microsoft.Dynamics.Ax.Xpp.LabelHelper.GetLabel("DLWWPE", "DLWWPE1030"), inventTransferLine.TransferId, inventTransferLine.ItemId)));
                     }
-                    this.createProductionOrderFromTransferLine(inventTransferLine, _salesLine, _contract);
+                    if (DLWWPESalesLineProductionTaskController.productionTypeForSalesLine(_salesLine) == Dynamics.AX.Application.ExtensibleEnumValues.DLWWPEProductionType_Values.Task)
+                    {
+                        this.createTaskOrderFromTransferLine(inventTransferLine, _salesLine, _contract);
+                    }
+                    else
+                    {
+                        this.createProductionOrderFromTransferLine(inventTransferLine, _salesLine, _contract);
+                    }
                     prodTable = new ProdTable();
                     prodTable.Find(prodTable.__tablehandle());
                     prodTable.FirstOnly();

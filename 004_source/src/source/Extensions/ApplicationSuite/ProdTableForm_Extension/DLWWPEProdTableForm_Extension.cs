@@ -79,7 +79,7 @@ namespace Dynamics.AX.Application
                 }
                 ((FormFunctionButtonControl)_this.design().controlName("DLWWPEAppMobileProdTracking")).visible(CastHelper.ToBoolean((int)(Microsoft.Dynamics.Ax.Xpp.NoYes)ProdParameters.find().getFieldValue("DLWWPEAppMobilePointageProd")));
                 ((FormFunctionButtonControl)_this.design().controlName("DLWWPEAppMobileProdTracking")).enabled(enabled);
-                Dynamics.AX.Application.Forms.ProdTable.ProdTableCoCHelper.__n8df48f98ed123c891fd3f0f3(_this);
+                Dynamics.AX.Application.Forms.ProdTable.ProdTableCoCHelper.enableControlsActiveNext(_this);
                 if (cq != null)
                 {
                     args.setCalledWhen(XppEventHandlerCalledWhen.Post);
@@ -113,7 +113,7 @@ namespace Dynamics.AX.Application
                         cr(args);
                     }
                 }
-                Dynamics.AX.Application.Forms.ProdTable.ProdTableCoCHelper.__nedf5550e2b3a412e32b4d4bc(_this);
+                Dynamics.AX.Application.Forms.ProdTable.ProdTableCoCHelper.initNext(_this);
                 ((FormFunctionButtonControl)_this.design().controlName("DLWWPEAppMobileProdTracking")).visible(CastHelper.ToBoolean((int)(Microsoft.Dynamics.Ax.Xpp.NoYes)ProdParameters.find().getFieldValue("DLWWPEAppMobilePointageProd")));
                 if (cs != null)
                 {
