@@ -487,17 +487,6 @@ namespace Dynamics.AX.Application
     }
 
     /// <summary>A BOM line: a component and its quantity per unit of the item.</summary>
-    public partial class BOM : Common
-    {
-        public static readonly int __k_BOMId = PredefinedFunctions.Tablename2id("BOM");
-        public BOM() : base(__k_BOMId) { }
-        public override Common makeRecord() => new BOM();
-
-        public string BOMId { get => Get<string>(); set => Set(value); }
-        public string ItemId { get => Get<string>(); set => Set(value); }
-        public decimal BOMQty { get => Get<decimal>(); set => Set(value); }
-    }
-
     /// <summary>Calculates an item's cost price from its BOM (components at their costing version cost price, sub-BOMs exploded) and writes it into the costing version.</summary>
     public partial class BomCalcJob_Item : Runbase
     {

@@ -7,7 +7,7 @@ namespace Dynamics.AX.Application
     using Microsoft.Dynamics.Ax.Xpp;
 
     public enum ReqMarkUpdate { No = 0, Standard = 1 }
-    public enum ReqRefType { None = 0, Sales = 1, PlannedPurchOrder = 2, Purch = 3, TransferPlannedOrder = 4 }
+    public enum ReqRefType { None = 0, Sales = 1, PlannedPurchOrder = 2, Purch = 3, TransferPlannedOrder = 4, ProdPlannedOrder = 5 }
 
     /// <summary>A requirement transaction: a demand (issue, negative quantity) or a supply (receipt) of an item.</summary>
     public partial class ReqTrans : Common
