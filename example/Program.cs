@@ -24,6 +24,7 @@ namespace BRALERIXWholesaleProductionEnhancements.Example
             Configurator();
             ProductionOrders();
             ProductionFromSalesLines();
+            ProductionTaskHandler();
             ShopFloorTracking();
             QualityOrders();
         }
@@ -35,6 +36,7 @@ namespace BRALERIXWholesaleProductionEnhancements.Example
         static partial void Configurator();
         static partial void ProductionOrders();
         static partial void ProductionFromSalesLines();
+        static partial void ProductionTaskHandler();
         static partial void ShopFloorTracking();
         static partial void QualityOrders();
 
