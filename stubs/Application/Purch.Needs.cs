@@ -23,5 +23,6 @@ namespace Dynamics.AX.Application
     public partial class InventTable
     {
         public string ReqGroupId { get => Get<string>(); set => Set(value); }
+        public string PrimaryVendorId { get => Get<string>(); set => Set(value); }
     }
 }

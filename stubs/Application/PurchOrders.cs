@@ -131,6 +131,7 @@ namespace Dynamics.AX.Application
         private string vendAccount = "";
         private SalesLine salesLine = new SalesLine();
         private PurchTable purchTableValue = new PurchTable();
+        private DialogField dialogVendAccount;
 
         public static PurchAutoCreate_Sales construct() => new PurchAutoCreate_Sales();
 
@@ -139,6 +140,30 @@ namespace Dynamics.AX.Application
         public void addSalesLine(SalesLine _salesLine) => salesLines.Add(_salesLine);
 
         public PurchTable purchTable() => purchTableValue;
+
+        /// <summary>The dialog asks for the vendor of the purchase order.</summary>
+        public override XppObjectBase dialog()
+        {
+            base.dialog();
+            dialogVendAccount = dialogRunbase.addFieldValue("VendAccount", vendAccount, "Vendor account");
+            return dialogRunbase;
+        }
+
+        public override bool getFromDialog()
+        {
+            vendAccount = (string)dialogVendAccount.value() ?? "";
+            return true;
+        }
+
+        /// <summary>A purchase order needs a vendor and a sales line.</summary>
+        public override bool validate(XppObjectBase _calledFrom, bool _calledFromIsDefault)
+        {
+            if (string.IsNullOrEmpty(vendAccount))
+            {
+                return Global.checkFailed(PredefinedFunctions.strfmt(LabelHelper.GetLabel("SYS", "@SYS84753"), "Vendor account"));
+            }
+            return salesLines.Count > 0 || Global.checkFailed("No sales line is selected.");
+        }
 
         public override void run()
         {
@@ -155,6 +180,7 @@ namespace Dynamics.AX.Application
                 createPurchaseLine(purchLine);
             }
             PredefinedFunctions.ttscommit();
+            Global.info(PredefinedFunctions.strfmt("Purchase order %1 created for vendor %2.", purchTableValue.PurchId, vendAccount));
         }
 
         public void createPurchaseLine(PurchLine _purchLine) =>
@@ -179,6 +205,41 @@ namespace Dynamics.AX.Application
 
             public static void createPurchaseLineNext(PurchAutoCreate_Sales instance, PurchLine _purchLine) =>
                 CoC.Next(instance, "createPurchaseLine", createPurchaseLineList, createPurchaseLineTypeList, d => d(instance, _purchLine), () => instance.createPurchaseLineBody(_purchLine));
+        }
+    }
+
+    /// <summary>
+    /// The sales order form's "Purchase order" action (menu item PurchCreateFromSalesOrder): the sales lines selected in the caller's
+    /// lines (the marked ones, else the current one; else the record given, a line or all lines of an order) go to PurchAutoCreate_Sales.
+    /// </summary>
+    public partial class PurchCreateFromSalesOrder : XppObjectBase
+    {
+        public static void main(Args _args)
+        {
+            PurchAutoCreate_Sales autoCreate = PurchAutoCreate_Sales.construct();
+            FormRun caller = _args.caller() as FormRun;
+            if (caller != null && caller.dataSource("SalesLine") != null)
+            {
+                MultiSelectionHelper selection = MultiSelectionHelper.construct();
+                selection.parmDatasource(caller.dataSource("SalesLine"));
+                for (Common line = selection.getFirst(); line.RecId != 0; line = selection.getNext())
+                {
+                    autoCreate.addSalesLine(SalesLine.findRecId(line.RecId));
+                }
+            }
+            else if (_args.record() is SalesTable salesTable)
+            {
+                Common.selectAll<SalesLine>("SalesId", salesTable.SalesId).ForEach(autoCreate.addSalesLine);
+            }
+            else if (_args.record() is SalesLine salesLine)
+            {
+                autoCreate.addSalesLine(SalesLine.findRecId(salesLine.RecId));
+            }
+            if (autoCreate.prompt())
+            {
+                autoCreate.runOperation();
+            }
+            caller?.dataSource("SalesLine")?.research(true);
         }
     }
 

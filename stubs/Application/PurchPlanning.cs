@@ -60,6 +60,86 @@ namespace Dynamics.AX.Application
         public ReqTrans reqTrans(bool _forUpdate = false) => findBy<ReqTrans>(_forUpdate, "RefType", ReqRefType.PlannedPurchOrder, "RefId", RefId);
     }
 
+    /// <summary>
+    /// Master planning (menu item ReqCalc), plainly: the plan is made anew; each open sales line not yet referenced to a supply is an
+    /// issue of its item, covered by a planned purchase order of the same quantity for the item's primary vendor.
+    /// </summary>
+    public partial class ReqCalc : Runbase
+    {
+        public static void main(Args _args)
+        {
+            new ReqCalc().runOperation();
+        }
+
+        public override void run()
+        {
+            PredefinedFunctions.ttsbegin();
+            foreach (ReqTransCov cov in Common.selectAll<ReqTransCov>())
+            {
+                cov.delete();
+            }
+            foreach (ReqTrans reqTrans in Common.selectAll<ReqTrans>())
+            {
+                reqTrans.delete();
+            }
+            foreach (ReqPO old in Common.selectAll<ReqPO>())
+            {
+                old.delete();
+            }
+            int planned = 0;
+            foreach (SalesLine salesLine in Common.selectAll<SalesLine>().Where(l => l.RemainInventPhysical > 0 && string.IsNullOrEmpty(l.InventRefTransId)
+                && (l.SalesStatus == SalesStatus.None || l.SalesStatus == SalesStatus.Backorder)))
+            {
+                InventDim coverageDim = new InventDim();
+                coverageDim.initFromInventDim(salesLine.inventDim(), InventDim.ProductDimensionFields);
+                string covInventDimId = InventDim.findOrCreate(coverageDim).inventDimId;
+
+                InventTransOrigin origin = InventTransOrigin.findByInventTransId(salesLine.InventTransId);
+                if (origin.RecId == 0)
+                {
+                    origin.InventTransId = salesLine.InventTransId;
+                    origin.ItemId = salesLine.ItemId;
+                    origin.ReferenceCategory = InventRefType.Sales;
+                    origin.ReferenceId = salesLine.SalesId;
+                    origin.insert();
+                }
+                ReqTrans issue = new ReqTrans();
+                issue.ItemId = salesLine.ItemId;
+                issue.CovInventDimId = covInventDimId;
+                issue.RefType = ReqRefType.Sales;
+                issue.RefId = salesLine.SalesId;
+                issue.InventTransOrigin = origin.RecId;
+                issue.Qty = -salesLine.RemainInventPhysical;
+                issue.insert();
+
+                ReqPO reqPO = new ReqPO();
+                reqPO.RefId = NumberSeq.next("PlannedOrder");
+                reqPO.ItemId = salesLine.ItemId;
+                reqPO.CovInventDimId = covInventDimId;
+                reqPO.Qty = salesLine.RemainInventPhysical;
+                reqPO.VendId = InventTable.find(salesLine.ItemId).PrimaryVendorId;
+                reqPO.insert();
+
+                ReqTrans receipt = new ReqTrans();
+                receipt.ItemId = reqPO.ItemId;
+                receipt.CovInventDimId = covInventDimId;
+                receipt.RefType = ReqRefType.PlannedPurchOrder;
+                receipt.RefId = reqPO.RefId;
+                receipt.Qty = reqPO.Qty;
+                receipt.insert();
+
+                ReqTransCov cov = new ReqTransCov();
+                cov.ReceiptRecId = receipt.RecId;
+                cov.IssueRecId = issue.RecId;
+                cov.Qty = reqPO.Qty;
+                cov.insert();
+                planned++;
+            }
+            PredefinedFunctions.ttscommit();
+            Global.info(PredefinedFunctions.strfmt("Master planning: %1 planned purchase orders.", planned));
+        }
+    }
+
     public partial class ReqGroup : Common
     {
         public static readonly int __k_ReqGroupId = PredefinedFunctions.Tablename2id("ReqGroup");
@@ -109,6 +189,28 @@ namespace Dynamics.AX.Application
 
         public static ReqTransPoMarkFirm construct() => new ReqTransPoMarkFirm();
 
+        /// <summary>The planned orders form's "Firm" action (menu item ReqTransPoMarkFirm): the planned orders selected in the caller (marked, else the current one), else the record given.</summary>
+        public static void main(Args _args)
+        {
+            ReqTransPoMarkFirm markFirm = construct();
+            FormRun caller = _args.caller() as FormRun;
+            if (caller != null && caller.dataSource("ReqPO") != null)
+            {
+                MultiSelectionHelper selection = MultiSelectionHelper.construct();
+                selection.parmDatasource(caller.dataSource("ReqPO"));
+                for (Common reqPO = selection.getFirst(); reqPO.RecId != 0; reqPO = selection.getNext())
+                {
+                    markFirm.addReqPO(ReqPO.find(((ReqPO)reqPO).RefId));
+                }
+            }
+            else if (_args.record() is ReqPO reqPO)
+            {
+                markFirm.addReqPO(ReqPO.find(reqPO.RefId));
+            }
+            markFirm.runOperation();
+            caller?.dataSource("ReqPO")?.research();
+        }
+
         public void addReqPO(ReqPO _reqPO) => reqPOs.Add(_reqPO);
 
         public override void run()
@@ -118,7 +220,8 @@ namespace Dynamics.AX.Application
             {
                 ReqTrans reqTrans = reqPO.reqTrans(true);
                 updateInventReference(reqTrans);
-                createPurchLine(reqTrans, reqPO, new ProdBOM());
+                PurchLine purchLine = createPurchLine(reqTrans, reqPO, new ProdBOM());
+                Global.info(PredefinedFunctions.strfmt("Planned order %1 firmed: purchase order %2.", reqPO.RefId, purchLine.PurchId));
                 foreach (ReqTransCov cov in Common.selectAll<ReqTransCov>("ReceiptRecId", reqTrans.RecId))
                 {
                     cov.delete();
@@ -218,5 +321,21 @@ namespace Dynamics.AX.Application.ExtensibleEnumValues
     {
         public static readonly ReqRefType None = ReqRefType.None, Sales = ReqRefType.Sales, PlannedPurchOrder = ReqRefType.PlannedPurchOrder, Purch = ReqRefType.Purch,
             TransferPlannedOrder = ReqRefType.TransferPlannedOrder;
+    }
+}
+
+namespace Dynamics.AX.Application.Forms
+{
+    using Microsoft.Dynamics.Ax.Xpp;
+
+    /// <summary>The planned purchase orders form: the planned orders, which the user edits, marks and firms (menu item ReqTransPoMarkFirm).</summary>
+    public partial class ReqTransPo : FormRun
+    {
+        protected override void buildDesign()
+        {
+            addDataSource("ReqPO", "ReqPO");
+            addControl("ReqPO_Qty", "Real", null, "ReqPO", "Qty");
+            base.buildDesign();
+        }
     }
 }

@@ -134,6 +134,11 @@ namespace Dynamics.AX.Application
 
                 if (reqGroup.RecId == 0)
                 {
+                    reqGroup = ReqGroup.find(InventTable.find(_reqTrans.ItemId, false).ReqGroupId);
+                }
+
+                if (reqGroup.RecId == 0)
+                {
                     reqGroup = ReqGroup.find(ReqParameters.find().StandardReqGroupId);
                 }
 
