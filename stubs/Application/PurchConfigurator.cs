@@ -188,9 +188,12 @@ namespace Dynamics.AX.Application
         public string InventVersionId { get => Get<string>(); set => Set(value); }
         public long DistinctProductVariant { get => Get<long>(); set => Set(value); }
 
-        /// <summary>The configuration (a PCProductConfiguration) of the product master with these dimension values.</summary>
-        public static PCVariantConfiguration findByProductMasterAndProductDimensions(EcoResProductMaster _productMaster, string _configId, string _sizeId, string _colorId, string _styleId, string _versionId, bool _forUpdate = false) =>
-            findBy<PCProductConfiguration>(_forUpdate, "ProductMaster", _productMaster.RecId, "ConfigId", _configId, "InventSizeId", _sizeId, "InventColorId", _colorId, "InventStyleId", _styleId, "InventVersionId", _versionId);
+        /// <summary>The configuration (a PCProductConfiguration) of the product master's variant with these dimension values.</summary>
+        public static PCVariantConfiguration findByProductMasterAndProductDimensions(EcoResProductMaster _productMaster, string _configId, string _sizeId, string _colorId, string _styleId, string _versionId, bool _forUpdate = false)
+        {
+            EcoResDistinctProductVariant variant = findBy<EcoResDistinctProductVariant>(false, "ProductMaster", _productMaster.RecId, "ConfigId", _configId);
+            return findBy<PCProductConfiguration>(_forUpdate, "DistinctProductVariant", variant.RecId, "InventSizeId", _sizeId, "InventColorId", _colorId, "InventStyleId", _styleId, "InventVersionId", _versionId);
+        }
     }
 
     /// <summary>A configuration made with the configurator; its values are its PCComponentInstanceValue records.</summary>

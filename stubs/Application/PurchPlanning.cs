@@ -61,33 +61,34 @@ namespace Dynamics.AX.Application
     }
 
     /// <summary>
-    /// Master planning (menu item ReqCalc), plainly: the plan is made anew; each open sales line not yet referenced to a supply is an
-    /// issue of its item, covered by a planned purchase order of the same quantity for the item's primary vendor.
+    /// Master planning (menu item ReqCalc; for one item when called with the item), plainly: the plan is made anew; each open sales line
+    /// not yet referenced to a supply is an issue of its item, covered by a planned purchase order of the same quantity for the item's primary vendor.
     /// </summary>
     public partial class ReqCalc : Runbase
     {
+        private string itemId = "";
+
         public static void main(Args _args)
         {
-            new ReqCalc().runOperation();
+            ReqCalc reqCalc = new ReqCalc();
+            reqCalc.itemId = (_args.record() as InventTable)?.ItemId ?? "";
+            reqCalc.runOperation();
         }
 
         public override void run()
         {
             PredefinedFunctions.ttsbegin();
-            foreach (ReqTransCov cov in Common.selectAll<ReqTransCov>())
+            foreach (ReqTrans reqTrans in Common.selectAll<ReqTrans>().Where(t => itemId == "" || t.ItemId == itemId))
             {
-                cov.delete();
-            }
-            foreach (ReqTrans reqTrans in Common.selectAll<ReqTrans>())
-            {
+                Common.selectAll<ReqTransCov>("ReceiptRecId", reqTrans.RecId).Concat(Common.selectAll<ReqTransCov>("IssueRecId", reqTrans.RecId)).ToList().ForEach(c => c.delete());
                 reqTrans.delete();
             }
-            foreach (ReqPO old in Common.selectAll<ReqPO>())
+            foreach (ReqPO old in Common.selectAll<ReqPO>().Where(p => itemId == "" || p.ItemId == itemId))
             {
                 old.delete();
             }
             int planned = 0;
-            foreach (SalesLine salesLine in Common.selectAll<SalesLine>().Where(l => l.RemainInventPhysical > 0 && string.IsNullOrEmpty(l.InventRefTransId)
+            foreach (SalesLine salesLine in Common.selectAll<SalesLine>().Where(l => (itemId == "" || l.ItemId == itemId) && l.RemainInventPhysical > 0 && string.IsNullOrEmpty(l.InventRefTransId)
                 && (l.SalesStatus == SalesStatus.None || l.SalesStatus == SalesStatus.Backorder)))
             {
                 InventDim coverageDim = new InventDim();
@@ -136,7 +137,7 @@ namespace Dynamics.AX.Application
                 planned++;
             }
             PredefinedFunctions.ttscommit();
-            Global.info(PredefinedFunctions.strfmt("Master planning: %1 planned purchase orders.", planned));
+            Global.info(PredefinedFunctions.strfmt("Master planning%1: %2 planned purchase orders.", itemId == "" ? "" : " of item " + itemId, planned));
         }
     }
 
