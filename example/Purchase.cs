@@ -328,7 +328,7 @@ namespace BRALERIXWholesaleProductionEnhancements.Example
                 + $" margin alert {(NoYes)_line.getFieldValue("DLWWPEMarginAlert")}{(_line is SalesLine salesLine ? ", blocked " + salesLine.Blocked : "")}");
             foreach (DocuRef note in DocuRef.forRecord(_line))
             {
-                Console.WriteLine($"  note ({note.TypeId}): {note.Notes.Replace("\n", " / ")}");
+                Console.WriteLine($"  note ({note.TypeId}):\n    | {note.Notes.Replace("\n", "\n    | ")}");
             }
         }
     }
