@@ -1,4 +1,4 @@
-// Stand-in for the Dynamics 365 host: the production order details form (ProdTable) and list page (ProdTableListPage).
+// Stand-in for the Dynamics 365 host: the production order details form (ProdTable) and list page (ProdTableListPage), the sales order form's production orders button.
 namespace Dynamics.AX.Application.Forms
 {
     using System;
@@ -92,6 +92,25 @@ namespace Dynamics.AX.Application.Forms
                 base.modified();
                 ProdOrder prodTable = (ProdOrder)form.dataSource("ProdTable").cursor();
                 prodTable.modifiedInventDim((InventDim)dataSource().cursor(), fieldId());
+            }
+        }
+    }
+
+    /// <summary>The sales order form's line button for the production orders of the current line.</summary>
+    public partial class SalesTable
+    {
+        /// <summary>Opens the production orders of the line: the line's type makes the args of the form to open (the production order form).</summary>
+        class ButtonLineProduction : FormButtonControl
+        {
+            public ButtonLineProduction(IntPtr _handle, object _form) : base(_handle) { }
+
+            public override void clicked()
+            {
+                global::Dynamics.AX.Application.SalesLine salesLine = (global::Dynamics.AX.Application.SalesLine)formRun().dataSource("SalesLine").cursor();
+                Args args = salesLine.type().createArgumentsForProductionOrderForm("ProdTable", salesLine, formRun());
+                FormRun form = (FormRun)((ClassFactory)XppObjectBase.GetClassFactoryVar()).formRunClass(args);
+                form.init();
+                form.run();
             }
         }
     }

@@ -145,6 +145,7 @@ namespace Dynamics.AX.Application.Forms
             addControl("SalesTable_SalesId", "String", null, "SalesTable", "SalesId");
             addControl("SalesTable_CustAccount", "String", null, "SalesTable", "CustAccount");
             addControl("LineStripDelete", "Button");
+            addControl("ButtonLineProduction", "Button");
             foreach (string field in new[] { "ItemId", "SalesUnit", "InventRefId" })
             {
                 addControl("SalesLine_" + field, "String", null, "SalesLine", field);
