@@ -129,7 +129,7 @@ namespace BRALERIXWholesaleProductionEnhancements.Example
                 InventTransOrigin marked = InventTransOrigin.find(issue.MarkingRefInventTransOrigin);
                 Console.WriteLine($"  Sales line {line.ItemId}: issue {issue.Qty} marked against {(marked.RecId == 0 ? "nothing" : marked.ReferenceCategory + " " + marked.ReferenceId)}");
             }
-            foreach (ProdTable prod in Common.selectAll<ProdTable>("ItemId", "P-CHAIR"))
+            foreach (ProdTable prod in Common.selectAll<ProdTable>("DLWWPESalesLineTransId", chair.InventTransId))
             {
                 Console.WriteLine($"  Notes on {prod.ProdId}: {string.Join(", ", DocuRef.forRecord(prod).Select(n => n.Notes))}");
             }
@@ -159,7 +159,7 @@ namespace BRALERIXWholesaleProductionEnhancements.Example
             PrintInfolog(from);
             foreach (object shown in session.Opened.Skip(opened))
             {
-                Console.WriteLine($"  opened: {(shown is FormRun run ? "form " + run.name() : shown is Dialog dialog ? "dialog " + dialog.Caption : shown.GetType().Name)}");
+                Console.WriteLine($"  opened: {(shown is FormRun run ? "form " + run.name() : shown is Dialog dialog ? "dialog " + dialog.Caption + ": " + string.Join(", ", dialog.Fields.Where(f => f.visible()).Select(f => f.Label + " " + f.value())) : shown.GetType().Name)}");
             }
         }
 
