@@ -62,8 +62,32 @@ namespace Dynamics.AX.Application
             {
                 InventTransId = NumberSeq.next("Lot");
             }
+            if (ProdLineType == BOMType.PeggedSupply && string.IsNullOrEmpty(InventRefId))
+            {
+                createSubProduction();
+            }
             doInsert();
             InventTrans.createForLine(InventTransId, InventRefType.ProdLine, ProdId, ItemId, InventDimId, -RemainInventPhysical, RawMaterialDate);
+        }
+
+        /// <summary>A pegged supply line is made by a sub-order: the component's production order for the line's quantity, one level below the line's order in its tree.</summary>
+        private void createSubProduction()
+        {
+            ProdTable parent = ProdTable.find(ProdId);
+            ProdTable sub = new ProdTable();
+            sub.initValue();
+            sub.initFromInventTable(InventTable.find(ItemId), inventDim());
+            sub.QtySched = RemainInventPhysical;
+            sub.RemainInventPhysical = RemainInventPhysical;
+            sub.DlvDate = RawMaterialDate;
+            sub.InventRefType = InventRefType.ProdLine;
+            sub.InventRefId = ProdId;
+            sub.InventRefTransId = InventTransId;
+            sub.CollectRefProdId = parent.CollectRefProdId;
+            sub.CollectRefLevel = parent.CollectRefLevel + 1;
+            sub.insert();
+            InventRefType = InventRefType.Production;
+            InventRefId = sub.ProdId;
         }
     }
 

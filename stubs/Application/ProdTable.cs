@@ -159,6 +159,7 @@ namespace Dynamics.AX.Application
         /// <summary>
         /// Inserts the order: its number from the number sequence when it has none, its inventory lot with the receipt
         /// of the scheduled quantity, then its BOM lines and operations copied from its BOM and route.
+        /// An order of its own is the top of its tree (CollectRefProdId is its own number, level 0); sub-orders are made by pegged supply BOM lines.
         /// _dropEstimate: the stand-in keeps no estimates, so the flag changes nothing.
         /// </summary>
         public virtual void insert(bool _dropEstimate)
@@ -170,6 +171,10 @@ namespace Dynamics.AX.Application
             if (string.IsNullOrEmpty(InventTransId))
             {
                 InventTransId = NumberSeq.next("Lot");
+            }
+            if (string.IsNullOrEmpty(CollectRefProdId))
+            {
+                CollectRefProdId = ProdId;
             }
             doInsert();
             InventTrans.createForLine(InventTransId, InventRefType.Production, ProdId, ItemId, InventDimId, QtySched, DlvDate);

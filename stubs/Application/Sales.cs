@@ -170,7 +170,7 @@ namespace Dynamics.AX.Application
         /// <summary>A line may be deleted when checkDelete allows it.</summary>
         public override bool validateDelete() => checkDelete(true, false);
 
-        /// <summary>A new line gets the next line number of its order, a lot id and the blank dimension; its quantities are all still to deliver.</summary>
+        /// <summary>A new line gets the next line number of its order, a lot id and the blank dimension; its quantities are all still to deliver (the lot's issue, expected on the confirmed date).</summary>
         private void insertBody()
         {
             if (LineNum == 0)
@@ -194,6 +194,7 @@ namespace Dynamics.AX.Application
                 updateQuantities();
             }
             doInsert();
+            InventTrans.createForLine(InventTransId, InventRefType.Sales, SalesId, ItemId, InventDimId, -RemainInventPhysical, ConfirmedDlv.IsNull ? ShippingDateRequested : ConfirmedDlv);
         }
 
         /// <summary>A change of item takes the item's sales setup and default quantity; a change of quantity, unit, price or discount recomputes the line amount.</summary>
