@@ -170,7 +170,7 @@ namespace Dynamics.AX.Application
         /// <summary>A line may be deleted when checkDelete allows it.</summary>
         public override bool validateDelete() => checkDelete(true, false);
 
-        /// <summary>A new line gets the next line number of its order, a lot id and the blank dimension; its quantities are all still to deliver (its issue transaction).</summary>
+        /// <summary>A new line gets the next line number of its order, a lot id and the blank dimension; its quantities are all still to deliver (the lot's issue, expected on the confirmed date).</summary>
         private void insertBody()
         {
             if (LineNum == 0)
