@@ -8,8 +8,8 @@ namespace Dynamics.AX.Application
 
     public partial class FormDataSource
     {
-        /// <summary>The position of the current record among the records found (0 is the first).</summary>
-        public int getPosition() => position;
+        /// <summary>The position of the current record among the records found (0 is the first); a new record not saved yet comes after them.</summary>
+        public int getPosition() => cursor().RecId == 0 ? rows.Count : position;
 
         /// <summary>Moves to the record at a position; it becomes active.</summary>
         public void setPosition(int _position)
@@ -258,6 +258,7 @@ namespace Dynamics.AX.Application.Forms
             addControl(nameof(buttonUpdateQuotation), "FunctionButton", null, "SalesQuotationTable");
             addControl(nameof(ButtonUpdateConfirmation), "FunctionButton", null, "SalesQuotationTable");
             addControl("LineStripDelete", "Button");
+            addControl(nameof(LineStripCopy), "Button", null, "SalesQuotationLine");
             foreach (string field in new[] { "ItemId", "SalesUnit" })
             {
                 addControl("SalesQuotationLine_" + field, "String", null, "SalesQuotationLine", field);
@@ -355,6 +356,34 @@ namespace Dynamics.AX.Application.Forms
                 base.write();
                 element.updateHeaderActions();
                 element.salesQuotationTableInteraction?.enableLineActions();
+            }
+        }
+
+        /// <summary>Copy lines: the marked lines (else the current one) become new lines of the quotation, with their prices, discounts and quantities.</summary>
+        public class LineStripCopy : FormButtonControl
+        {
+            private readonly SalesQuotationTable element;
+
+            public LineStripCopy(IntPtr _handle, FormRun _element) : base(_handle)
+            {
+                element = (SalesQuotationTable)_element;
+            }
+
+            public override void clicked()
+            {
+                MultiSelectionHelper selection = MultiSelectionHelper.construct();
+                selection.parmDatasource(element.dataSource("SalesQuotationLine"));
+                PredefinedFunctions.ttsbegin();
+                for (Common from = selection.getFirst(); from.RecId != 0; from = selection.getNext())
+                {
+                    Dynamics.AX.Application.SalesQuotationLine copy = new Dynamics.AX.Application.SalesQuotationLine();
+                    copy.QuotationId = element.quotation().QuotationId;
+                    copy.CustAccount = element.quotation().CustAccount;
+                    copy.initFromSalesQuotationLine((Dynamics.AX.Application.SalesQuotationLine)from, true, true, true);
+                    copy.insert();
+                }
+                PredefinedFunctions.ttscommit();
+                element.dataSource("SalesQuotationLine").research(true);
             }
         }
 
