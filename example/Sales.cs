@@ -22,12 +22,17 @@ namespace BRALERIXWholesaleProductionEnhancements.Example
             SalesItem("S-COST", DLWWPEBlockingType.Warning, 10, 80, 50);
             SalesItem("S-MASTER", DLWWPEBlockingType.Warning, 10, 80, 50, true);
             SalesItem("S-WARN", DLWWPEBlockingType.Warning, 10, 52, 50);
+            SalesItem("S-NONE", DLWWPEBlockingType.None, 0, 40, 50);
             SalesItem("S-ERR", DLWWPEBlockingType.Error, 10, 80, 50);
             SalesItem("S-UNIT", DLWWPEBlockingType.Warning, 10, 60, 50);
-            SalesItem("S-NONE", DLWWPEBlockingType.None, 0, 40, 50);
             SalesItem("S-ZERO", DLWWPEBlockingType.Warning, 10, 40, 50);
+            SalesItem("S-REL", DLWWPEBlockingType.Error, 10, 40, 50);
             SalesItem("S-LINK", DLWWPEBlockingType.Warning, 10, 80, 50);
+            SalesItem("S-LOCK", DLWWPEBlockingType.Error, 10, 80, 50);
+            SalesItem("S-BUY", DLWWPEBlockingType.Warning, 10, 80, 50);
             SalesItem("S-PROD", DLWWPEBlockingType.Warning, 10, 80, 50);
+            SalesItem("S-CALC", DLWWPEBlockingType.Warning, 10, 80, 50);
+            new InventItemSetupSupplyType { ItemId = "S-BUY", DefaultOrderType = ReqPOType.Purch }.insert();
             new InventItemSetupSupplyType { ItemId = "S-PROD", DefaultOrderType = ReqPOType.Production }.insert();
 
             SalesTable order = new SalesTable();
@@ -42,22 +47,17 @@ namespace BRALERIXWholesaleProductionEnhancements.Example
             SalesLine masterLine = EnterSalesLine(form, "S-MASTER", 2);
             Console.WriteLine($"  S-COST line: margin cost price {costLine.getFieldValue("DLWWPEMarginCostPrice")}; S-MASTER (a product master) line: {masterLine.getFieldValue("DLWWPEMarginCostPrice")}");
 
-            Console.WriteLine("-- 2. Margin control: a line priced below cost + tolerance");
+            Console.WriteLine("-- 2. Margin control: lines priced below cost + tolerance");
             int from = session.Infolog.Count;
             SalesLine warnLine = EnterSalesLine(form, "S-WARN", 3);
             PrintInfolog(from);
             PrintSalesLine("S-WARN (Warning, saved at 52 against 50 + 10 %)", warnLine);
-            SalesLine noneLine = EnterSalesLine(form, "S-NONE", 1);
-            PrintSalesLine("S-NONE (blocking None, 40 against 50)", noneLine);
-
+            PrintSalesLine("S-NONE (blocking None, 40 against 50)", EnterSalesLine(form, "S-NONE", 1));
             SalesLine errLine = EnterSalesLine(form, "S-ERR", 4);
             from = session.Infolog.Count;
-            lines.findRecord(errLine);
             form.design().controlName("SalesLine_SalesPrice").userInput(54m);
             PrintInfolog(from);
-            PrintSalesLine("S-ERR (Error, price changed to 54)", SalesLine.findRecId(errLine.RecId));
-            Console.WriteLine($"  margin alert field editable on the form: {lines.@object(AlertField()).allowEdit()}, action SalesLine_DLWWPEMarginAlert enabled: {form.design().controlName("SalesLine_DLWWPEMarginAlert").enabled()}");
-
+            PrintSalesLine("S-ERR (Error, price changed to 54; the form saves the line)", SalesLine.findRecId(errLine.RecId));
             SalesLine unitLine = EnterSalesLine(form, "S-UNIT", 2);
             from = session.Infolog.Count;
             form.design().controlName("SalesLine_SalesUnit").userInput("box");
@@ -79,54 +79,61 @@ namespace BRALERIXWholesaleProductionEnhancements.Example
             PrintInfolog(from);
             PrintSalesLine("S-ZERO (quantity corrected to 2, price 30 typed again)", SalesLine.findRecId(zeroLine.RecId));
 
-            Console.WriteLine("-- 3. Release: the margin alert of the S-ERR line is set to No");
-            lines.findRecord(errLine);
+            Console.WriteLine("-- 3. Release: the margin alert of a blocked line is set to No");
+            from = session.Infolog.Count;
+            SalesLine relLine = EnterSalesLine(form, "S-REL", 1);
+            PrintInfolog(from);
+            PrintSalesLine("S-REL (Error, saved at 40 against 50)", SalesLine.findRecId(relLine.RecId));
             form.design().controlName("SalesLine_DLWWPEMarginAlert").userInput(NoYes.No);
             lines.write();
-            PrintSalesLine("S-ERR released", SalesLine.findRecId(errLine.RecId));
-            Console.WriteLine($"  action SalesLine_DLWWPEMarginAlert enabled: {form.design().controlName("SalesLine_DLWWPEMarginAlert").enabled()}");
+            PrintSalesLine("S-REL released", SalesLine.findRecId(relLine.RecId));
             form.design().controlName("SalesLine_DLWWPEMarginAlert").userInput(NoYes.Yes);
             Console.WriteLine($"  margin alert set to Yes by hand reads back: {lines.cursor().getFieldValue("DLWWPEMarginAlert")}");
 
-            Console.WriteLine("-- 4./5. A line linked to a purchase order: not editable, not deletable without the privilege");
-            SalesLine linkLine = EnterSalesLine(form, "S-LINK", 5);
-            PurchAutoCreate_Sales purchase = PurchAutoCreate_Sales.construct();
-            purchase.parmVendAccount("S-VEND");
-            purchase.addSalesLine(SalesLine.findRecId(linkLine.RecId));
-            purchase.run();
-            lines.research();
-            lines.findRecord(linkLine);
-            Console.WriteLine($"  line linked to {lines.cursor().getFieldValue("InventRefId")}: quantity editable {lines.@object(SalesLine.__k_SalesQty_ID).allowEdit()}, unit editable {lines.@object(SalesLine.__k_SalesUnit_ID).allowEdit()}");
+            Console.WriteLine("-- 4. Deleting a line linked to a purchase order");
+            SalesLine linkLine = LinkToPurchase(form, EnterSalesLine(form, "S-LINK", 5));
             from = session.Infolog.Count;
             lines.delete();
             PrintInfolog(from);
             Console.WriteLine($"  line still there: {SalesLine.findRecId(linkLine.RecId).RecId != 0}");
-            GrantSalesPrivilege();
-            lines.research();
-            lines.findRecord(linkLine);
-            Console.WriteLine($"  with the privilege: quantity editable {lines.@object(SalesLine.__k_SalesQty_ID).allowEdit()}");
-            lines.delete();
-            Console.WriteLine($"  deleted: {SalesLine.findRecId(linkLine.RecId).RecId == 0}");
 
-            Console.WriteLine("-- 6. Line buttons follow the marked lines");
+            Console.WriteLine("-- 5. The line becoming active: what may be edited");
+            SalesLine lockLine = LinkToPurchase(form, EnterSalesLine(form, "S-LOCK", 5));
+            PrintEditable(lines);
+            form.design().controlName("SalesLine_SalesPrice").userInput(20m);
+            Console.WriteLine("  price changed to 20 (Error item): the line is saved and read again");
+            PrintEditable(lines);
+            GrantSalesPrivilege();
+            lines.findRecord(lockLine);
+            PrintEditable(lines);
+            lines.findRecord(linkLine);
+            lines.delete();
+            Console.WriteLine($"  S-LINK line deleted now: {SalesLine.findRecId(linkLine.RecId).RecId == 0}");
+
+            Console.WriteLine("-- 6. Line buttons follow the current and the marked lines");
+            SalesLine buyLine = EnterSalesLine(form, "S-BUY", 1);
+            PrintLineButtons("S-BUY current", form);
             SalesLine prodLine = EnterSalesLine(form, "S-PROD", 1);
-            lines.research();
-            lines.markRecord(costLine, 1);
-            Console.WriteLine($"  S-COST marked: DLWWPESalesLineProductionTask enabled {form.design().controlName("DLWWPESalesLineProductionTask").enabled()}");
+            PrintLineButtons("S-PROD current", form);
+            lines.markRecord(buyLine, 1);
+            PrintLineButtons("S-BUY marked", form);
             lines.markRecord(prodLine, 1);
-            Console.WriteLine($"  S-COST and S-PROD marked: DLWWPESalesLineProductionTask enabled {form.design().controlName("DLWWPESalesLineProductionTask").enabled()}");
+            PrintLineButtons("S-BUY and S-PROD marked", form);
+            lines.markRecord(buyLine, 0);
+            lines.markRecord(prodLine, 0);
+            lines.findRecord(lockLine);
+            PrintLineButtons("none marked, S-LOCK (alert on) current", form);
 
             Console.WriteLine("-- 7. The extension's public calls (as X++ code calls a table extension method)");
-            InventItemPrice newCost = new InventItemPrice { ItemId = "S-COST", VersionId = CostingVersion, PriceType = CostingVersionPriceType.Cost, ActivationDate = new Microsoft.Dynamics.Ax.Xpp.AxShared.Date(session.Today), Price = 60, PriceUnit = 1, InventDimId = costLine.InventDimId };
-            newCost.insert();
-            SalesLine line = SalesLine.findRecId(costLine.RecId);
-            DLWWPESalesLineTable_Extension.DLWWPEupdateMarginCostPrice(line);
-            Console.WriteLine($"  S-COST margin cost price after the new cost price 60: {SalesLine.findRecId(costLine.RecId).getFieldValue("DLWWPEMarginCostPrice")}");
-            Console.WriteLine($"  S-COST net unit price: {DLWWPESalesLineTable_Extension.DLWWPEcalcNetUnitPrice(line)}");
+            SalesLine calcLine = EnterSalesLine(form, "S-CALC", 4);
+            new InventItemPrice { ItemId = "S-CALC", VersionId = CostingVersion, PriceType = CostingVersionPriceType.Cost, ActivationDate = new Microsoft.Dynamics.Ax.Xpp.AxShared.Date(session.Today), Price = 60, PriceUnit = 1 }.insert();
+            DLWWPESalesLineTable_Extension.DLWWPEupdateMarginCostPrice(SalesLine.findRecId(calcLine.RecId));
+            calcLine = SalesLine.findRecId(calcLine.RecId);
+            Console.WriteLine($"  S-CALC margin cost price after a new cost price of 60: {calcLine.getFieldValue("DLWWPEMarginCostPrice")}; net unit price {DLWWPESalesLineTable_Extension.DLWWPEcalcNetUnitPrice(calcLine)}");
             SalesAgreementHeader agreement = new SalesAgreementHeader { CustAccount = SalesCustomer };
             agreement.insert();
-            new AgreementLine { Agreement = agreement.RecId, ItemId = "S-COST", Price = 75 }.insert();
-            Console.WriteLine($"  sales agreement line of {SalesCustomer} for S-COST: {DLWWPESalesLineTable_Extension.DLWWPEFindRelatedSalesAgreement(line, "S-COST", SalesCustomer)}, for S-WARN: {DLWWPESalesLineTable_Extension.DLWWPEFindRelatedSalesAgreement(line, "S-WARN", SalesCustomer)}");
+            new AgreementLine { Agreement = agreement.RecId, ItemId = "S-CALC", Price = 75 }.insert();
+            Console.WriteLine($"  sales agreement line of {SalesCustomer} for S-CALC: {DLWWPESalesLineTable_Extension.DLWWPEFindRelatedSalesAgreement(calcLine, "S-CALC", SalesCustomer)}, for S-COST: {DLWWPESalesLineTable_Extension.DLWWPEFindRelatedSalesAgreement(calcLine, "S-COST", SalesCustomer)}");
         }
 
         /// <summary>Issue 5: margin control on quotation lines, release, copy, the quotation buttons and the confirmation into a sales order.</summary>
@@ -137,15 +144,18 @@ namespace BRALERIXWholesaleProductionEnhancements.Example
             SalesItem("S-QCOST", DLWWPEBlockingType.Warning, 10, 80, 50);
             SalesItem("S-QWARN", DLWWPEBlockingType.Warning, 10, 52, 50);
             SalesItem("S-QERR", DLWWPEBlockingType.Error, 10, 80, 50);
+            SalesItem("S-QREL", DLWWPEBlockingType.Error, 10, 40, 50);
+            SalesItem("S-QCOPY", DLWWPEBlockingType.Error, 10, 40, 50);
+            SalesItem("S-QCALC", DLWWPEBlockingType.Warning, 10, 80, 50);
+            SalesItem("S-QBTN", DLWWPEBlockingType.Error, 10, 80, 50);
+            SalesItem("S-QCONF", DLWWPEBlockingType.Warning, 10, 52, 50);
+            SalesItem("S-QBLOCK", DLWWPEBlockingType.Error, 10, 40, 50);
 
-            SalesQuotationTable quotation = new SalesQuotationTable { CustAccount = SalesCustomer, QuotationName = "Sales customer" };
-            Save(quotation, "Sales quotation for " + SalesCustomer);
-            Forms.SalesQuotationTable form = OpenForm<Forms.SalesQuotationTable>("SalesQuotationTable", quotation);
+            Forms.SalesQuotationTable form = NewQuotation();
             FormDataSource lines = form.dataSource("SalesQuotationLine");
 
             Console.WriteLine("-- 1. Margin cost price when the item is entered");
-            SalesQuotationLine costLine = EnterQuotationLine(form, "S-QCOST", 2);
-            PrintQuotationLine("S-QCOST", costLine);
+            PrintQuotationLine("S-QCOST", EnterQuotationLine(form, "S-QCOST", 2));
 
             Console.WriteLine("-- 2. Margin control on insert and on a price change");
             int from = session.Infolog.Count;
@@ -159,59 +169,111 @@ namespace BRALERIXWholesaleProductionEnhancements.Example
             PrintInfolog(from);
             PrintQuotationLine("S-QERR (Error, price changed to 54)", SalesQuotationLine.findRecId(errLine.RecId));
 
-            Console.WriteLine("-- 6. The quotation's buttons while a line has its alert on");
-            PrintQuotationButtons(form);
-            form.design().controlName("ButtonUpdateConfirmation").clicked();
-            Console.WriteLine($"  Confirmation clicked: quotation status {SalesQuotationTable.find(quotation.QuotationId).QuotationStatus}");
-
-            Console.WriteLine("-- 3. Release: the margin alert of the S-QERR line is set to No (and once to Yes by hand)");
-            lines.findRecord(errLine);
+            Console.WriteLine("-- 3. Release (and once a Yes by hand)");
+            from = session.Infolog.Count;
+            SalesQuotationLine relLine = EnterQuotationLine(form, "S-QREL", 1);
+            PrintInfolog(from);
+            PrintQuotationLine("S-QREL (Error, saved at 40 against 50)", relLine);
             form.design().controlName("SalesQuotationLine_DLWWPEMarginAlert").userInput(NoYes.Yes);
             Console.WriteLine($"  set to Yes by hand reads back: {lines.cursor().getFieldValue("DLWWPEMarginAlert")}");
-            lines.findRecord(errLine);
+            lines.findRecord(relLine);
             form.design().controlName("SalesQuotationLine_DLWWPEMarginAlert").userInput(NoYes.No);
             lines.write();
-            PrintQuotationLine("S-QERR released", SalesQuotationLine.findRecId(errLine.RecId));
-            PrintQuotationButtons(form);
+            PrintQuotationLine("S-QREL released", SalesQuotationLine.findRecId(relLine.RecId));
 
-            Console.WriteLine("-- 4. Copying the released line");
-            lines.markRecord(errLine, 1);
+            Console.WriteLine("-- 4. Copying a released line");
+            SalesQuotationLine copyLine = EnterQuotationLine(form, "S-QCOPY", 1);
+            form.design().controlName("SalesQuotationLine_DLWWPEMarginAlert").userInput(NoYes.No);
+            lines.write();
+            lines.markRecord(copyLine, 1);
             form.design().controlName("LineStripCopy").clicked();
-            SalesQuotationLine copy = Common.selectAll<SalesQuotationLine>("QuotationId", quotation.QuotationId).OrderBy(l => l.LineNum).Last();
-            PrintQuotationLine($"copy (line {copy.LineNum})", copy);
+            SalesQuotationLine copy = Common.selectAll<SalesQuotationLine>("ItemId", "S-QCOPY").Single(l => l.RecId != copyLine.RecId);
+            PrintQuotationLine($"S-QCOPY line {copyLine.LineNum}", SalesQuotationLine.findRecId(copyLine.RecId));
+            PrintQuotationLine($"its copy, line {copy.LineNum}", copy);
 
             Console.WriteLine("-- 7. The margin cost price recomputed (as X++ code calls a table extension method)");
-            new InventItemPrice { ItemId = "S-QCOST", VersionId = CostingVersion, PriceType = CostingVersionPriceType.Cost, ActivationDate = new Microsoft.Dynamics.Ax.Xpp.AxShared.Date(session.Today), Price = 55, PriceUnit = 1 }.insert();
-            DLWWPESalesQuotationLineTable_Extension.DLWWPEupdateMarginCostPrice(SalesQuotationLine.findRecId(costLine.RecId));
-            PrintQuotationLine("S-QCOST after the new cost price 55", SalesQuotationLine.findRecId(costLine.RecId));
+            SalesQuotationLine calcLine = EnterQuotationLine(form, "S-QCALC", 2);
+            new InventItemPrice { ItemId = "S-QCALC", VersionId = CostingVersion, PriceType = CostingVersionPriceType.Cost, ActivationDate = new Microsoft.Dynamics.Ax.Xpp.AxShared.Date(session.Today), Price = 55, PriceUnit = 1 }.insert();
+            DLWWPESalesQuotationLineTable_Extension.DLWWPEupdateMarginCostPrice(SalesQuotationLine.findRecId(calcLine.RecId));
+            PrintQuotationLine("S-QCALC after a new cost price of 55", SalesQuotationLine.findRecId(calcLine.RecId));
 
-            Console.WriteLine("-- 5. Confirmation into a sales order");
+            Console.WriteLine("-- 6. The buttons of a quotation of its own");
+            form = NewQuotation();
+            lines = form.dataSource("SalesQuotationLine");
+            SalesQuotationLine buttonLine = EnterQuotationLine(form, "S-QBTN", 1);
+            PrintQuotationButtons("S-QBTN at 80", form);
+            form.design().controlName("SalesQuotationLine_SalesPrice").userInput(50m);
+            lines.write();
+            PrintQuotationButtons("S-QBTN at 50 (alert on)", form);
+            form.design().controlName("ButtonUpdateConfirmation").clicked();
+            Console.WriteLine($"  Confirmation clicked: quotation status {SalesQuotationTable.find(buttonLine.QuotationId).QuotationStatus}");
+            form.design().controlName("SalesQuotationLine_DLWWPEMarginAlert").userInput(NoYes.No);
+            lines.write();
+            PrintQuotationButtons("S-QBTN released", form);
+
+            Console.WriteLine("-- 5. Confirmation into a sales order (the order's lines are not checked again)");
+            form = NewQuotation();
+            from = session.Infolog.Count;
+            SalesQuotationLine confLine = EnterQuotationLine(form, "S-QCONF", 3);
+            PrintInfolog(from);
+            PrintQuotationLine("S-QCONF (Warning, 52 against 50 + 10 %)", confLine);
             from = session.Infolog.Count;
             form.design().controlName("ButtonUpdateConfirmation").clicked();
             PrintInfolog(from);
-            SalesQuotationTable confirmed = SalesQuotationTable.find(quotation.QuotationId);
-            Console.WriteLine($"  quotation status {confirmed.QuotationStatus}, sales order {confirmed.SalesIdRef}");
-            foreach (SalesLine salesLine in Common.selectAll<SalesLine>("SalesId", confirmed.SalesIdRef).OrderBy(l => l.LineNum))
-            {
-                PrintSalesLine(salesLine.ItemId, salesLine);
-            }
+            PrintSalesLines(confLine.QuotationId);
 
-            Console.WriteLine("-- 5. A quotation confirmed while a line's alert is on (the confirmation run for it from its menu item)");
-            SalesQuotationTable alerted = new SalesQuotationTable { CustAccount = SalesCustomer };
-            Save(alerted, "Sales quotation for " + SalesCustomer);
-            form = OpenForm<Forms.SalesQuotationTable>("SalesQuotationTable", alerted);
-            SalesQuotationLine alertLine = EnterQuotationLine(form, "S-QERR", 1);
-            form.design().controlName("SalesQuotationLine_SalesPrice").userInput(50m);
-            form.dataSource("SalesQuotationLine").write();
+            Console.WriteLine("-- 5. A quotation confirmed while a line's alert is on (its confirmation run from the menu item)");
+            form = NewQuotation();
+            SalesQuotationLine blockLine = EnterQuotationLine(form, "S-QBLOCK", 1);
+            PrintQuotationLine("S-QBLOCK (Error, 40 against 50)", blockLine);
             Args args = new Args();
-            args.record(alerted);
+            args.record(SalesQuotationTable.find(blockLine.QuotationId));
             from = session.Infolog.Count;
             new MenuFunction("SalesQuotationEditLinesForm_Sales_Confir", MenuItemType.Action).run(args);
             PrintInfolog(from);
-            foreach (SalesLine salesLine in Common.selectAll<SalesLine>("SalesId", SalesQuotationTable.find(alerted.QuotationId).SalesIdRef))
+            PrintSalesLines(blockLine.QuotationId);
+        }
+
+        private static Forms.SalesQuotationTable NewQuotation()
+        {
+            SalesQuotationTable quotation = new SalesQuotationTable { CustAccount = SalesCustomer, QuotationName = "Sales customer" };
+            Save(quotation, "Sales quotation for " + SalesCustomer);
+            return OpenForm<Forms.SalesQuotationTable>("SalesQuotationTable", quotation);
+        }
+
+        private static void PrintSalesLines(string quotationId)
+        {
+            SalesQuotationTable quotation = SalesQuotationTable.find(quotationId);
+            Console.WriteLine($"  quotation {quotationId}: status {quotation.QuotationStatus}, sales order {quotation.SalesIdRef}");
+            foreach (SalesLine salesLine in Common.selectAll<SalesLine>("SalesId", quotation.SalesIdRef).OrderBy(l => l.LineNum))
             {
-                PrintSalesLine(salesLine.ItemId, salesLine);
+                PrintSalesLine("sales line " + salesLine.ItemId, salesLine);
             }
+        }
+
+        /// <summary>A purchase order made from the sales line (the standard purchase creation); the form reads the lines again.</summary>
+        private static SalesLine LinkToPurchase(Forms.SalesTable form, SalesLine line)
+        {
+            PurchAutoCreate_Sales purchase = PurchAutoCreate_Sales.construct();
+            purchase.parmVendAccount("S-VEND");
+            purchase.addSalesLine(SalesLine.findRecId(line.RecId));
+            purchase.run();
+            FormDataSource lines = form.dataSource("SalesLine");
+            lines.research();
+            lines.findRecord(line);
+            Console.WriteLine($"  {line.ItemId} line linked to purchase order {lines.cursor().getFieldValue("InventRefId")}");
+            return (SalesLine)lines.cursor().data();
+        }
+
+        private static void PrintEditable(FormDataSource lines)
+        {
+            int alert = PredefinedFunctions.Fieldname2id(SalesLine.__k_SalesLineId, "DLWWPEMarginAlert");
+            Console.WriteLine($"  {((SalesLine)lines.cursor()).ItemId} (alert {lines.cursor().getFieldValue("DLWWPEMarginAlert")}): quantity editable {lines.@object(SalesLine.__k_SalesQty_ID).allowEdit()}, unit editable {lines.@object(SalesLine.__k_SalesUnit_ID).allowEdit()}, margin alert editable {lines.@object(alert).allowEdit()} and enabled {lines.@object(alert).enabled()}");
+        }
+
+        private static void PrintLineButtons(string what, Forms.SalesTable form)
+        {
+            Console.WriteLine($"  {what}: DLWWPESalesLineProductionTask enabled {form.design().controlName("DLWWPESalesLineProductionTask").enabled()}, SalesLine_DLWWPEMarginAlert enabled {form.design().controlName("SalesLine_DLWWPEMarginAlert").enabled()}");
         }
 
         /// <summary>A new line in the sales quotation form: item and quantity typed in, then saved.</summary>
@@ -225,9 +287,9 @@ namespace BRALERIXWholesaleProductionEnhancements.Example
             return (SalesQuotationLine)lines.cursor().data();
         }
 
-        private static void PrintQuotationButtons(Forms.SalesQuotationTable form)
+        private static void PrintQuotationButtons(string what, Forms.SalesQuotationTable form)
         {
-            Console.WriteLine($"  buttons: Send quotation {form.design().controlName("buttonUpdateQuotation").enabled()}, Confirmation {form.design().controlName("ButtonUpdateConfirmation").enabled()}, margin alert {form.design().controlName("SalesQuotationLine_DLWWPEMarginAlert").enabled()}");
+            Console.WriteLine($"  {what}: Send quotation {form.design().controlName("buttonUpdateQuotation").enabled()}, Confirmation {form.design().controlName("ButtonUpdateConfirmation").enabled()}, margin alert {form.design().controlName("SalesQuotationLine_DLWWPEMarginAlert").enabled()}");
         }
 
         private static string Released(Common line) => (NoYes)line.getFieldValue("DLWWPEMarginControlDone") == NoYes.Yes
@@ -301,8 +363,6 @@ namespace BRALERIXWholesaleProductionEnhancements.Example
             lines.write();
             return (SalesLine)lines.cursor().data();
         }
-
-        private static int AlertField() => PredefinedFunctions.Fieldname2id(SalesLine.__k_SalesLineId, "DLWWPEMarginAlert");
 
         private static void PrintSalesLine(string what, SalesLine line)
         {
