@@ -152,7 +152,7 @@ namespace BRALERIXWholesaleProductionEnhancements.Example
             {
                 form.design().controlName("DLWWPESalesLineProductionTask").clicked();
             }
-            catch (Exception e) when (e.InnerException is XppException || e is XppException)
+            catch (XppException)
             {
                 Console.WriteLine("  (stopped by an error)");
             }

@@ -134,7 +134,7 @@ namespace BRALERIXWholesaleProductionEnhancements.Example
             {
                 new MenuFunction("DLWWPESalesLineProductionTaskHandler", MenuItemType.Action).run(args);
             }
-            catch (System.Reflection.TargetInvocationException e) when (e.InnerException is XppException)
+            catch (XppException)
             {
                 Console.WriteLine("  the job stopped with an error");
             }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Dynamics.AX.Application;
 using Microsoft.Dynamics.Ax.Xpp;
 using Microsoft.Dynamics.Ax.Xpp.AxShared;
@@ -97,7 +96,7 @@ namespace BRALERIXWholesaleProductionEnhancements.Tests
             {
                 form.design().controlName("DLWWPESalesLineProductionTask").clicked();
             }
-            catch (TargetInvocationException e) when (e.InnerException is XppException)
+            catch (XppException)
             {
             }
             return form;

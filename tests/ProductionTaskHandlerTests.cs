@@ -103,7 +103,7 @@ namespace BRALERIXWholesaleProductionEnhancements.Tests
             {
                 new MenuFunction("DLWWPESalesLineProductionTaskHandler", MenuItemType.Action).run(args);
             }
-            catch (System.Reflection.TargetInvocationException e) when (e.InnerException is XppException)
+            catch (XppException)
             {
             }
             return session.Infolog.Select(m => m.Value).ToList();

@@ -242,6 +242,7 @@ namespace BRALERIXWholesaleProductionEnhancements.Tests
             PurchAutoCreate_Sales purchase = PurchAutoCreate_Sales.construct();
             purchase.addSalesLine(line);
             purchase.run();
+            session.Infolog.Clear();
             lines.research();
             Assert.True(lines.findRecord(line));
             Assert.Equal(InventRefType.Purch, ((SalesLine)lines.cursor()).InventRefType);

@@ -81,7 +81,15 @@ namespace Dynamics.AX.Application
             {
                 Type cls = TableDict.FindType(@object());
                 MethodInfo main = cls.GetMethod("main", BindingFlags.Public | BindingFlags.Static, null, new[] { typeof(Args) }, null);
-                return main.Invoke(null, new object[] { args });
+                try
+                {
+                    return main.Invoke(null, new object[] { args });
+                }
+                catch (TargetInvocationException e)
+                {
+                    System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                    throw;
+                }
             }
             args.name(@object());
             FormRun form = FormRun.create(args);
