@@ -170,4 +170,32 @@ namespace Dynamics.AX.Application
             return InventDim.ProductDimensionFields.All(f => !setup.isDimensionActive(TableDict.FieldId(InventDim.__k_InventDimId, f)) || !string.IsNullOrEmpty((string)_inventDim.getFieldValue(f)));
         }
     }
+
+    public partial class InventDim
+    {
+        public void refreshFormDataSource(string _inventDimId)
+        {
+            FormDataSource dataSource = FormDataUtil.getFormDataSource(this);
+            if (dataSource != null)
+            {
+                dataSource.research();
+            }
+            else
+            {
+                data(InventDim.find(_inventDimId));
+            }
+        }
+    }
+
+    public partial class InventDimParm
+    {
+        /// <summary>Marks the dimensions that have a value in the combination.</summary>
+        public void initFromInventDim(InventDim _inventDim)
+        {
+            foreach (string field in InventDim.DimensionFields)
+            {
+                setFieldValue(FlagName(field), string.IsNullOrEmpty((string)_inventDim.getFieldValue(field)) ? NoYes.No : NoYes.Yes);
+            }
+        }
+    }
 }

@@ -58,4 +58,26 @@ namespace Dynamics.AX.Application
 
         public static InventLocation find(string _inventLocationId, bool _forUpdate = false) => findBy<InventLocation>(_forUpdate, "InventLocationId", _inventLocationId);
     }
+
+    public partial class InventTable
+    {
+        public string ProdGroupId { get => Get<string>(); set => Set(value); }
+        public string ProdPoolId { get => Get<string>(); set => Set(value); }
+        public string BOMUnitId { get => Get<string>(); set => Set(value); }
+        public string ReqGroupId { get => Get<string>(); set => Set(value); }
+        public string PrimaryVendorId { get => Get<string>(); set => Set(value); }
+
+        public InventItemSetupSupplyType inventItemSetupSupplyType() => InventItemSetupSupplyType.find(ItemId, DataAreaId);
+
+        public bool isFormulaAllowed() => false;
+
+        /// <summary>Stand-in: the product's name is the item's name alias.</summary>
+        public string productNameInUserLanguage() => NameAlias;
+    }
+
+    public partial class InventLocation
+    {
+        public string InventLocationIdTransit { get => Get<string>(); set => Set(value); }
+        public string DlvModeId { get => Get<string>(); set => Set(value); }
+    }
 }

@@ -35,4 +35,44 @@ namespace Dynamics.AX.Application
 
         public static InventTrans findByInventTransOrigin(long _origin, bool _forUpdate = false) => findBy<InventTrans>(_forUpdate, "InventTransOrigin", _origin);
     }
+
+    public partial class InventTransOrigin
+    {
+        public static InventTransOrigin find(long _recId, bool _forUpdate = false) => findBy<InventTransOrigin>(_forUpdate, "RecId", _recId);
+    }
+
+    public partial class InventTrans
+    {
+        /// <summary>The origin whose transactions this one is marked against.</summary>
+        public long MarkingRefInventTransOrigin { get => Get<long>(); set => Set(value); }
+
+        public InventDim inventDim() => InventDim.find(inventDimId);
+
+        /// <summary>The inventory lot of an order line and its transaction: a receipt for a positive quantity, an issue for a negative one.</summary>
+        public static InventTrans createForLine(string _inventTransId, InventRefType _category, string _referenceId, string _itemId, string _inventDimId, decimal _qty, Date _dateExpected)
+        {
+            InventTransOrigin origin = new InventTransOrigin();
+            origin.InventTransId = _inventTransId;
+            origin.ItemId = _itemId;
+            origin.ReferenceCategory = _category;
+            origin.ReferenceId = _referenceId;
+            origin.doInsert();
+            InventTrans trans = new InventTrans();
+            trans.InventTransOrigin = origin.RecId;
+            trans.ItemId = _itemId;
+            trans.inventDimId = _inventDimId;
+            trans.Qty = _qty;
+            trans.DateExpected = _dateExpected;
+            if (_qty >= 0)
+            {
+                trans.StatusReceipt = StatusReceipt.Ordered;
+            }
+            else
+            {
+                trans.StatusIssue = StatusIssue.OnOrder;
+            }
+            trans.doInsert();
+            return trans;
+        }
+    }
 }

@@ -190,4 +190,11 @@ namespace Dynamics.AX.Application
 
         public static RouteVersion findActive(string _itemId) => findBy<RouteVersion>(false, "ItemId", _itemId, "Active", NoYes.Yes);
     }
+
+    public enum RouteOprPriority { Primary = 0 }
+
+    public partial class ProdTable
+    {
+        public static ProdTable findRecId(long _recId, bool _forUpdate = false) => findBy<ProdTable>(_forUpdate, "RecId", _recId);
+    }
 }

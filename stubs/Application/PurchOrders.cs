@@ -449,4 +449,11 @@ namespace Dynamics.AX.Application
 
         public static EcoResProductParameters find(bool _forUpdate = false) => findBy<EcoResProductParameters>(_forUpdate);
     }
+
+    public partial class SalesLineType : XppObjectBase
+    {
+        protected SalesLine salesLine;
+
+        public static SalesLineType construct(SalesLine _salesLine) => new SalesLineType { salesLine = _salesLine };
+    }
 }

@@ -309,6 +309,13 @@ namespace Dynamics.AX.Application
                 CoC.Next(instance, "createPurchLine", createPurchLineList, createPurchLineTypeList, d => d(instance, _reqTrans, _reqPO, _prodBOMParent), () => instance.createPurchLineBody(_reqTrans, _reqPO, _prodBOMParent));
         }
     }
+
+    /// <summary>An item's coverage for a dimension combination: planned order type and main warehouse.</summary>
+    public partial class ReqItemTable : Common
+    {
+        public ReqPOType ReqPOType { get => Get<ReqPOType>(); set => Set(value); }
+        public string InventLocationIdReqMain { get => Get<string>(); set => Set(value); }
+    }
 }
 
 namespace Dynamics.AX.Application.ExtensibleEnumValues

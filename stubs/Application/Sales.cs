@@ -334,4 +334,14 @@ namespace Dynamics.AX.Application
         public decimal Qty { get => Get<decimal>(); set => Set(value); }
         public string InventDimId { get => Get<string>(); set => Set(value); }
     }
+
+    public partial class SalesLine
+    {
+        public SalesLineType type() => SalesLineType.construct(this);
+    }
+
+    public partial class CustInvoiceTrans
+    {
+        public string Name { get => Get<string>(); set => Set(value); }
+    }
 }
