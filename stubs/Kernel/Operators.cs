@@ -95,9 +95,4 @@ namespace Microsoft.Dynamics.Ax.Xpp
         /// <summary>The class factory of the session (creates form runs and classes by name).</summary>
         public static object GetClassFactoryVar() => Activator.CreateInstance(TableDict.FindType("ClassFactory"));
     }
-
-    public partial class Common
-    {
-        public void Reread() => reread();
-    }
 }
