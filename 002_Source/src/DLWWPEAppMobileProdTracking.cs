@@ -804,52 +804,35 @@ namespace Dynamics.AX.Application.Forms
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp", "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking::updateDesign", 122U);
                 publisherScopeEntered = ManagedSessionState.EnterPublisherScope(@"form:DLWWPEAppMobileProdTracking.updateDesign", 1, @"ixsalio");
+                XppPrePostArgs args = null;
                 if (updateDesign_pre_call_delegate != null || updateDesign_post_call_delegate != null)
                 {
-                    XppPrePostArgs args = new XppPrePostArgs(this);
+                    args = new XppPrePostArgs(this);
                     if (updateDesign_pre_call_delegate != null)
                     {
                         args.addArg(@"mode", mode);
                         updateDesign_pre_call_delegate(args);
                     }
-                    switch (mode)
-                    {
-                        case InventDimFormDesignUpdate.Init:
-                            this.inventDimFormSetupBOM = InventDimCtrl_Frm_EditDimensions.newFromForm(this, this.InventDim_ds);
-                            this.inventDimFormSetupRAF = InventDimCtrl_Frm_EditDimensions.newFromForm(this, this.InventDimReportAsFinished_ds);
-                            break;
-                        case InventDimFormDesignUpdate.Active:
-                        case InventDimFormDesignUpdate.LinkActive:
-                        case InventDimFormDesignUpdate.LinkedJoin:
-                            this.inventDimFormSetupBOM.formActiveSetup(InventDimGroupSetup.newItemId(this.DLWWPEProdBOMTrackingTmp.ItemId));
-                            this.inventDimFormSetupBOM.formSetControls(true);
-                            this.inventDimFormSetupRAF.formActiveSetup(InventDimGroupSetup.newItemId(this.DLWWPEReportAsFinishedTrackingTmp.ItemId));
-                            this.inventDimFormSetupRAF.formSetControls(true);
-                            break;
-                    }
-                    if (updateDesign_post_call_delegate != null)
-                    {
-                        args.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                        updateDesign_post_call_delegate(args);
-                    }
                 }
-                else
+                switch (mode)
                 {
-                    switch (mode)
-                    {
-                        case InventDimFormDesignUpdate.Init:
-                            this.inventDimFormSetupBOM = InventDimCtrl_Frm_EditDimensions.newFromForm(this, this.InventDim_ds);
-                            this.inventDimFormSetupRAF = InventDimCtrl_Frm_EditDimensions.newFromForm(this, this.InventDimReportAsFinished_ds);
-                            break;
-                        case InventDimFormDesignUpdate.Active:
-                        case InventDimFormDesignUpdate.LinkActive:
-                        case InventDimFormDesignUpdate.LinkedJoin:
-                            this.inventDimFormSetupBOM.formActiveSetup(InventDimGroupSetup.newItemId(this.DLWWPEProdBOMTrackingTmp.ItemId));
-                            this.inventDimFormSetupBOM.formSetControls(true);
-                            this.inventDimFormSetupRAF.formActiveSetup(InventDimGroupSetup.newItemId(this.DLWWPEReportAsFinishedTrackingTmp.ItemId));
-                            this.inventDimFormSetupRAF.formSetControls(true);
-                            break;
-                    }
+                    case InventDimFormDesignUpdate.Init:
+                        this.inventDimFormSetupBOM = InventDimCtrl_Frm_EditDimensions.newFromForm(this, this.InventDim_ds);
+                        this.inventDimFormSetupRAF = InventDimCtrl_Frm_EditDimensions.newFromForm(this, this.InventDimReportAsFinished_ds);
+                        break;
+                    case InventDimFormDesignUpdate.Active:
+                    case InventDimFormDesignUpdate.LinkActive:
+                    case InventDimFormDesignUpdate.LinkedJoin:
+                        this.inventDimFormSetupBOM.formActiveSetup(InventDimGroupSetup.newItemId(this.DLWWPEProdBOMTrackingTmp.ItemId));
+                        this.inventDimFormSetupBOM.formSetControls(true);
+                        this.inventDimFormSetupRAF.formActiveSetup(InventDimGroupSetup.newItemId(this.DLWWPEReportAsFinishedTrackingTmp.ItemId));
+                        this.inventDimFormSetupRAF.formSetControls(true);
+                        break;
+                }
+                if (updateDesign_post_call_delegate != null)
+                {
+                    args.setCalledWhen(XppEventHandlerCalledWhen.Post);
+                    updateDesign_post_call_delegate(args);
                 }
             }
             finally
@@ -871,77 +854,47 @@ namespace Dynamics.AX.Application.Forms
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp", "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking::process", 160U);
                 publisherScopeEntered = ManagedSessionState.EnterPublisherScope(@"form:DLWWPEAppMobileProdTracking.process", 1, @"ixsalio");
+                XppPrePostArgs args = null;
                 if (process_pre_call_delegate != null || process_post_call_delegate != null)
                 {
-                    XppPrePostArgs args = new XppPrePostArgs(this);
+                    args = new XppPrePostArgs(this);
                     if (process_pre_call_delegate != null)
                     {
                         process_pre_call_delegate(args);
                     }
-                    if (!string.IsNullOrEmpty(this.ProdTable.ProdId))
+                }
+                if (!string.IsNullOrEmpty(this.ProdTable.ProdId))
+                {
+                    this.appMobileProdTrackingHelper = new DLWWPEAppMobileProdTrackingHelper();
+                    if (this.ProdTable.ProdStatus == ProdStatus.Released)
                     {
-                        this.appMobileProdTrackingHelper = new DLWWPEAppMobileProdTrackingHelper();
-                        if (this.ProdTable.ProdStatus == ProdStatus.Released)
-                        {
-                            DLWWPEAppMobileProdTrackingHelper.prodStartUp(this.ProdTable.ProdId);
-                        }
-                        this.appMobileProdTrackingHelper.insertBOMTmpRecords(this.ProdTable.ProdId);
-                        this.appMobileProdTrackingHelper.insertRouteTmpRecords(this.ProdTable.ProdId);
-                        this.appMobileProdTrackingHelper.insertRAFTmpRecords(this.ProdTable.ProdId);
-                        this.DLWWPEProdBOMTrackingTmp.linkPhysicalTableInstance(this.appMobileProdTrackingHelper.getProdBOMTmpTable());
-                        this.DLWWPEProdRouteTrackingTmp.linkPhysicalTableInstance(this.appMobileProdTrackingHelper.getProdRouteTmpTable());
-                        this.DLWWPEReportAsFinishedTrackingTmp.linkPhysicalTableInstance(this.appMobileProdTrackingHelper.getRAFTmpTable());
-                        FormTabPageControl control = this.design().controlName(@"BOM") as FormTabPageControl;
-                        FormTabPageControl control1 = this.design().controlName(@"Route") as FormTabPageControl;
-                        FormTabPageControl control2 = this.design().controlName(@"ReportAsFinished") as FormTabPageControl;
-                        control.visible(true);
-                        control.fastTabExpanded(1);
-                        control1.visible(true);
-                        control1.fastTabExpanded(1);
-                        control2.visible(true);
-                        control2.fastTabExpanded(1);
-                        this.refreshAllTmpDS();
+                        DLWWPEAppMobileProdTrackingHelper.prodStartUp(this.ProdTable.ProdId);
                     }
-                    else
-                    {
-                        this.closeAllTabs();
-                    }
-                    if (process_post_call_delegate != null)
-                    {
-                        args.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                        process_post_call_delegate(args);
-                    }
+                    this.appMobileProdTrackingHelper.insertBOMTmpRecords(this.ProdTable.ProdId);
+                    this.appMobileProdTrackingHelper.insertRouteTmpRecords(this.ProdTable.ProdId);
+                    this.appMobileProdTrackingHelper.insertRAFTmpRecords(this.ProdTable.ProdId);
+                    this.DLWWPEProdBOMTrackingTmp.linkPhysicalTableInstance(this.appMobileProdTrackingHelper.getProdBOMTmpTable());
+                    this.DLWWPEProdRouteTrackingTmp.linkPhysicalTableInstance(this.appMobileProdTrackingHelper.getProdRouteTmpTable());
+                    this.DLWWPEReportAsFinishedTrackingTmp.linkPhysicalTableInstance(this.appMobileProdTrackingHelper.getRAFTmpTable());
+                    FormTabPageControl control = this.design().controlName(@"BOM") as FormTabPageControl;
+                    FormTabPageControl control1 = this.design().controlName(@"Route") as FormTabPageControl;
+                    FormTabPageControl control2 = this.design().controlName(@"ReportAsFinished") as FormTabPageControl;
+                    control.visible(true);
+                    control.fastTabExpanded(1);
+                    control1.visible(true);
+                    control1.fastTabExpanded(1);
+                    control2.visible(true);
+                    control2.fastTabExpanded(1);
+                    this.refreshAllTmpDS();
                 }
                 else
                 {
-                    if (!string.IsNullOrEmpty(this.ProdTable.ProdId))
-                    {
-                        this.appMobileProdTrackingHelper = new DLWWPEAppMobileProdTrackingHelper();
-                        if (this.ProdTable.ProdStatus == ProdStatus.Released)
-                        {
-                            DLWWPEAppMobileProdTrackingHelper.prodStartUp(this.ProdTable.ProdId);
-                        }
-                        this.appMobileProdTrackingHelper.insertBOMTmpRecords(this.ProdTable.ProdId);
-                        this.appMobileProdTrackingHelper.insertRouteTmpRecords(this.ProdTable.ProdId);
-                        this.appMobileProdTrackingHelper.insertRAFTmpRecords(this.ProdTable.ProdId);
-                        this.DLWWPEProdBOMTrackingTmp.linkPhysicalTableInstance(this.appMobileProdTrackingHelper.getProdBOMTmpTable());
-                        this.DLWWPEProdRouteTrackingTmp.linkPhysicalTableInstance(this.appMobileProdTrackingHelper.getProdRouteTmpTable());
-                        this.DLWWPEReportAsFinishedTrackingTmp.linkPhysicalTableInstance(this.appMobileProdTrackingHelper.getRAFTmpTable());
-                        FormTabPageControl control = this.design().controlName(@"BOM") as FormTabPageControl;
-                        FormTabPageControl control1 = this.design().controlName(@"Route") as FormTabPageControl;
-                        FormTabPageControl control2 = this.design().controlName(@"ReportAsFinished") as FormTabPageControl;
-                        control.visible(true);
-                        control.fastTabExpanded(1);
-                        control1.visible(true);
-                        control1.fastTabExpanded(1);
-                        control2.visible(true);
-                        control2.fastTabExpanded(1);
-                        this.refreshAllTmpDS();
-                    }
-                    else
-                    {
-                        this.closeAllTabs();
-                    }
+                    this.closeAllTabs();
+                }
+                if (process_post_call_delegate != null)
+                {
+                    args.setCalledWhen(XppEventHandlerCalledWhen.Post);
+                    process_post_call_delegate(args);
                 }
             }
             finally
@@ -963,39 +916,28 @@ namespace Dynamics.AX.Application.Forms
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp", "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking::updateCallers", 196U);
                 publisherScopeEntered = ManagedSessionState.EnterPublisherScope(@"form:DLWWPEAppMobileProdTracking.updateCallers", 1, @"ixsalio");
+                XppPrePostArgs args = null;
                 if (updateCallers_pre_call_delegate != null || updateCallers_post_call_delegate != null)
                 {
-                    XppPrePostArgs args = new XppPrePostArgs(this);
+                    args = new XppPrePostArgs(this);
                     if (updateCallers_pre_call_delegate != null)
                     {
                         updateCallers_pre_call_delegate(args);
                     }
-                    Common callerRecord = this.args().record();
-                    if (callerRecord != null && TrueFalseHelper.TrueFalse(callerRecord))
+                }
+                Common callerRecord = this.args().record();
+                if (TrueFalseHelper.TrueFalse(callerRecord))
+                {
+                    FormDataSource callerDataSource = FormDataUtil.getFormDataSource(callerRecord);
+                    if (callerDataSource != null)
                     {
-                        FormDataSource callerDataSource = FormDataUtil.getFormDataSource(callerRecord);
-                        if (callerDataSource != null)
-                        {
-                            callerDataSource.research(true);
-                        }
-                    }
-                    if (updateCallers_post_call_delegate != null)
-                    {
-                        args.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                        updateCallers_post_call_delegate(args);
+                        callerDataSource.research(true);
                     }
                 }
-                else
+                if (updateCallers_post_call_delegate != null)
                 {
-                    Common callerRecord = this.args().record();
-                    if (callerRecord != null && TrueFalseHelper.TrueFalse(callerRecord))
-                    {
-                        FormDataSource callerDataSource = FormDataUtil.getFormDataSource(callerRecord);
-                        if (callerDataSource != null)
-                        {
-                            callerDataSource.research(true);
-                        }
-                    }
+                    args.setCalledWhen(XppEventHandlerCalledWhen.Post);
+                    updateCallers_post_call_delegate(args);
                 }
             }
             finally

@@ -131,7 +131,7 @@ namespace Dynamics.AX.Application.Forms
             [System.Diagnostics.DebuggerHidden()]
             public static XppObjectBase inventDimSetupObject(DLWWPEAppMobileProdTracking _instance)
             {
-                System.Collections.Generic.Stack<int> nextIndexStack = _instance.getCoCHelperStackByMethodName("inventDimSetupObject");
+                System.Collections.Generic.Stack<int> nextIndexStack = _instance.__EnterCallStackGuard("inventDimSetupObject");
                 if (nextIndexStack != null && inventDimSetupObjectList != null && nextIndexStack.Count > 0)
                 {
                     int currentIndex = nextIndexStack.Peek();
@@ -161,7 +161,7 @@ namespace Dynamics.AX.Application.Forms
             [System.Diagnostics.DebuggerHidden()]
             public static void init(DLWWPEAppMobileProdTracking _instance)
             {
-                System.Collections.Generic.Stack<int> nextIndexStack = _instance.getCoCHelperStackByMethodName("init");
+                System.Collections.Generic.Stack<int> nextIndexStack = _instance.__EnterCallStackGuard("init");
                 if (nextIndexStack != null && initList != null && nextIndexStack.Count > 0)
                 {
                     int currentIndex = nextIndexStack.Peek();
@@ -192,7 +192,7 @@ namespace Dynamics.AX.Application.Forms
             [System.Diagnostics.DebuggerHidden()]
             public static void clearAllRanges(DLWWPEAppMobileProdTracking _instance)
             {
-                System.Collections.Generic.Stack<int> nextIndexStack = _instance.getCoCHelperStackByMethodName("clearAllRanges");
+                System.Collections.Generic.Stack<int> nextIndexStack = _instance.__EnterCallStackGuard("clearAllRanges");
                 if (nextIndexStack != null && clearAllRangesList != null && nextIndexStack.Count > 0)
                 {
                     int currentIndex = nextIndexStack.Peek();
@@ -223,7 +223,7 @@ namespace Dynamics.AX.Application.Forms
             [System.Diagnostics.DebuggerHidden()]
             public static void clearAllTmpDS(DLWWPEAppMobileProdTracking _instance)
             {
-                System.Collections.Generic.Stack<int> nextIndexStack = _instance.getCoCHelperStackByMethodName("clearAllTmpDS");
+                System.Collections.Generic.Stack<int> nextIndexStack = _instance.__EnterCallStackGuard("clearAllTmpDS");
                 if (nextIndexStack != null && clearAllTmpDSList != null && nextIndexStack.Count > 0)
                 {
                     int currentIndex = nextIndexStack.Peek();
@@ -254,7 +254,7 @@ namespace Dynamics.AX.Application.Forms
             [System.Diagnostics.DebuggerHidden()]
             public static void refreshAllTmpDS(DLWWPEAppMobileProdTracking _instance)
             {
-                System.Collections.Generic.Stack<int> nextIndexStack = _instance.getCoCHelperStackByMethodName("refreshAllTmpDS");
+                System.Collections.Generic.Stack<int> nextIndexStack = _instance.__EnterCallStackGuard("refreshAllTmpDS");
                 if (nextIndexStack != null && refreshAllTmpDSList != null && nextIndexStack.Count > 0)
                 {
                     int currentIndex = nextIndexStack.Peek();
@@ -285,7 +285,7 @@ namespace Dynamics.AX.Application.Forms
             [System.Diagnostics.DebuggerHidden()]
             public static void closeAllTabs(DLWWPEAppMobileProdTracking _instance)
             {
-                System.Collections.Generic.Stack<int> nextIndexStack = _instance.getCoCHelperStackByMethodName("closeAllTabs");
+                System.Collections.Generic.Stack<int> nextIndexStack = _instance.__EnterCallStackGuard("closeAllTabs");
                 if (nextIndexStack != null && closeAllTabsList != null && nextIndexStack.Count > 0)
                 {
                     int currentIndex = nextIndexStack.Peek();
@@ -316,7 +316,7 @@ namespace Dynamics.AX.Application.Forms
             [System.Diagnostics.DebuggerHidden()]
             public static void updateDesign(DLWWPEAppMobileProdTracking _instance, InventDimFormDesignUpdate _arg0)
             {
-                System.Collections.Generic.Stack<int> nextIndexStack = _instance.getCoCHelperStackByMethodName("updateDesign");
+                System.Collections.Generic.Stack<int> nextIndexStack = _instance.__EnterCallStackGuard("updateDesign");
                 if (nextIndexStack != null && updateDesignList != null && nextIndexStack.Count > 0)
                 {
                     int currentIndex = nextIndexStack.Peek();
@@ -348,7 +348,7 @@ namespace Dynamics.AX.Application.Forms
             [System.Diagnostics.DebuggerHidden()]
             public static void process(DLWWPEAppMobileProdTracking _instance)
             {
-                System.Collections.Generic.Stack<int> nextIndexStack = _instance.getCoCHelperStackByMethodName("process");
+                System.Collections.Generic.Stack<int> nextIndexStack = _instance.__EnterCallStackGuard("process");
                 if (nextIndexStack != null && processList != null && nextIndexStack.Count > 0)
                 {
                     int currentIndex = nextIndexStack.Peek();
@@ -379,7 +379,7 @@ namespace Dynamics.AX.Application.Forms
             [System.Diagnostics.DebuggerHidden()]
             public static void updateCallers(DLWWPEAppMobileProdTracking _instance)
             {
-                System.Collections.Generic.Stack<int> nextIndexStack = _instance.getCoCHelperStackByMethodName("updateCallers");
+                System.Collections.Generic.Stack<int> nextIndexStack = _instance.__EnterCallStackGuard("updateCallers");
                 if (nextIndexStack != null && updateCallersList != null && nextIndexStack.Count > 0)
                 {
                     int currentIndex = nextIndexStack.Peek();

@@ -118,13 +118,6 @@ namespace Dynamics.AX.Application.Forms
         {
             callStackGuards.Remove(_t);
         }
-        System.Collections.Generic.Stack<int> getCoCHelperStackByMethodName(string _t)
-        {
-            System.Collections.Generic.Stack<int> stack = null;
-            if (callStackGuards != null)
-                callStackGuards.TryGetValue(_t, out stack);
-            return stack;
-        }
 
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.RootHidden)]
         internal object __Extensions
