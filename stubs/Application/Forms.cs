@@ -306,8 +306,6 @@ namespace Dynamics.AX.Application
         private readonly Dictionary<int, FormDataObject> objects = new Dictionary<int, FormDataObject>();
         internal readonly Dictionary<string, string> fieldClasses = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         private bool allowEditValue = true;
-        private bool allowCreateValue = true;
-        private bool allowDeleteValue = true;
 
         public FormDataSource() { }
         public FormDataSource(IntPtr _handle) { }
@@ -386,7 +384,6 @@ namespace Dynamics.AX.Application
 
         public virtual void refresh() => load();
         public virtual void reread() => cursorValue.reread();
-        public virtual void refreshEx(int _position = -1) => load();
 
         private void load()
         {
@@ -473,7 +470,6 @@ namespace Dynamics.AX.Application
             return record;
         }
 
-        public int recordsMarked() => marked.Count;
 
         // Editing.
         public virtual void create(bool _append = false, bool _usedefault = true)
@@ -513,8 +509,6 @@ namespace Dynamics.AX.Application
 
         public bool allowEdit(bool _allow) => allowEditValue = _allow;
         public bool allowEdit() => allowEditValue;
-        public bool allowCreate(bool _allow) => allowCreateValue = _allow;
-        public bool allowDelete(bool _allow) => allowDeleteValue = _allow;
 
         /// <summary>The data source's field (its properties for the form), the form's nested class for it when there is one.</summary>
         public FormDataObject @object(int _fieldId)
@@ -597,7 +591,6 @@ namespace Dynamics.AX.Application
 
         public string name() => controlNameValue;
         public FormRun formRun() => formRunValue;
-        public FormControl parentControl() => parentValue;
         public FormDataSource dataSourceObject() => dataSourceValue;
         public int dataField() => dataSourceValue == null ? 0 : TableDict.FieldId(dataSourceValue.table(), fieldName);
         public bool visible(bool _visible) => visibleValue = _visible;

@@ -41,7 +41,6 @@ namespace Dynamics.AX.Application
         public static Date dateMax() => new Date(2154, 12, 31);
         public static DateTime utcDateTimeNull() => TableDict.Global_utcNull;
         public static string strReplace(string _text, string _from, string _to) => (_text ?? "").Replace(_from, _to);
-        public static bool pdsIsCWItem(string _itemId) => false;
 
         /// <summary>Copies every field but the system fields from one buffer to another.</summary>
         public static void buf2Buf(Common _from, Common _to)

@@ -69,6 +69,7 @@ namespace Dynamics.AX.Application
 
         public InventItemSetupSupplyType inventItemSetupSupplyType() => InventItemSetupSupplyType.find(ItemId, DataAreaId);
 
+        /// <summary>Whether the item is made by formula; the stand-in has no formula items.</summary>
         public bool isFormulaAllowed() => false;
 
         /// <summary>Stand-in: the product's name is the item's name alias.</summary>

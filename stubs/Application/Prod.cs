@@ -191,7 +191,6 @@ namespace Dynamics.AX.Application
         public static RouteVersion findActive(string _itemId) => findBy<RouteVersion>(false, "ItemId", _itemId, "Active", NoYes.Yes);
     }
 
-    public enum RouteOprPriority { Primary = 0 }
 
     public partial class ProdTable
     {

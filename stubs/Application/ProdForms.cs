@@ -120,7 +120,6 @@ namespace Dynamics.AX.Application.Forms
     {
         private ProdTableListPageInteraction interaction;
 
-        public ProdTableListPageInteraction listPageInteraction() => interaction;
 
         protected override void buildDesign()
         {

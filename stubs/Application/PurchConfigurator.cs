@@ -279,12 +279,11 @@ namespace Dynamics.AX.Application
         }
     }
 
-    /// <summary>A configured component: its attributes with their values (by attribute name) and its sub-components.</summary>
+    /// <summary>A configured component: its attributes with their values (by attribute name).</summary>
     public partial class PcAdaptorComponent : XppObjectBase
     {
         private PCClass component;
         private readonly Map attributes = new Map(Types.String, Types.Class);
-        private readonly List<PcAdaptorComponent> subComponents = new List<PcAdaptorComponent>();
 
         /// <summary>The component with its attributes (those of its category) valued from the assignments, by attribute name.</summary>
         public static PcAdaptorComponent construct(PCClass _component, IDictionary<string, string> _values)
@@ -301,8 +300,6 @@ namespace Dynamics.AX.Application
             return adaptor;
         }
 
-        public void addSubComponent(PcAdaptorComponent _component) => subComponents.Add(_component);
-        public IEnumerable<PcAdaptorComponent> getSubComponents() => subComponents;
         public string getName() => component.Name;
         public Map getAttributes() => attributes;
     }
@@ -311,23 +308,17 @@ namespace Dynamics.AX.Application
     public partial class PcAdaptorVisitorDocumentReference : XppObjectBase
     {
         public string notes = "";
-        private int treeLevel;
         private Common sourceLine;
 
         public static PcAdaptorVisitorDocumentReference construct(Common _sourceLine) => new PcAdaptorVisitorDocumentReference { sourceLine = _sourceLine };
 
-        public int getTreeLevel() => treeLevel;
+        /// <summary>The level of the component visited: the stand-in configures root components only.</summary>
+        public int getTreeLevel() => 0;
 
         public void visit(PcAdaptorComponent _component)
         {
             appendComponentHeader(_component);
             appendAttributeInformation(_component.getAttributes().getEnumerator());
-            treeLevel++;
-            foreach (PcAdaptorComponent sub in _component.getSubComponents())
-            {
-                visit(sub);
-            }
-            treeLevel--;
         }
 
         /// <summary>The line's configuration note (type of the product parameters), replacing the one it had.</summary>

@@ -20,7 +20,6 @@ namespace Dynamics.AX.Application
 
         public QueryBuildDataSource dataSourceTable(int _tableId) => dataSources.FirstOrDefault(d => d.table() == _tableId);
         public QueryBuildDataSource dataSourceNo(int _no) => dataSources[_no - 1];
-        public int dataSourceCount() => dataSources.Count;
     }
 
     public partial class QueryBuildDataSource : XppObjectBase

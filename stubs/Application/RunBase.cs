@@ -42,7 +42,6 @@ namespace Dynamics.AX.Application
             return field;
         }
 
-        public DialogField addField(string _typeName, string _label = null, string _help = null) => addFieldValue(_typeName, null, _label, _help);
         public void addInfoImage() { }
         public string caption(string _caption) => Caption = _caption;
 
@@ -74,7 +73,6 @@ namespace Dynamics.AX.Application
     public partial class Runbase : XppObjectBase
     {
         protected DialogRunbase dialogRunbase;
-        private bool batch;
 
         public virtual XppObjectBase dialog()
         {
@@ -90,12 +88,10 @@ namespace Dynamics.AX.Application
         public virtual bool validate(XppObjectBase _calledFrom, bool _calledFromIsDefault) => true;
         public bool validate() => validate(null, true);
         protected virtual bool canRunInNewSession() => true;
-        public virtual bool canGoBatch() => false;
         public virtual void run() { }
         /// <summary>The job's caption: the static description() its class declares, else description().</summary>
         public virtual string caption() => GetType().GetMethod("description", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy, null, Type.EmptyTypes, null)?.Invoke(null, null) as string ?? description();
         public virtual string description() => GetType().Name;
-        public bool parmInBatch() => batch;
 
         /// <summary>Shows the dialog; true when the user pressed OK and the values were taken.</summary>
         public virtual bool prompt()

@@ -312,7 +312,6 @@ namespace Dynamics.AX.Application
         public CustInvoiceTrans() : base(__k_CustInvoiceTransId) { }
         public override Common makeRecord() => new CustInvoiceTrans();
 
-        public string InvoiceId { get => Get<string>(); set => Set(value); }
         public string SalesId { get => Get<string>(); set => Set(value); }
         public string ItemId { get => Get<string>(); set => Set(value); }
         public decimal Qty { get => Get<decimal>(); set => Set(value); }

@@ -147,7 +147,6 @@ namespace Dynamics.AX.Application
         public Date FromDate { get => Get<Date>(); set => Set(value); }
         public Date ToDate { get => Get<Date>(); set => Set(value); }
         public decimal Amount { get => Get<decimal>(); set => Set(value); }
-        public decimal Percent1 { get => Get<decimal>(); set => Set(value); }
     }
 
     /// <summary>A sales agreement with a customer.</summary>
@@ -158,7 +157,6 @@ namespace Dynamics.AX.Application
         public SalesAgreementHeader() : base(__k_SalesAgreementHeaderId) { }
         public override Common makeRecord() => new SalesAgreementHeader();
 
-        public string SalesNumberSequence { get => Get<string>(); set => Set(value); }
         public string CustAccount { get => Get<string>(); set => Set(value); }
     }
 

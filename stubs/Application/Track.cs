@@ -159,7 +159,6 @@ namespace Dynamics.AX.Application
             return data;
         }
 
-        public JournalTableMap journalTable() => journalTableValue;
 
         /// <summary>A new journal id from the journal's number sequence.</summary>
         public string nextJournalId() => NumberSeq.next(TableDict.TableName(journalTableValue.TableId).Replace("Table", ""));

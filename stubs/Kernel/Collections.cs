@@ -83,7 +83,6 @@ namespace Microsoft.Dynamics.Ax.Xpp
         }
 
         public bool exists(object _key) => entries.Any(e => EqualHelper.Equal(e.Key, _key));
-        public object lookup(object _key) => entries.First(e => EqualHelper.Equal(e.Key, _key)).Value;
         public int elements() => entries.Count;
         public MapEnumerator getEnumerator() => new MapEnumerator(entries);
         public object[] pack() => new object[] { 1, (int)keyType, (int)valueType, entries.Count }.Concat(entries.SelectMany(e => new[] { e.Key, e.Value })).ToArray();
@@ -101,7 +100,6 @@ namespace Microsoft.Dynamics.Ax.Xpp
 
         public bool Movenext() => ++position < entries.Count;
         public bool moveNext() => Movenext();
-        public object currentKey() => entries[position].Key;
         public object currentValue() => entries[position].Value;
     }
 
@@ -116,7 +114,6 @@ namespace Microsoft.Dynamics.Ax.Xpp
         }
 
         public void addEnd(object _value) => items.Add(_value);
-        public void addStart(object _value) => items.Insert(0, _value);
         public int elements() => items.Count;
         public IEnumerable<object> Items => items;
         public object[] pack() => new object[] { 1, (int)type, items.Count }.Concat(items).ToArray();

@@ -361,11 +361,6 @@ namespace Microsoft.Dynamics.Ax.Xpp
             return true;
         }
 
-        public virtual bool validateField(int _fieldId)
-        {
-            return true;
-        }
-
         public virtual void modifiedField(int _fieldId)
         {
         }
@@ -423,17 +418,17 @@ namespace Microsoft.Dynamics.Ax.Xpp
         // Selects as xppc emits them: Find/Search/Dirs starts a statement on this buffer, Join adds buffers, Where sets conditions.
         public void Find(int _tableId)
         {
-            statement = new Statement(this, Statement.Mode.Find);
+            statement = new Statement(this);
         }
 
         public void Search(int _tableId)
         {
-            statement = new Statement(this, Statement.Mode.Search);
+            statement = new Statement(this);
         }
 
         public void Dirs()
         {
-            statement = new Statement(this, Statement.Mode.Find);
+            statement = new Statement(this);
         }
 
         public void FirstOnly()
@@ -506,8 +501,6 @@ namespace Microsoft.Dynamics.Ax.Xpp
     /// <summary>One select statement: its buffers in join order, their conditions, and the rows it found.</summary>
     public class Statement
     {
-        public enum Mode { Find, Search }
-
         public class Level
         {
             public Common Buffer;
@@ -522,7 +515,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public List<Dictionary<int, object>[]> Results;
         private int position;
 
-        public Statement(Common _root, Mode _mode)
+        public Statement(Common _root)
         {
             Add(_root, 0);
         }

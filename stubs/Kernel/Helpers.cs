@@ -95,14 +95,6 @@ namespace Microsoft.Dynamics.Ax.Xpp
         {
             return this;
         }
-
-        public virtual void @new()
-        {
-        }
-
-        public virtual void finalize()
-        {
-        }
     }
 
     public delegate void XppPrePostDelegate(XppPrePostArgs _args);
@@ -110,17 +102,14 @@ namespace Microsoft.Dynamics.Ax.Xpp
     /// <summary>Arguments of pre/post event handlers.</summary>
     public class XppPrePostArgs
     {
-        private readonly object instance;
         private readonly Dictionary<string, object> args = new Dictionary<string, object>();
         private object returnValue;
         private XppEventHandlerCalledWhen calledWhen;
 
         public XppPrePostArgs(object _instance)
         {
-            instance = _instance;
         }
 
-        public object getThis() => instance;
         public void addArg(string _name, object _value) => args[_name] = _value;
         public void setArg(string _name, object _value) => args[_name] = _value;
         public object getArg(string _name) => args.TryGetValue(_name, out object value) ? value : null;

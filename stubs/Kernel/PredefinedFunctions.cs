@@ -9,9 +9,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
     public static class PredefinedFunctions
     {
         public static int Tablename2id(string _name) => TableDict.TableId(_name);
-        public static string tableId2Name(int _tableId) => TableDict.TableName(_tableId);
         public static int Fieldname2id(int _tableId, string _name) => TableDict.FieldId(_tableId, _name);
-        public static string fieldId2Name(int _tableId, int _fieldId) => TableDict.FieldName(_tableId, _fieldId);
         public static int Indexname2id(int _tableId, string _name) => TableDict.ClassId(TableDict.TableName(_tableId) + "." + _name);
         public static int ClassName2Id(string _name) => TableDict.ClassId(_name);
         public static int Typename2id(string _name) => TableDict.ClassId("type:" + _name);
@@ -54,7 +52,6 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public static void ttsbegin() => Session.Current.Db.TtsBegin();
         public static void ttscommit() => Session.Current.Db.TtsCommit();
         public static void ttsabort() => Session.Current.Db.TtsAbort();
-        public static int ttslevel() => Session.Current.Db.TtsLevel;
 
         // try/catch bookkeeping of the runtime: nothing to do here.
         public static int SwapOutRetryCount() => 0;
