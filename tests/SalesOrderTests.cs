@@ -11,6 +11,8 @@ namespace BRALERIXWholesaleProductionEnhancements.Tests
     public abstract class SalesTest : ModelTest
     {
         protected const string Cust = "CUST";
+        protected const string Warning = "The net unit price is not above the margin cost price with the item's tolerance.";
+        protected const string Blocked = Warning + " The line is blocked until the margin alert is released.";
         protected readonly SecurityPrivilege privilege = new SecurityPrivilege { Identifier = "ChangeLinkedLines" };
 
         protected SalesTest()
@@ -60,14 +62,39 @@ namespace BRALERIXWholesaleProductionEnhancements.Tests
 
         protected static T field<T>(Common _record, string _field) => (T)_record.getFieldValue(_field);
 
+        protected static NoYes alert(Common _line) => field<NoYes>(_line, "DLWWPEMarginAlert");
+
+        /// <summary>A new line typed into the form's line data source (item, quantity, then the price when given) and saved; the saved record.</summary>
+        protected static T enter<T>(FormRun _form, string _lines, string _itemId, decimal _qty, decimal? _price) where T : Common, new()
+        {
+            FormDataSource lines = _form.dataSource(_lines);
+            lines.create();
+            input(_form, _lines + "_ItemId", _itemId);
+            input(_form, _lines + "_SalesQty", _qty);
+            if (_price != null)
+            {
+                input(_form, _lines + "_SalesPrice", _price.Value);
+            }
+            lines.write();
+            return Common.findBy<T>(false, "RecId", lines.cursor().RecId);
+        }
+
+        /// <summary>Changes a field of a saved line in the form and saves it; the saved record.</summary>
+        protected static T change<T>(FormRun _form, string _lines, T _line, string _control, object _value) where T : Common, new()
+        {
+            FormDataSource lines = _form.dataSource(_lines);
+            Assert.True(lines.findRecord(_line));
+            input(_form, _control, _value);
+            lines.write();
+            return Common.findBy<T>(false, "RecId", _line.RecId);
+        }
+
         protected string messages(int _from = 0) => string.Join(" | ", session.Infolog.Skip(_from).Select(m => m.Value));
     }
 
     /// <summary>Issue 4: margin control on sales order lines, driven through the sales order form.</summary>
     public class SalesOrderTests : SalesTest
     {
-        private const string Warning = "The net unit price is not above the margin cost price with the item's tolerance.";
-        private const string Blocked = Warning + " The line is blocked until the margin alert is released.";
         private readonly SalesTable order = new SalesTable { CustAccount = Cust };
         private Forms.SalesTable form;
 
@@ -80,31 +107,11 @@ namespace BRALERIXWholesaleProductionEnhancements.Tests
 
         private FormDataSource lines => salesForm().dataSource("SalesLine");
 
-        /// <summary>A new line typed into the form (item, quantity, then the price when given) and saved; the saved record.</summary>
-        private SalesLine enter(string _itemId, decimal _qty, decimal? _price = null)
-        {
-            lines.create();
-            input(form, "SalesLine_ItemId", _itemId);
-            input(form, "SalesLine_SalesQty", _qty);
-            if (_price != null)
-            {
-                input(form, "SalesLine_SalesPrice", _price.Value);
-            }
-            lines.write();
-            return SalesLine.findRecId(lines.cursor().RecId);
-        }
+        private SalesLine enter(string _itemId, decimal _qty, decimal? _price = null) => enter<SalesLine>(salesForm(), "SalesLine", _itemId, _qty, _price);
 
-        /// <summary>Changes a field of a saved line in the form and saves it.</summary>
-        private SalesLine change(SalesLine _line, string _control, object _value)
-        {
-            Assert.True(lines.findRecord(_line));
-            input(form, _control, _value);
-            lines.write();
-            return SalesLine.findRecId(_line.RecId);
-        }
+        private SalesLine change(SalesLine _line, string _control, object _value) => change(salesForm(), "SalesLine", _line, _control, _value);
 
         private static decimal costPrice(SalesLine _line) => field<decimal>(_line, "DLWWPEMarginCostPrice");
-        private static NoYes alert(Common _line) => field<NoYes>(_line, "DLWWPEMarginAlert");
 
         [Fact]
         public void MarginCostPrice_ComesFromTheCostingVersion_ForProductsOnly()

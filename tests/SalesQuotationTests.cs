@@ -10,8 +10,6 @@ namespace BRALERIXWholesaleProductionEnhancements.Tests
     /// <summary>Issue 5: margin control on sales quotation lines, the quotation buttons and the confirmation, driven through the quotation form.</summary>
     public class SalesQuotationTests : SalesTest
     {
-        private const string Warning = "The net unit price is not above the margin cost price with the item's tolerance.";
-        private const string Alerted = Warning + " The line is blocked until the margin alert is released.";
         private readonly SalesQuotationTable quotation = new SalesQuotationTable { CustAccount = Cust };
         private readonly Forms.SalesQuotationTable form;
 
@@ -23,29 +21,9 @@ namespace BRALERIXWholesaleProductionEnhancements.Tests
 
         private FormDataSource lines => form.dataSource("SalesQuotationLine");
 
-        /// <summary>A new line typed into the form (item, quantity, then the price when given) and saved; the saved record.</summary>
-        private SalesQuotationLine enter(string _itemId, decimal _qty, decimal? _price = null)
-        {
-            lines.create();
-            input(form, "SalesQuotationLine_ItemId", _itemId);
-            input(form, "SalesQuotationLine_SalesQty", _qty);
-            if (_price != null)
-            {
-                input(form, "SalesQuotationLine_SalesPrice", _price.Value);
-            }
-            lines.write();
-            return SalesQuotationLine.findRecId(lines.cursor().RecId);
-        }
+        private SalesQuotationLine enter(string _itemId, decimal _qty, decimal? _price = null) => enter<SalesQuotationLine>(form, "SalesQuotationLine", _itemId, _qty, _price);
 
-        private SalesQuotationLine change(SalesQuotationLine _line, string _control, object _value)
-        {
-            Assert.True(lines.findRecord(_line));
-            input(form, _control, _value);
-            lines.write();
-            return SalesQuotationLine.findRecId(_line.RecId);
-        }
-
-        private static NoYes alert(Common _line) => field<NoYes>(_line, "DLWWPEMarginAlert");
+        private SalesQuotationLine change(SalesQuotationLine _line, string _control, object _value) => change(form, "SalesQuotationLine", _line, _control, _value);
 
         private static readonly string[] marginFields = { "DLWWPEMarginAlert", "DLWWPEMarginControlDone", "DLWWPEMarginControlReleasedBy", "DLWWPEMarginControlDateTime", "DLWWPEMarginCostPrice" };
 
@@ -82,7 +60,7 @@ namespace BRALERIXWholesaleProductionEnhancements.Tests
             SalesQuotationLine line = enter("E", 2);
             Assert.Equal(NoYes.No, alert(line));
             Assert.Equal(NoYes.Yes, alert(change(line, "SalesQuotationLine_SalesPrice", 55m)));
-            Assert.Equal(Alerted, messages());
+            Assert.Equal(Blocked, messages());
             Assert.Equal(NoYes.Yes, alert(change(enter("E", 2), "SalesQuotationLine_LineDisc", 25m)));
             Assert.Equal(NoYes.Yes, alert(change(enter("E", 2), "SalesQuotationLine_LinePercent", 40m)));
             Assert.Equal(NoYes.No, alert(change(enter("E", 2), "SalesQuotationLine_SalesPrice", 55.01m)));
