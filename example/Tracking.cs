@@ -52,6 +52,11 @@ namespace BRALERIXWholesaleProductionEnhancements.Example
             bom.findRecord(bom.Records.Last());
             tracking.design().controlName("DLWWPEProdBOMTrackingTmp_EndConsump").userInput(NoYes.Yes);
             bom.write();
+            bom.create();
+            tracking.design().controlName("DLWWPEProdBOMTrackingTmp_ItemId").userInput("T-GLUE");
+            tracking.design().controlName("DLWWPEProdBOMTrackingTmp_BOMQty").userInput(0.5m);
+            bom.write();
+            Console.WriteLine("BOM line added by hand: T-GLUE 0.5");
             FormDataSource route = tracking.dataSource("DLWWPEProdRouteTrackingTmp");
             route.findRecord(route.Records.First());
             tracking.design().controlName("DLWWPEProdRouteTrackingTmp_SetupTime").userInput(1.5m);
@@ -108,7 +113,7 @@ namespace BRALERIXWholesaleProductionEnhancements.Example
             {
                 new EcoResStorageDimensionGroupFldSetup { DimensionGroup = 71, DimensionFieldId = field, IsActive = NoYes.Yes }.insert();
             }
-            foreach (string[] item in new[] { new[] { "T-TABLE", "Table" }, new[] { "T-LEG", "Table leg" }, new[] { "T-TOP", "Table top" } })
+            foreach (string[] item in new[] { new[] { "T-TABLE", "Table" }, new[] { "T-LEG", "Table leg" }, new[] { "T-TOP", "Table top" }, new[] { "T-GLUE", "Wood glue" } })
             {
                 InventTable inventTable = new InventTable { ItemId = item[0], NameAlias = item[1], StorageDimensionGroup = 71, BOMUnitId = "pcs", ProdGroupId = "T-PG" };
                 Save(inventTable, $"Item {item[0]}");
@@ -119,7 +124,7 @@ namespace BRALERIXWholesaleProductionEnhancements.Example
             new BOMVersion { BOMId = "T-BOM", ItemId = "T-TABLE", Active = NoYes.Yes }.insert();
             new RouteOprTable { OprId = "T-CUT", Name = "Cutting" }.insert();
             new RouteOprTable { OprId = "T-ASM", Name = "Assembly" }.insert();
-            new Route { RouteId = "T-RTE", OprNum = 10, OprId = "T-CUT", WrkCtrId = "T-SAW", CalcSetUp = 2, CalcProc = 0.5m }.insert();
+            new Route { RouteId = "T-RTE", OprNum = 10, OprId = "T-CUT", WrkCtrId = "T-SAW", CalcSetUp = 2, CalcProc = 0.5m, SetUpCategoryId = "T-SET-SAW", ProcessCategoryId = "T-RUN-SAW" }.insert();
             new Route { RouteId = "T-RTE", OprNum = 20, OprId = "T-ASM", WrkCtrId = "T-BENCH", CalcSetUp = 1, CalcProc = 1 }.insert();
             new RouteVersion { RouteId = "T-RTE", ItemId = "T-TABLE", Active = NoYes.Yes }.insert();
 
@@ -200,7 +205,7 @@ namespace BRALERIXWholesaleProductionEnhancements.Example
                 }
                 foreach (ProdJournalRoute line in Common.selectAll<ProdJournalRoute>("JournalId", journal.JournalId))
                 {
-                    Console.WriteLine($"    {line.OprNum} {line.OprId} {line.JobType}: {line.Hours} h ({line.ExecutedPct:0.##} %), good {line.QtyGood}, error {line.QtyError}");
+                    Console.WriteLine($"    {line.OprNum} {line.OprId} {line.JobType}: {line.Hours} h ({line.ExecutedPct:0.##} %) on category '{line.CategoryHoursId}', good {line.QtyGood}, error {line.QtyError}");
                 }
                 foreach (ProdJournalProd line in Common.selectAll<ProdJournalProd>("JournalId", journal.JournalId))
                 {

@@ -32,7 +32,7 @@ namespace BRALERIXWholesaleProductionEnhancements.Tests
             new BOM { BOMId = "B", LineNum = 1, ItemId = "C1", BOMQty = 2 }.insert();
             new BOM { BOMId = "B", LineNum = 2, ItemId = "C2", BOMQty = 1 }.insert();
             new BOMVersion { BOMId = "B", ItemId = "FG", Active = NoYes.Yes }.insert();
-            new Route { RouteId = "R", OprNum = 10, OprId = "CUT", WrkCtrId = "SAW", CalcSetUp = 2, CalcProc = 1 }.insert();
+            new Route { RouteId = "R", OprNum = 10, OprId = "CUT", WrkCtrId = "SAW", CalcSetUp = 2, CalcProc = 1, SetUpCategoryId = "SET-SAW", ProcessCategoryId = "RUN-SAW" }.insert();
             new Route { RouteId = "R", OprNum = 20, OprId = "ASM", WrkCtrId = "BENCH", CalcSetUp = 1, CalcProc = 1 }.insert();
             new RouteVersion { RouteId = "R", ItemId = "FG", Active = NoYes.Yes }.insert();
             ProdGroup group = new ProdGroup { ProdGroupId = "G" };
@@ -114,6 +114,11 @@ namespace BRALERIXWholesaleProductionEnhancements.Tests
 
             enter(form, "DLWWPEProdBOMTrackingTmp", 0, ("BOMQty", 12m));
             enter(form, "DLWWPEProdBOMTrackingTmp", 1, ("EndConsump", NoYes.Yes));
+            FormDataSource bom = form.dataSource("DLWWPEProdBOMTrackingTmp");
+            bom.create();
+            control(form, "DLWWPEProdBOMTrackingTmp_ItemId").userInput("C3");
+            control(form, "DLWWPEProdBOMTrackingTmp_BOMQty").userInput(0.5m);
+            bom.write();
             enter(form, "DLWWPEProdRouteTrackingTmp", 0, ("SetupTime", 1m), ("ProcessTime", 8m), ("QtyGood", 6m), ("QtyError", 1m));
             enter(form, "DLWWPEReportAsFinishedTrackingTmp", 0, ("QtyGood", 6m));
             post(form);
@@ -121,12 +126,12 @@ namespace BRALERIXWholesaleProductionEnhancements.Tests
             Assert.Empty(session.Messages("error"));
             ProdJournalTable pick = journal(prodTable.ProdId, ProdJournalType.Picklist);
             Assert.Equal(("PICK", NoYes.Yes), (pick.JournalNameId, pick.Posted));
-            Assert.Equal(new[] { "C1 12 No IN", "C2 0 Yes IN" }, Common.selectAll<ProdJournalBOM>("JournalId", pick.JournalId)
+            Assert.Equal(new[] { "C1 12 No IN", "C2 0 Yes IN", "C3 0.5 No IN" }, Common.selectAll<ProdJournalBOM>("JournalId", pick.JournalId)
                 .Select(l => $"{l.ItemId} {l.BOMConsump} {l.EndConsump} {InventDim.find(l.InventDimId).wMSLocationId}"));
             ProdJournalTable routeCard = journal(prodTable.ProdId, ProdJournalType.RouteCard);
             Assert.Equal(NoYes.Yes, routeCard.Posted);
-            Assert.Equal(new[] { "10 Setup 1 50 0 0", "10 Process 8 100 6 1" }, Common.selectAll<ProdJournalRoute>("JournalId", routeCard.JournalId)
-                .Select(l => $"{l.OprNum} {l.JobType} {l.Hours:0.##} {l.ExecutedPct:0.##} {l.QtyGood:0.##} {l.QtyError:0.##}"));
+            Assert.Equal(new[] { "10 Setup 1 50 0 0 SET-SAW", "10 Process 8 100 6 1 RUN-SAW" }, Common.selectAll<ProdJournalRoute>("JournalId", routeCard.JournalId)
+                .Select(l => $"{l.OprNum} {l.JobType} {l.Hours:0.##} {l.ExecutedPct:0.##} {l.QtyGood:0.##} {l.QtyError:0.##} {l.CategoryHoursId}"));
             ProdJournalTable raf = journal(prodTable.ProdId, ProdJournalType.ReportFinished);
             Assert.Equal(NoYes.Yes, raf.Posted);
             Assert.Equal(new[] { "FG 6 No OUT" }, Common.selectAll<ProdJournalProd>("JournalId", raf.JournalId)
@@ -263,6 +268,13 @@ namespace BRALERIXWholesaleProductionEnhancements.Tests
             dim = InventDim.find(line.InventDimId);
             Assert.Equal("S WH BIN-7", $"{dim.InventSiteId} {dim.InventLocationId} {dim.wMSLocationId}");
             Assert.Equal("BIN-7", control(form, "InventoryDimensions_wMSLocationId").text());
+
+            // Each page's dimension button hands the dimension dialog that page's dimensions.
+            Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking tracking = (Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking)form;
+            control(form, "InventDimParmFixedCopy1").clicked();
+            Assert.Same(tracking.inventDimFormSetupBOM, tracking.inventDimSetupObject());
+            control(form, "InventDimParmFixed").clicked();
+            Assert.Same(tracking.inventDimFormSetupRAF, tracking.inventDimSetupObject());
 
             control(form, "InventoryDimensions1_wMSLocationId").userInput("DOCK");
             DLWWPEReportAsFinishedTrackingTmp finished = (DLWWPEReportAsFinishedTrackingTmp)form.dataSource("DLWWPEReportAsFinishedTrackingTmp").cursor();

@@ -341,9 +341,9 @@ namespace Dynamics.AX.Application.Forms
                         413);
                     enter = ManagedSessionState.EnterPublisherScope("form:DLWWPEAppMobileProdTracking.create", 1,
                         "ixsalio");
+                    base.create(_append);
                     this.form.DLWWPEProdBOMTrackingTmp.ProdId =
                         EdtHelper.GetEdtStringTruncated(this.form.prodId_Ctrl.text(), "ProdId");
-                    base.create(_append);
                 }
                 finally
                 {

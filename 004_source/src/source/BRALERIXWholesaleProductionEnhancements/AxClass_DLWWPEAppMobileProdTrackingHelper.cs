@@ -1142,7 +1142,7 @@ namespace Dynamics.AX.Application
                         prodJournalRoute.WrkCtrId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(this.DLWWPEProdRouteTrackingTmp.WrkCtrId, @"WrkCtrIdBase");
                         prodJournalRoute.OprFinished = this.DLWWPEProdRouteTrackingTmp.OprFinished;
                         prodJournalRoute.OprNum = prodRoute_2.OprNum;
-                        prodJournalRoute.setCategoryHours(prodRoute_2.SetUpCategoryId);
+                        prodJournalRoute.setCategoryHours(prodRoute_2.ProcessCategoryId);
                         prodJournalRoute.setCategoryQty(prodRoute_2.ProcessCategoryId);
                         prodJournalRoute.DefaultDimension = prodRoute_2.DefaultDimension;
                         prodJournalRoute.QtyGood = this.DLWWPEProdRouteTrackingTmp.QtyGood;
