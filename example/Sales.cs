@@ -268,7 +268,7 @@ namespace BRALERIXWholesaleProductionEnhancements.Example
         private static void PrintEditable(FormDataSource lines)
         {
             int alert = PredefinedFunctions.Fieldname2id(SalesLine.__k_SalesLineId, "DLWWPEMarginAlert");
-            Console.WriteLine($"  {((SalesLine)lines.cursor()).ItemId} (alert {lines.cursor().getFieldValue("DLWWPEMarginAlert")}): quantity editable {lines.@object(SalesLine.__k_SalesQty_ID).allowEdit()}, unit editable {lines.@object(SalesLine.__k_SalesUnit_ID).allowEdit()}, margin alert editable {lines.@object(alert).allowEdit()} and enabled {lines.@object(alert).enabled()}");
+            Console.WriteLine($"  {((SalesLine)lines.cursor()).ItemId} (alert {lines.cursor().getFieldValue("DLWWPEMarginAlert")}): quantity editable {lines.@object(SalesLine.__k_SalesQty_ID).allowEdit()}, unit editable {lines.@object(SalesLine.__k_SalesUnit_ID).allowEdit()}, warehouse editable {lines.formRun().dataSource("InventDim").@object(InventDim.__k_InventLocationId_ID).allowEdit()}, margin alert editable {lines.@object(alert).allowEdit()} and enabled {lines.@object(alert).enabled()}");
         }
 
         private static void PrintLineButtons(string what, Forms.SalesTable form)

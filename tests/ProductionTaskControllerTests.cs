@@ -245,7 +245,7 @@ namespace BRALERIXWholesaleProductionEnhancements.Tests
             SalesLine line = SalesLine.findRecId(first.RecId);
             Assert.Equal((InventRefType.InventTransfer, transfer.TransferId, lines[0].InventTransId), (line.InventRefType, line.InventRefId, line.InventRefTransId));
             ProdTable prod = Assert.Single(Orders(first));
-            Assert.Equal((InventRefType.InventTransfer, lines[0].InventTransId, 2m, "W2"), (prod.InventRefType, prod.InventRefTransId, prod.QtySched, prod.inventDim().InventLocationId));
+            Assert.Equal((InventRefType.InventTransfer, lines[0].InventTransId, 2m, "W2", order.ShippingDateRequested), (prod.InventRefType, prod.InventRefTransId, prod.QtySched, prod.inventDim().InventLocationId, prod.DlvDate));
             InventTrans issue = InventTrans.findByInventTransOrigin(InventTransOrigin.findByInventTransId(first.InventTransId).RecId);
             InventTrans receipt = InventTrans.findByInventTransOrigin(InventTransOrigin.findByInventTransId(prod.InventTransId).RecId);
             Assert.Equal((receipt.InventTransOrigin, issue.InventTransOrigin), (issue.MarkingRefInventTransOrigin, receipt.MarkingRefInventTransOrigin));

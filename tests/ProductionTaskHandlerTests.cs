@@ -290,7 +290,7 @@ namespace BRALERIXWholesaleProductionEnhancements.Tests
 
             List<ProdTable> prodTables = orders(salesTable.SalesId);
             Assert.Equal(new[] { "CHAIR", "TASK" }, prodTables.Select(p => p.ItemId));
-            Assert.All(prodTables, p => Assert.Equal((InventRefType.InventTransfer, transfer.TransferId, "MAIN"), (p.InventRefType, p.InventRefId, p.inventDim().InventLocationId)));
+            Assert.All(prodTables, p => Assert.Equal((InventRefType.InventTransfer, transfer.TransferId, "MAIN", salesTable.ShippingDateConfirmed), (p.InventRefType, p.InventRefId, p.inventDim().InventLocationId, p.DlvDate)));
             Assert.Equal(DLWWPEProductionType.Task, prodTables[1].getFieldValue("DLWWPEProductionType"));
             Assert.Equal(NoYes.Yes, Assert.Single(Common.selectAll<ProdBOM>("ProdId", prodTables[1].ProdId)).getFieldValue("DLWWPEleadingSerialItem"));
         }

@@ -315,18 +315,22 @@ namespace BRALERIXWholesaleProductionEnhancements.Tests
             SalesLine alerted = enter("E", 1, 10m);
             SalesLine linked = linkedLine();
             int alertField = PredefinedFunctions.Fieldname2id(SalesLine.__k_SalesLineId, "DLWWPEMarginAlert");
+            FormControl warehouse = salesForm().design().controlName("InventDim_InventLocationId");
+            bool warehouseEditable() => warehouse.dataSourceObject().@object(warehouse.dataField()).allowEdit();
 
             Assert.False(lines.@object(SalesLine.__k_SalesQty_ID).allowEdit());
             Assert.False(lines.@object(SalesLine.__k_SalesUnit_ID).allowEdit());
+            Assert.False(warehouseEditable());
+            Assert.True(lines.@object(InventDim.__k_InventLocationId_ID).allowEdit());
             Assert.False(lines.@object(alertField).enabled());
 
             Assert.True(lines.findRecord(alerted));
-            Assert.True(lines.@object(SalesLine.__k_SalesQty_ID).allowEdit());
+            Assert.True(lines.@object(SalesLine.__k_SalesQty_ID).allowEdit() && warehouseEditable());
             Assert.True(lines.@object(alertField).allowEdit() && lines.@object(alertField).enabled());
 
             grant();
             Assert.True(lines.findRecord(linked));
-            Assert.True(lines.@object(SalesLine.__k_SalesQty_ID).allowEdit());
+            Assert.True(lines.@object(SalesLine.__k_SalesQty_ID).allowEdit() && warehouseEditable());
         }
 
         [Fact]

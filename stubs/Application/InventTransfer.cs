@@ -40,6 +40,15 @@ namespace Dynamics.AX.Application
             ShipDate = new Date(Session.Current.Today);
         }
 
+        /// <summary>A receive date entered sets the ship date (the stand-in has no transport days).</summary>
+        public override void modifiedField(int _fieldId)
+        {
+            if (_fieldId == __k_ReceiveDate_ID)
+            {
+                ShipDate = ReceiveDate;
+            }
+        }
+
         /// <summary>The address of the from warehouse (its name).</summary>
         public void initFromAddress()
         {

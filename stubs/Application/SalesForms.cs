@@ -142,6 +142,7 @@ namespace Dynamics.AX.Application.Forms
         {
             addDataSource("SalesTable", "SalesTable");
             addDataSource("SalesLine", "SalesLine", "SalesTable", "SalesId=SalesId", nameof(SalesLineDataSource));
+            addDataSource("InventDim", "InventDim", "SalesLine", "inventDimId=InventDimId");
             addControl("SalesTable_SalesId", "String", null, "SalesTable", "SalesId");
             addControl("SalesTable_CustAccount", "String", null, "SalesTable", "CustAccount");
             addControl("LineStripDelete", "Button");
@@ -154,6 +155,7 @@ namespace Dynamics.AX.Application.Forms
             {
                 addControl("SalesLine_" + field, "Real", null, "SalesLine", field);
             }
+            addControl("InventDim_InventLocationId", "String", null, "InventDim", "InventLocationId");
             base.buildDesign();
         }
 
@@ -190,7 +192,7 @@ namespace Dynamics.AX.Application.Forms
                 return activeImpl();
             }
 
-            /// <summary>Quantity and unit can be changed on an open line; the line buttons follow the line.</summary>
+            /// <summary>Quantity, unit and warehouse can be changed on an open line; the line buttons follow the line.</summary>
             public int activeImpl()
             {
                 int ret = base.active();
@@ -198,6 +200,7 @@ namespace Dynamics.AX.Application.Forms
                 bool open = line.SalesStatus == SalesStatus.None || line.SalesStatus == SalesStatus.Backorder;
                 @object(Dynamics.AX.Application.SalesLine.__k_SalesQty_ID).allowEdit(open);
                 @object(Dynamics.AX.Application.SalesLine.__k_SalesUnit_ID).allowEdit(open);
+                element.dataSource("InventDim").@object(Dynamics.AX.Application.InventDim.__k_InventLocationId_ID).allowEdit(open);
                 element.salesTableInteraction?.enableLineActions();
                 return ret;
             }

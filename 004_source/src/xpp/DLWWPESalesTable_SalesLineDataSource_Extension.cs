@@ -85,7 +85,7 @@ namespace Dynamics.AX.Application
                     {
                         _this.@object(SalesLine.__k_SalesQty_ID).allowEdit(false);
                         _this.@object(SalesLine.__k_SalesUnit_ID).allowEdit(false);
-                        _this.@object(InventDim.__k_InventLocationId_ID).allowEdit(false);
+                        _this.formRun().dataSource("InventDim").@object(InventDim.__k_InventLocationId_ID).allowEdit(false);
                     }
                 }
                 var isEditMarginAlert = CastHelper.ToBoolean((int)(NoYes)contextLine.getFieldValue("DLWWPEMarginAlert"));
