@@ -235,6 +235,12 @@ namespace BRALERIXWholesaleProductionEnhancements.Tests
             var form = open(SalesLine.findRecId(line.RecId), "RemiseLigne");
 
             Assert.Equal("<Assignments><Assignment xPath=\"Width\" value=\"1.2\" /><Assignment xPath=\"RemiseLigne\" value=\"7.50\" /></Assignments>", form.runtimeControl().xmlTemplate());
+
+            // The solver named by its path in the model.
+            parameter("DLWWPEPCDiscountSolverName", "Cabinet/RemiseLigne");
+            line = salesLine(100, 2.5m);
+            configure(line, "", ("Cabinet/RemiseLigne", "0"));
+            Assert.Equal("<Assignments><Assignment xPath=\"Cabinet/RemiseLigne\" value=\"2.50\" /></Assignments>", open(SalesLine.findRecId(line.RecId), "Cabinet/RemiseLigne").runtimeControl().xmlTemplate());
         }
 
         [Fact]

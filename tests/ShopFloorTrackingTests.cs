@@ -169,6 +169,12 @@ namespace BRALERIXWholesaleProductionEnhancements.Tests
             Assert.Equal(2, form.dataSource("DLWWPEProdRouteTrackingTmp").Records.Count());
             Assert.Equal(5m, ((DLWWPEReportAsFinishedTrackingTmp)form.dataSource("DLWWPEReportAsFinishedTrackingTmp").cursor()).RemainingQty);
 
+            // Another order typed in its place shows that order and its BOM lines alone.
+            ProdTable other = order(2);
+            control(form, "ProdTable_ProdId").userInput(other.ProdId);
+            Assert.Equal(new[] { other.ProdId }, form.dataSource("ProdTable").Records.Cast<ProdTable>().Select(p => p.ProdId));
+            Assert.Equal(new[] { other.ProdId, other.ProdId }, form.dataSource("ProdBom").Records.Cast<ProdBOM>().Select(b => b.ProdId));
+
             FormRun listPage = (FormRun)new MenuFunction("ProdTableListPage", MenuItemType.Display).run(new Args());
             listPage.dataSource("ProdTable").findRecord(prodTable);
             Assert.True(control(listPage, "DLWWPEAppMobileProdTracking").enabled());

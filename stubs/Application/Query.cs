@@ -112,5 +112,6 @@ namespace Dynamics.AX.Application
     {
         public static string valueEmptyString() => "\"\"";
         public static string value(object _value) => PredefinedFunctions.Str(_value);
+        public static QueryBuildRange findOrCreateRange(QueryBuildDataSource _ds, int _fieldId) => _ds.findRange(_fieldId) ?? _ds.addRange(_fieldId);
     }
 }

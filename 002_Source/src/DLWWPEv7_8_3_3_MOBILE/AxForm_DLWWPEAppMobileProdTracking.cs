@@ -75,7 +75,7 @@ namespace Dynamics.AX.Application.Forms
                 if (!string.IsNullOrEmpty(prodId))
                 {
                     form.ProdTable = Dynamics.AX.Application.ProdTable.find(prodId);
-                    form.ProdTable_ds.query().dataSourceTable(Dynamics.AX.Application.ProdTable.__k_ProdTableId).addRange(Dynamics.AX.Application.ProdTable.__k_ProdId_ID).value(prodId);
+                    SysQuery.findOrCreateRange(form.ProdTable_ds.query().dataSourceTable(Dynamics.AX.Application.ProdTable.__k_ProdTableId), Dynamics.AX.Application.ProdTable.__k_ProdId_ID).value(prodId);
                     form.ProdTable_ds.executeQuery();
                 }
                 

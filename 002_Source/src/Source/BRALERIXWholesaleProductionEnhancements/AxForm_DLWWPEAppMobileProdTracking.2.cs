@@ -156,12 +156,12 @@ namespace Dynamics.AX.Application.Forms
                     string tc = EdtHelper.GetEdtStringTruncated(this.form.prodId_Ctrl.text(), "ProdId");
                     if (!string.IsNullOrEmpty(tc))
                     {
-                        this.form.ProdBom_ds.query().dataSourceTable(ProdBOM.__k_ProdBOMId).addRange(ProdBOM.__k_ProdId_ID)
-                            .value(this.form.ProdTable.ProdId);
+                        SysQuery.findOrCreateRange(this.form.ProdBom_ds.query().dataSourceTable(ProdBOM.__k_ProdBOMId), ProdBOM.__k_ProdId_ID)
+                            .value(tc);
                     }
                     else
                     {
-                        this.form.ProdBom_ds.query().dataSourceTable(ProdBOM.__k_ProdBOMId).addRange(ProdBOM.__k_ProdId_ID)
+                        SysQuery.findOrCreateRange(this.form.ProdBom_ds.query().dataSourceTable(ProdBOM.__k_ProdBOMId), ProdBOM.__k_ProdId_ID)
                             .value(SysQuery.valueEmptyString());
                     }
 

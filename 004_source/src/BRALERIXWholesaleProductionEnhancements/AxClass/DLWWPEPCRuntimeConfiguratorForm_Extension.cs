@@ -288,8 +288,9 @@ namespace Dynamics.AX.Application
                 string _xmlRemiseLignePath = PredefinedFunctions.GetNullString();
 
                 _xmlDoc = XmlDocument.newXml(_xml);
-                // "/Assignments/Assignment[@xPath="RemiseLigne"]"
-                _xmlRemiseLignePath = @"/Assignments/Assignment[@xPath=""RemiseLigne""]";
+                // "/Assignments/Assignment[@xPath="<discount solver name>"]"
+                object[] pathArgs = { (string)(object)SalesParameters.find().getFieldValue("DLWWPEPCDiscountSolverName") };
+                _xmlRemiseLignePath = PredefinedFunctions.strfmt(@"/Assignments/Assignment[@xPath=""%1""]", pathArgs);
 
                 _xmlElement = _xmlDoc.selectSingleNode(_xmlRemiseLignePath) as XmlElement;
 

@@ -817,10 +817,12 @@ namespace Dynamics.AX.Application
                 RunBaseMultiParm.initParm(prodMultiStartUp);
                 prodParmStartUp = (ProdParmStartUp)((Microsoft.Dynamics.Ax.Xpp.Common)prodMultiStartUp.defaultParmBuffer()).GetMapTable();
                 prodMultiStartUp.insert(prodTable, Microsoft.Dynamics.Ax.Xpp.CastHelper.CastCommon<ParmBuffer>((prodParmStartUp), Microsoft.Dynamics.Ax.Xpp.CommonCastMode.Throw, Microsoft.Dynamics.Ax.Xpp.CommonCastContext.None));
+                Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.ttsbegin();
                 prodParmStartUp_2 = Dynamics.AX.Application.ProdParmStartUp.find(prodParmStartUp.ParmId, prodParmStartUp.ProdId, true);
                 prodParmStartUp_2.RouteAutoConsump = RouteAutoConsump.RouteDependent;
                 prodParmStartUp_2.BOMAutoConsump = BOMAutoConsump.FlushingPrincip;
                 prodParmStartUp_2.update();
+                Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.ttscommit();
                 ((Runbase)prodMultiStartUp).runOperation();
                 if ((prodStartUpModifyParams_Post != null))
                 {

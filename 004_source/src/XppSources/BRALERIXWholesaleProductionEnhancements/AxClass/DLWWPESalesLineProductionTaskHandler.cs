@@ -67,6 +67,7 @@ namespace Dynamics.AX.Application
 
                             prodTable.DlvDate = followParameterSODateCompany ? salesDlvDate : dlvDate;
                             prodTable.SchedDate = dlvDate; //Update Planned Start Date
+                            prodTable.SchedEnd = dlvDate; //Update Planned End Date
                             prodTable.QtySched = CastHelper.ObjectToReal(PredefinedFunctions.Min(new object[] { splitBy, bomQty })); //Update Proposed Quantity
                             prodTable.RemainInventPhysical = prodTable.QtySched;
                             prodTable.setFieldValue("DLWWPESplit", Microsoft.Dynamics.Ax.Xpp.NoYes.No);

@@ -741,6 +741,7 @@ namespace Dynamics.AX.Application
                         productionTable.RouteId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated("", "RouteId");
                         productionTable.DlvDate = !useDateExpected ? _contract.parmDlvDate() : curDate;
                         productionTable.SchedDate = _contract.parmDlvDate();
+                        productionTable.SchedEnd = _contract.parmDlvDate();
                         productionTable.QtySched = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToReal(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Min(_contract.parmSplitBy(), remainingQty));
                         productionTable.RemainInventPhysical = productionTable.QtySched;
                         productionTable.setFieldValue("DLWWPESplit", Microsoft.Dynamics.Ax.Xpp.NoYes.No);

@@ -82,7 +82,7 @@ namespace Dynamics.AX.Application
                 bomCalcJob_Item.parmInventDimId(_newInventDimId);
                 bomCalcJob_Item.parmItemQty(_salesLine.SalesQty);
                 bomCalcJob_Item.parmBOMId(_bomId);
-                bomCalcJob_Item.parmRouteId(_salesLine.ItemRouteId);
+                bomCalcJob_Item.parmRouteId(_routeId);
                 bomCalcJob_Item.parmCostPriceTransfer(NoYes.Yes);
                 bomCalcJob_Item.parmSalesPriceTransfer(NoYes.No);
                 bomCalcJob_Item.parmCalcDate(DateTimeUtil.getSystemDate(DateTimeUtil.getUserPreferredTimeZone()));
@@ -142,7 +142,7 @@ namespace Dynamics.AX.Application
                 bomCalcJob_Item.parmInventDimId(_newInventDimId);
                 bomCalcJob_Item.parmItemQty(_salesQuotationLine.SalesQty);
                 bomCalcJob_Item.parmBOMId(_bomId);
-                bomCalcJob_Item.parmRouteId(_salesQuotationLine.ItemRouteId);
+                bomCalcJob_Item.parmRouteId(_routeId);
                 bomCalcJob_Item.parmCostPriceTransfer(NoYes.Yes);
                 bomCalcJob_Item.parmSalesPriceTransfer(NoYes.No);
                 bomCalcJob_Item.parmCalcDate(DateTimeUtil.getSystemDate(DateTimeUtil.getUserPreferredTimeZone()));
