@@ -17,10 +17,10 @@ namespace Dynamics.AX.Application
         public static readonly int __k_DLWWPEProdTableForm_ExtensionId;
         [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
         static private ConditionalWeakTable<Dynamics.AX.Application.Forms.ProdTable, DLWWPEProdTableForm_Extension> __HostToExtensionMap__;
-        public static XppPrePostDelegate  cp;
-        public static XppPrePostDelegate  cq;
-        public static XppPrePostDelegate  cr;
-        public static XppPrePostDelegate  cs;
+        public static XppPrePostDelegate  enableControlsActivePreHandler;
+        public static XppPrePostDelegate  enableControlsActivePostHandler;
+        public static XppPrePostDelegate  initPreHandler;
+        public static XppPrePostDelegate  initPostHandler;
         
         [DebuggerHidden]
         public DLWWPEProdTableForm_Extension()
@@ -63,12 +63,12 @@ namespace Dynamics.AX.Application
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPEProdTableForm_Extension.xpp", @"Dynamics.AX.Application.DLWWPEProdTableForm_Extension::enableControlsActive", 19);
                 noticePublisherMethodScopeEnded = ManagedSessionState.EnterPublisherScope("class:DLWWPEProdTableForm_Extension.enableControlsActive", 1, "ixsalio");
-                if (cp != null || cq != null)
+                if (enableControlsActivePreHandler != null || enableControlsActivePostHandler != null)
                 {
                     args = new XppPrePostArgs(_this);
-                    if (cp != null)
+                    if (enableControlsActivePreHandler != null)
                     {
-                        cp(args);
+                        enableControlsActivePreHandler(args);
                     }
                 }
                 if (((ProdTable)((FormObjectSet)_this.dataSource("prodTable")).cursor()).ProdStatus == ExtensibleEnumValues.ProdStatus_Values.Released
@@ -80,10 +80,10 @@ namespace Dynamics.AX.Application
                 ((FormFunctionButtonControl)_this.design().controlName("DLWWPEAppMobileProdTracking")).visible(CastHelper.ToBoolean((int)(Microsoft.Dynamics.Ax.Xpp.NoYes)ProdParameters.find().getFieldValue("DLWWPEAppMobilePointageProd")));
                 ((FormFunctionButtonControl)_this.design().controlName("DLWWPEAppMobileProdTracking")).enabled(enabled);
                 Dynamics.AX.Application.Forms.ProdTable.ProdTableCoCHelper.enableControlsActiveNext(_this);
-                if (cq != null)
+                if (enableControlsActivePostHandler != null)
                 {
                     args.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                    cq(args);
+                    enableControlsActivePostHandler(args);
                 }
             }
             finally
@@ -105,20 +105,20 @@ namespace Dynamics.AX.Application
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPEProdTableForm_Extension.xpp", @"Dynamics.AX.Application.DLWWPEProdTableForm_Extension::init", 29);
                 noticePublisherMethodScopeEnded = ManagedSessionState.EnterPublisherScope("class:DLWWPEProdTableForm_Extension.init", 1, "ixsalio");
-                if (cr != null || cs != null)
+                if (initPreHandler != null || initPostHandler != null)
                 {
                     args = new XppPrePostArgs(_this);
-                    if (cr != null)
+                    if (initPreHandler != null)
                     {
-                        cr(args);
+                        initPreHandler(args);
                     }
                 }
                 Dynamics.AX.Application.Forms.ProdTable.ProdTableCoCHelper.initNext(_this);
                 ((FormFunctionButtonControl)_this.design().controlName("DLWWPEAppMobileProdTracking")).visible(CastHelper.ToBoolean((int)(Microsoft.Dynamics.Ax.Xpp.NoYes)ProdParameters.find().getFieldValue("DLWWPEAppMobilePointageProd")));
-                if (cs != null)
+                if (initPostHandler != null)
                 {
                     args.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                    cs(args);
+                    initPostHandler(args);
                 }
             }
             finally

@@ -80,13 +80,13 @@ namespace Dynamics.AX.Application
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPEProdTableListPageInteractionClass_Extension.xpp", @"Dynamics.AX.Application.DLWWPEProdTableListPageInteractionClass_Extension::initializeQuery", 32);
                 
                 __XppAoTracer_managedSessionStateChange = ManagedSessionState.EnterPublisherScope(@"class:DLWWPEProdTableListPageInteractionClass_Extension.initializeQuery", 1, @"ixsalio");
-                if (ir != null || it != null)
+                if (initializeQueryPreHandler != null || initializeQueryPostHandler != null)
                 {
                     xppEventArgs = new XppPrePostArgs(_this);            
-                    if (ir != null)
+                    if (initializeQueryPreHandler != null)
                     {
                         xppEventArgs.addArg(@"_query", _query);
-                        ir.Invoke(xppEventArgs);
+                        initializeQueryPreHandler.Invoke(xppEventArgs);
                         _query = (Query)xppEventArgs.getArg(@"_query");
                     }
                 }
@@ -126,11 +126,11 @@ namespace Dynamics.AX.Application
                 }
 
                 ProdTableListPageInteraction.ProdTableListPageInteractionCoCHelper.initializeQueryNext(_this, _query);
-                if (it != null)
+                if (initializeQueryPostHandler != null)
                 {
                     xppEventArgs.setArg(@"_query", _query);
                     xppEventArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                    it.Invoke(xppEventArgs);
+                    initializeQueryPostHandler.Invoke(xppEventArgs);
                 }
             }
             finally
@@ -145,9 +145,9 @@ namespace Dynamics.AX.Application
             }   
         }
 
-        public static XppPrePostDelegate ir;
+        public static XppPrePostDelegate initializeQueryPreHandler;
 
-        public static XppPrePostDelegate it;
+        public static XppPrePostDelegate initializeQueryPostHandler;
 
         public static void setButtonAccess([In]ProdTableListPageInteraction _this)
         {
@@ -158,12 +158,12 @@ namespace Dynamics.AX.Application
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPEProdTableListPageInteractionClass_Extension.xpp", @"Dynamics.AX.Application.DLWWPEProdTableListPageInteractionClass_Extension::setButtonAccess", 49);
 
                 __XppAoTracer_managedSessionStateChange = ManagedSessionState.EnterPublisherScope(@"class:DLWWPEProdTableListPageInteractionClass_Extension.setButtonAccess", 1, @"ixsalio");
-                if(iu != null || iv != null)
+                if(setButtonAccessPreHandler != null || setButtonAccessPostHandler != null)
                 {
                     xppEventArgs = new XppPrePostArgs(_this);            
 
-                    if(iu != null)
-                        iu.Invoke(xppEventArgs);
+                    if(setButtonAccessPreHandler != null)
+                        setButtonAccessPreHandler.Invoke(xppEventArgs);
 
                 }
 
@@ -191,10 +191,10 @@ namespace Dynamics.AX.Application
 
                 ProdTableListPageInteraction.ProdTableListPageInteractionCoCHelper.setButtonAccessNext(_this);
 
-                if(iv != null)
+                if(setButtonAccessPostHandler != null)
                 {
                     xppEventArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                    iv.Invoke(xppEventArgs);
+                    setButtonAccessPostHandler.Invoke(xppEventArgs);
 
                 }
 
@@ -209,8 +209,8 @@ namespace Dynamics.AX.Application
                 }
             }
         }
-        public static XppPrePostDelegate iu;
+        public static XppPrePostDelegate setButtonAccessPreHandler;
 
-        public static XppPrePostDelegate iv;
+        public static XppPrePostDelegate setButtonAccessPostHandler;
     }
 }

@@ -38,8 +38,8 @@ public  sealed class DLWWPEProdTableTable_Extension : Microsoft.Dynamics.Ax.Xpp.
     {
         return __HostToExtensionMap__.GetOrCreateValue(_h);
     }
-    public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate fi = null;
-    public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate fj = null;
+    public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate modifiedInventDimPreHandler = null;
+    public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate modifiedInventDimPostHandler = null;
     /// <summary>
 /// Reapplies the item's dimension defaults when the warehouse is modified and refreshes the InventDim data source.
 /// </summary>
@@ -57,14 +57,14 @@ public  sealed class DLWWPEProdTableTable_Extension : Microsoft.Dynamics.Ax.Xpp.
         {
             Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxClass_DLWWPEProdTableTable_Extension.xpp", "Dynamics.AX.Application.DLWWPEProdTableTable_Extension::modifiedInventDim", 16);
             writeExecutionTrace = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("class:DLWWPEProdTableTable_Extension.modifiedInventDim", 1, "ixsalio");
-            if ((null != fi) || (null != fj))
+            if ((null != modifiedInventDimPreHandler) || (null != modifiedInventDimPostHandler))
             {
                 xppPrePostArgs = new Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs(_this);
-                if (null != fi)
+                if (null != modifiedInventDimPreHandler)
                 {
                     xppPrePostArgs.addArg("_inventDim", _inventDim);
                     xppPrePostArgs.addArg("_inventDimFieldId", _inventDimFieldId);
-                    fi(xppPrePostArgs);
+                    modifiedInventDimPreHandler(xppPrePostArgs);
                     Common inventDimCommon = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToCommon(xppPrePostArgs.getArg("_inventDim")) as Common;
                     if (inventDimCommon != null && inventDimCommon.GetType() != typeof(Common))
                     {
@@ -85,12 +85,12 @@ public  sealed class DLWWPEProdTableTable_Extension : Microsoft.Dynamics.Ax.Xpp.
                 _this.initDimensionsSpecificDefaulting(inventTable_, _this.inventDim(), true);
             }
             _inventDim.refreshFormDataSource(_this.InventDimId);
-            if (null != fj)
+            if (null != modifiedInventDimPostHandler)
             {
                 xppPrePostArgs.setArg("_inventDim", _inventDim);
                 xppPrePostArgs.setArg("_inventDimFieldId", _inventDimFieldId);
                 xppPrePostArgs.setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
-                fj(xppPrePostArgs);
+                modifiedInventDimPostHandler(xppPrePostArgs);
             }
         }
         finally
