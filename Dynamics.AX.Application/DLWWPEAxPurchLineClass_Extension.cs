@@ -83,11 +83,11 @@ namespace Dynamics.AX.Application
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxClass_DLWWPEAxPurchLineClass_Extension.xpp", "Dynamics.AX.Application.DLWWPEAxPurchLineClass_Extension::setName", 17U);
                 _shouldLeavePublisherScope = ManagedSessionState.EnterPublisherScope("class:DLWWPEAxPurchLineClass_Extension.setName", 1, "ixsalio");
-                var sal = DLWWPEParmSalesLine(_this);
+                var salesLine = DLWWPEParmSalesLine(_this);
                 AxPurchLine.AxPurchLineCoCHelper.setNameNext(_this);
-                if (!EqualHelper.Equal(sal.Name, ""))
+                if (!EqualHelper.Equal(salesLine.Name, ""))
                 {
-                    _this.parmName(sal.Name);
+                    _this.parmName(salesLine.Name);
                 }
             }
             finally
@@ -112,20 +112,20 @@ namespace Dynamics.AX.Application
             {
                 return DLWWPEParmSalesLineInner(_this, _DLWWPESalesLine, _call);
             }
-            Stack<int> s = default;
-            var kk = __GetExtensionFromHost__(_this);
+            Stack<int> chainStack = default;
+            var extension = __GetExtensionFromHost__(_this);
             try
             {
-                s = kk.getChainStack("");
-                s.Push(0);
+                chainStack = extension.getChainStack("");
+                chainStack.Push(0);
                 return DLWWPEAxPurchLineClass_Extension.DLWWPEAxPurchLineClass_ExtensionCoCHelper.DLWWPEParmSalesLineNext(_this, _DLWWPESalesLine, _call);
             }
             finally
             {
-                s.Pop();
-                if (s.Count <= 0)
+                chainStack.Pop();
+                if (chainStack.Count <= 0)
                 {
-                    kk.removeChainStack("");
+                    extension.removeChainStack("");
                 }
             }
         }
@@ -150,7 +150,7 @@ namespace Dynamics.AX.Application
         {
             XppPrePostArgs _xppPrePostDelegateParameters = default;
             bool _shouldLeavePublisherScope = false;
-            SalesLine ff;
+            SalesLine result;
             try
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxClass_DLWWPEAxPurchLineClass_Extension.xpp", "Dynamics.AX.Application.DLWWPEAxPurchLineClass_Extension::DLWWPEParmSalesLine", 23U);
@@ -175,22 +175,22 @@ namespace Dynamics.AX.Application
                     }
                 }
                 __GetExtensionFromHost__(_this).DLWWPESalesLine = _DLWWPESalesLine;
-                ff = __GetExtensionFromHost__(_this).DLWWPESalesLine;
+                result = __GetExtensionFromHost__(_this).DLWWPESalesLine;
                 if (DLWWPEParmSalesLinePostHandler != null)
                 {
                     _xppPrePostDelegateParameters.setArg("_DLWWPESalesLine", _DLWWPESalesLine);
                     _xppPrePostDelegateParameters.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                    _xppPrePostDelegateParameters.setReturnValue(ff);
+                    _xppPrePostDelegateParameters.setReturnValue(result);
                     DLWWPEParmSalesLinePostHandler(_xppPrePostDelegateParameters);
                     var postValue = CastHelper.ObjectToCommon(_xppPrePostDelegateParameters.getReturnValue()) as Common;
                     if (postValue != null && postValue.GetType() != typeof(Common))
                     {
-                        ff = (SalesLine)postValue.GetMapTable();
+                        result = (SalesLine)postValue.GetMapTable();
                     }
                     else
                     {
-                        ff = new SalesLine();
-                        ff.SetNullCursor();
+                        result = new SalesLine();
+                        result.SetNullCursor();
                     }
                 }
             }
@@ -202,30 +202,30 @@ namespace Dynamics.AX.Application
                     ManagedSessionState.LeavePublisherScope("class:DLWWPEAxPurchLineClass_Extension.DLWWPEParmSalesLine", 1, "ixsalio");
                 }
             }
-            return ff;
+            return result;
         }
 
-        private Stack<int> getChainStack(string b)
+        private Stack<int> getChainStack(string methodName)
         {
             if (chainStacks == null)
             {
                 chainStacks = new Dictionary<string, Stack<int>>();
             }
-            if (chainStacks.TryGetValue(b, out Stack<int> s))
+            if (chainStacks.TryGetValue(methodName, out Stack<int> stack))
             {
-                return s;
+                return stack;
             }
-            s = new Stack<int>();
-            chainStacks.Add(b, s);
-            return s;
+            stack = new Stack<int>();
+            chainStacks.Add(methodName, stack);
+            return stack;
         }
 
-        private void removeChainStack(string b)
+        private void removeChainStack(string methodName)
         {
-            chainStacks.Remove(b);
+            chainStacks.Remove(methodName);
         }
 
-        public delegate SalesLine DLWWPEParmSalesLineDelegate(AxPurchLine _this, SalesLine A0);
+        public delegate SalesLine DLWWPEParmSalesLineDelegate(AxPurchLine _this, SalesLine _DLWWPESalesLine);
 
 
         public class DLWWPEAxPurchLineClass_ExtensionCoCHelper
@@ -235,42 +235,38 @@ namespace Dynamics.AX.Application
             public static List<Type> DLWWPEParmSalesLineTypeList = new List<System.Type>(4);
 
             [DebuggerHidden]
-            public static SalesLine DLWWPEParmSalesLineNext(AxPurchLine instance, SalesLine arg0, bool b)
+            public static SalesLine DLWWPEParmSalesLineNext(AxPurchLine instance, SalesLine arg0, bool _call)
 
             {
-                Stack<int> s = DLWWPEAxPurchLineClass_Extension.__GetExtensionFromHost__(instance).getChainStack("");
-                var s2 = s;
-                if (((s != null) && (DLWWPEParmSalesLineList != null)) && (s2.Count != 0))
+                Stack<int> chainStack = DLWWPEAxPurchLineClass_Extension.__GetExtensionFromHost__(instance).getChainStack("");
+                if (((chainStack != null) && (DLWWPEParmSalesLineList != null)) && (chainStack.Count != 0))
                 {
-                    int k;
-                    if ((k = s2.Peek()) < DLWWPEParmSalesLineList.Count)
+                    int index;
+                    if ((index = chainStack.Peek()) < DLWWPEParmSalesLineList.Count)
                     {
-                        while (k < DLWWPEParmSalesLineTypeList.Count)
+                        while (index < DLWWPEParmSalesLineTypeList.Count)
                         {
-                            if (instance.GetType().Equals(DLWWPEParmSalesLineTypeList[k]) || instance.GetType().IsSubclassOf(DLWWPEParmSalesLineTypeList[k]))
+                            if (instance.GetType().Equals(DLWWPEParmSalesLineTypeList[index]) || instance.GetType().IsSubclassOf(DLWWPEParmSalesLineTypeList[index]))
                             {
                                 break;
                             }
-                            k++;
+                            index++;
                         }
-                        if (k >= DLWWPEParmSalesLineList.Count)
+                        if (index >= DLWWPEParmSalesLineList.Count)
                         {
-                            s2.Pop();
-                            s2.Push(k);
+                            chainStack.Pop();
+                            chainStack.Push(index);
                         }
                         else
                         {
-                            var dl = DLWWPEParmSalesLineList[k];
-                            var m = instance;
-                            var cm = arg0;
-                            var cc = s2;
-                            cc.Pop();
-                            cc.Push(k + 1);
-                            return dl(m, cm);
+                            var next = DLWWPEParmSalesLineList[index];
+                            chainStack.Pop();
+                            chainStack.Push(index + 1);
+                            return next(instance, arg0);
                         }
                     }
                 }
-                return DLWWPEAxPurchLineClass_Extension.DLWWPEParmSalesLineInner(instance, arg0, b);
+                return DLWWPEAxPurchLineClass_Extension.DLWWPEParmSalesLineInner(instance, arg0, _call);
             }
         }
     }
