@@ -109,18 +109,18 @@ namespace Dynamics.AX.Application
                         salesTable.SetNullCursor();
                     }
 
-                    QueryBuildDataSource saleLine = _query.dataSourceTable(ProdTable.__k_ProdTableId);
+                    QueryBuildDataSource prodTableDataSource = _query.dataSourceTable(ProdTable.__k_ProdTableId);
                     QueryBuildRange rangeSalesId = null;
-                    saleLine.clearDynalinks();
-                    saleLine.clearLinks();
-                    saleLine.clearRanges();
-                    if (TrueFalseHelper.TrueFalse(saleLine.findRange(PredefinedFunctions.Fieldname2id((PredefinedFunctions.Tablename2id(@"ProdTable")), @"DLWWPESalesId"))))
+                    prodTableDataSource.clearDynalinks();
+                    prodTableDataSource.clearLinks();
+                    prodTableDataSource.clearRanges();
+                    if (TrueFalseHelper.TrueFalse(prodTableDataSource.findRange(PredefinedFunctions.Fieldname2id((PredefinedFunctions.Tablename2id(@"ProdTable")), @"DLWWPESalesId"))))
                     {
-                        rangeSalesId = saleLine.findRange(PredefinedFunctions.Fieldname2id((PredefinedFunctions.Tablename2id(@"ProdTable")), @"DLWWPESalesId"));
+                        rangeSalesId = prodTableDataSource.findRange(PredefinedFunctions.Fieldname2id((PredefinedFunctions.Tablename2id(@"ProdTable")), @"DLWWPESalesId"));
                     }
                     else
                     {
-                        rangeSalesId = saleLine.addRange(PredefinedFunctions.Fieldname2id((PredefinedFunctions.Tablename2id(@"ProdTable")), @"DLWWPESalesId"));
+                        rangeSalesId = prodTableDataSource.addRange(PredefinedFunctions.Fieldname2id((PredefinedFunctions.Tablename2id(@"ProdTable")), @"DLWWPESalesId"));
                     }
                     rangeSalesId.value(salesTable.SalesId);
                 }
@@ -179,15 +179,15 @@ namespace Dynamics.AX.Application
                     prodTable = new ProdTable();
                     prodTable.SetNullCursor();
                 }
-                bool disabled = false;
+                bool enabled = false;
                 if(prodTable.ProdStatus == Dynamics.AX.Application.ExtensibleEnumValues.ProdStatus_Values.Released
                 || prodTable.ProdStatus == Dynamics.AX.Application.ExtensibleEnumValues.ProdStatus_Values.StartedUp
                 || prodTable.ProdStatus == Dynamics.AX.Application.ExtensibleEnumValues.ProdStatus_Values.ReportedFinished)
                 {
-                    disabled = true;
+                    enabled = true;
                 }
                 listPage.actionPaneControlVisible(@"DLWWPEAppMobileProdTracking", CastHelper.ToBoolean((int)(Microsoft.Dynamics.Ax.Xpp.NoYes)ProdParameters.find().getFieldValue(@"DLWWPEAppMobilePointageProd")));
-                listPage.actionPaneControlEnabled(@"DLWWPEAppMobileProdTracking", disabled);
+                listPage.actionPaneControlEnabled(@"DLWWPEAppMobileProdTracking", enabled);
 
                 ProdTableListPageInteraction.ProdTableListPageInteractionCoCHelper.setButtonAccessNext(_this);
 

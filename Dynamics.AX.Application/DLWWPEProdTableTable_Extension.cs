@@ -65,10 +65,10 @@ public  sealed class DLWWPEProdTableTable_Extension : Microsoft.Dynamics.Ax.Xpp.
                     xppPrePostArgs.addArg("_inventDim", _inventDim);
                     xppPrePostArgs.addArg("_inventDimFieldId", _inventDimFieldId);
                     modifiedInventDimPreHandler(xppPrePostArgs);
-                    Common inventDimCommon = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToCommon(xppPrePostArgs.getArg("_inventDim")) as Common;
+                    Common inventDimCommon = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToCommon(xppPrePostArgs.getArg("_inventDim"));
                     if (inventDimCommon != null && inventDimCommon.GetType() != typeof(Common))
                     {
-                        _inventDim = (InventDim)(object)inventDimCommon.GetMapTable();
+                        _inventDim = (InventDim)inventDimCommon.GetMapTable();
                     }
                     else
                     {
@@ -81,8 +81,8 @@ public  sealed class DLWWPEProdTableTable_Extension : Microsoft.Dynamics.Ax.Xpp.
             ProdTable.ProdTableCoCHelper.modifiedInventDimNext(_this, _inventDim, _inventDimFieldId);
             if (_inventDimFieldId == InventDim.__k_InventLocationId_ID)
             {
-                InventTable inventTable_ = InventTable.find(_this.ItemId);
-                _this.initDimensionsSpecificDefaulting(inventTable_, _this.inventDim(), true);
+                InventTable inventTable = InventTable.find(_this.ItemId);
+                _this.initDimensionsSpecificDefaulting(inventTable, _this.inventDim(), true);
             }
             _inventDim.refreshFormDataSource(_this.InventDimId);
             if (null != modifiedInventDimPostHandler)
