@@ -78,7 +78,7 @@ namespace Dynamics.AX.Application {
 
         [DebuggerHidden()]
         public static DLWWPEPCAdaptorVisitorDocumentReferenceClass_Extension __GetExtensionFromHost__(PcAdaptorVisitorDocumentReference instance) {
-            return (DLWWPEPCAdaptorVisitorDocumentReferenceClass_Extension)(DLWWPEPCAdaptorVisitorDocumentReferenceClass_Extension.__HostToExtensionMap__.GetOrCreateValue(instance));
+            return DLWWPEPCAdaptorVisitorDocumentReferenceClass_Extension.__HostToExtensionMap__.GetOrCreateValue(instance);
         }
         
         public static void appendAttributeInformation([In] PcAdaptorVisitorDocumentReference _this, [In] MapEnumerator _attributeEnumerator) {
@@ -153,7 +153,7 @@ namespace Dynamics.AX.Application {
             try {
                 dLWWPEaddComponentStack = __GetExtensionFromHost__(_this).getChainStack("DLWWPEaddComponent");
                 dLWWPEaddComponentStack.Push(0);
-                DLWWPEPCAdaptorVisitorDocumentReferenceClass_ExtensionCoCHelper.nextDLWWPEaddComponent(_this, _component, model);
+                DLWWPEPCAdaptorVisitorDocumentReferenceClass_ExtensionCoCHelper.DLWWPEaddComponentNext(_this, _component, model);
             }
             finally {
                 dLWWPEaddComponentStack.Pop();
@@ -268,7 +268,7 @@ namespace Dynamics.AX.Application {
             try {
                 dLWWPEaddAttributeGroupStack = __GetExtensionFromHost__(_this).getChainStack("DLWWPEaddAttributeGroup");
                 dLWWPEaddAttributeGroupStack.Push(0);
-                DLWWPEPCAdaptorVisitorDocumentReferenceClass_ExtensionCoCHelper.nextDLWWPEaddAttributeGroup(_this, _attributeGroup, _parentComponentControl);
+                DLWWPEPCAdaptorVisitorDocumentReferenceClass_ExtensionCoCHelper.DLWWPEaddAttributeGroupNext(_this, _attributeGroup, _parentComponentControl);
             }
             finally {
                 dLWWPEaddAttributeGroupStack.Pop();
@@ -382,7 +382,7 @@ namespace Dynamics.AX.Application {
             try {
                 dLWWPEaddAttributeStack = __GetExtensionFromHost__(_this).getChainStack("DLWWPEaddAttribute");
                 dLWWPEaddAttributeStack.Push(0);
-                DLWWPEPCAdaptorVisitorDocumentReferenceClass_ExtensionCoCHelper.nextDLWWPEaddAttribute(_this, _attribute, _parentComponentControl);
+                DLWWPEPCAdaptorVisitorDocumentReferenceClass_ExtensionCoCHelper.DLWWPEaddAttributeNext(_this, _attribute, _parentComponentControl);
             }
             finally {
                 dLWWPEaddAttributeStack.Pop();
@@ -517,7 +517,7 @@ namespace Dynamics.AX.Application {
             public static List<Type> DLWWPEaddAttributeTypeList = new List<Type>(4);
             
             [DebuggerHidden()]
-            public static void nextDLWWPEaddComponent(PcAdaptorVisitorDocumentReference instance, PCClass arg0, PCProductConfigurationModel arg1) {
+            public static void DLWWPEaddComponentNext(PcAdaptorVisitorDocumentReference instance, PCClass arg0, PCProductConfigurationModel arg1) {
                 Stack<int> dLWWPEaddComponentStack = DLWWPEPCAdaptorVisitorDocumentReferenceClass_Extension.__GetExtensionFromHost__(instance).getChainStack("DLWWPEaddComponent");
                 if (dLWWPEaddComponentStack != null && DLWWPEaddComponentList != null && dLWWPEaddComponentStack.Count != 0) {
                     int index = dLWWPEaddComponentStack.Peek();
@@ -541,7 +541,7 @@ namespace Dynamics.AX.Application {
             }
             
             [DebuggerHidden()]
-            public static void nextDLWWPEaddAttributeGroup(PcAdaptorVisitorDocumentReference instance, PCComponentAttributeGroup arg0, PCComponentControl arg1) {
+            public static void DLWWPEaddAttributeGroupNext(PcAdaptorVisitorDocumentReference instance, PCComponentAttributeGroup arg0, PCComponentControl arg1) {
                 Stack<int> dLWWPEaddAttributeGroupStack = DLWWPEPCAdaptorVisitorDocumentReferenceClass_Extension.__GetExtensionFromHost__(instance).getChainStack("DLWWPEaddAttributeGroup");
                 if (dLWWPEaddAttributeGroupStack != null && DLWWPEaddAttributeGroupList != null && dLWWPEaddAttributeGroupStack.Count != 0) {
                     int index = dLWWPEaddAttributeGroupStack.Peek();
@@ -565,7 +565,7 @@ namespace Dynamics.AX.Application {
             }
             
             [DebuggerHidden()]
-            public static void nextDLWWPEaddAttribute(PcAdaptorVisitorDocumentReference instance, EcoResCategoryAttribute arg0, PCComponentControl arg1) {
+            public static void DLWWPEaddAttributeNext(PcAdaptorVisitorDocumentReference instance, EcoResCategoryAttribute arg0, PCComponentControl arg1) {
                 Stack<int> dLWWPEaddAttributeStack = DLWWPEPCAdaptorVisitorDocumentReferenceClass_Extension.__GetExtensionFromHost__(instance).getChainStack("DLWWPEaddAttribute");
                 if (dLWWPEaddAttributeStack != null && DLWWPEaddAttributeList != null && dLWWPEaddAttributeStack.Count != 0) {
                     int index = dLWWPEaddAttributeStack.Peek();
@@ -589,10 +589,10 @@ namespace Dynamics.AX.Application {
             }
         }
         
-        public delegate void DLWWPEaddAttributeDelegate(PcAdaptorVisitorDocumentReference p0, EcoResCategoryAttribute p1, PCComponentControl p2);
+        public delegate void DLWWPEaddAttributeDelegate(PcAdaptorVisitorDocumentReference _this, EcoResCategoryAttribute _attribute, PCComponentControl _parentComponentControl);
         
-        public delegate void DLWWPEaddAttributeGroupDelegate(PcAdaptorVisitorDocumentReference p0, PCComponentAttributeGroup p1, PCComponentControl p2);
+        public delegate void DLWWPEaddAttributeGroupDelegate(PcAdaptorVisitorDocumentReference _this, PCComponentAttributeGroup _attributeGroup, PCComponentControl _parentComponentControl);
         
-        public delegate void DLWWPEaddComponentDelegate(PcAdaptorVisitorDocumentReference p0, PCClass p1, PCProductConfigurationModel p2);
+        public delegate void DLWWPEaddComponentDelegate(PcAdaptorVisitorDocumentReference _this, PCClass _component, PCProductConfigurationModel model);
     }
 }
