@@ -208,7 +208,7 @@ namespace Dynamics.AX.Application
     
                 DLWWPEReqTransPoMarkFirmClass_Extension.findSalesLineForPurchTransCallStack().Push(0);
     
-                return DLWWPEReqTransPoMarkFirmClass_Extension.DLWWPEReqTransPoMarkFirmClass_ExtensionCoCHelper.callNext(null, _reqTrans, _reqPO, _reqMarkUpdate, _reqTransPoMarkFirm);
+                return DLWWPEReqTransPoMarkFirmClass_Extension.DLWWPEReqTransPoMarkFirmClass_ExtensionCoCHelper.DLWWPEfindSalesLineForPurchTransNext(null, _reqTrans, _reqPO, _reqMarkUpdate, _reqTransPoMarkFirm);
             }
             finally
             {
@@ -385,24 +385,18 @@ namespace Dynamics.AX.Application
             public static List<DLWWPEfindSalesLineForPurchTransClassDelegate> DLWWPEfindSalesLineForPurchTransList = new List<DLWWPEfindSalesLineForPurchTransClassDelegate>(4);
         
             [System.Diagnostics.DebuggerHidden]
-            public static SalesLine callNext(ReqTransPoMarkFirm instance, ReqTrans arg0, ReqPO arg1, ReqMarkUpdate arg2, ReqTransPoMarkFirm arg3)
+            public static SalesLine DLWWPEfindSalesLineForPurchTransNext(ReqTransPoMarkFirm instance, ReqTrans arg0, ReqPO arg1, ReqMarkUpdate arg2, ReqTransPoMarkFirm arg3)
             {
-                System.Collections.Generic.Stack<int> dummy = DLWWPEReqTransPoMarkFirmClass_Extension.findSalesLineForPurchTransCallStack();
-                System.Collections.Generic.Stack<int> paramStack = dummy;
-                int paramStackIndex;
-                if (dummy != null && DLWWPEReqTransPoMarkFirmClass_ExtensionCoCHelper.DLWWPEfindSalesLineForPurchTransList != null && paramStack.Count != 0)
+                System.Collections.Generic.Stack<int> callStack = DLWWPEReqTransPoMarkFirmClass_Extension.findSalesLineForPurchTransCallStack();
+                int index;
+                if (callStack != null && DLWWPEReqTransPoMarkFirmClass_ExtensionCoCHelper.DLWWPEfindSalesLineForPurchTransList != null && callStack.Count != 0)
                 {
-                    if ((paramStackIndex = paramStack.Peek()) < DLWWPEReqTransPoMarkFirmClass_ExtensionCoCHelper.DLWWPEfindSalesLineForPurchTransList.Count)
+                    if ((index = callStack.Peek()) < DLWWPEReqTransPoMarkFirmClass_ExtensionCoCHelper.DLWWPEfindSalesLineForPurchTransList.Count)
                     {
-                        DLWWPEfindSalesLineForPurchTransClassDelegate nextHandler = DLWWPEReqTransPoMarkFirmClass_ExtensionCoCHelper.DLWWPEfindSalesLineForPurchTransList[paramStackIndex];
-                        ReqTrans reqTrans = arg0;
-                        ReqPO reqPO = arg1;
-                        ReqMarkUpdate reqMarkUpdate = arg2;
-                        ReqTransPoMarkFirm reqTransPoMarkFirm = arg3;
-                        System.Collections.Generic.Stack<int> paramStack1 = paramStack;
-                        paramStack1.Pop();
-                        paramStack1.Push(paramStackIndex + 1);
-                        return nextHandler(reqTrans, reqPO, reqMarkUpdate, reqTransPoMarkFirm);
+                        DLWWPEfindSalesLineForPurchTransClassDelegate nextHandler = DLWWPEReqTransPoMarkFirmClass_ExtensionCoCHelper.DLWWPEfindSalesLineForPurchTransList[index];
+                        callStack.Pop();
+                        callStack.Push(index + 1);
+                        return nextHandler(arg0, arg1, arg2, arg3);
                     }
                 }
                 return DLWWPEReqTransPoMarkFirmClass_Extension.DLWWPEfindSalesLineForPurchTransBody(arg0, arg1, arg2, arg3);
