@@ -96,7 +96,7 @@ namespace Dynamics.AX.Application
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(
                     "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxClass_DLWWPESalesLineTypeClass_Extension.xpp", 
                     "Dynamics.AX.Application.DLWWPESalesLineTypeClass_Extension::syncPurchLine", 15);
-                scopeEntered = ManagedSessionState.EnterPublisherScope("class:DLWWPESalesLineTypeClass_Extension.syncPurchLine", (int)1, (string)"ixsalio");
+                scopeEntered = ManagedSessionState.EnterPublisherScope("class:DLWWPESalesLineTypeClass_Extension.syncPurchLine", 1, "ixsalio");
                 if (DLWWPESalesLineTypeClass_Extension.syncPurchLinePre != null || DLWWPESalesLineTypeClass_Extension.syncPurchLinePost != null)
                 {
                     eventArgs = new Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs(@this);
@@ -116,12 +116,11 @@ namespace Dynamics.AX.Application
     
                 AxPurchLine return_syncPurchLine = SalesLineType.SalesLineTypeCoCHelper.syncPurchLineNext(@this, _salesLine, _purchLine, _create, false, false);
     
-                var DLWWParmSalesLine = return_syncPurchLine;
-                if (DLWWParmSalesLine == null)
+                if (return_syncPurchLine == null)
                 {
                     throw new System.NullReferenceException();
                 }
-                DLWWPEAxPurchLineClass_Extension.DLWWPEParmSalesLine(DLWWParmSalesLine, _salesLine);
+                DLWWPEAxPurchLineClass_Extension.DLWWPEParmSalesLine(return_syncPurchLine, _salesLine);
     
                 if (DLWWPESalesLineTypeClass_Extension.syncPurchLinePost != null)
                 {
@@ -144,7 +143,7 @@ namespace Dynamics.AX.Application
                          "Dynamics.AX.Application.DLWWPESalesLineTypeClass_Extension::syncPurchLine", 15);
                 if (scopeEntered) 
                 {
-                    ManagedSessionState.LeavePublisherScope("class:DLWWPESalesLineTypeClass_Extension.syncPurchLine", (int)1, (string)"ixsalio");
+                    ManagedSessionState.LeavePublisherScope("class:DLWWPESalesLineTypeClass_Extension.syncPurchLine", 1, "ixsalio");
                 }
             }
         }
@@ -159,7 +158,7 @@ namespace Dynamics.AX.Application
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(
                     "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxClass_DLWWPESalesLineTypeClass_Extension.xpp", 
                     "Dynamics.AX.Application.DLWWPESalesLineTypeClass_Extension::createArgumentsForProductionOrderForm", 33);
-                scopeEntered = ManagedSessionState.EnterPublisherScope("class:DLWWPESalesLineTypeClass_Extension.createArgumentsForProductionOrderForm", (int)1, (string)"ixsalio");
+                scopeEntered = ManagedSessionState.EnterPublisherScope("class:DLWWPESalesLineTypeClass_Extension.createArgumentsForProductionOrderForm", 1, "ixsalio");
     
                 var args = SalesLineType.SalesLineTypeCoCHelper.createArgumentsForProductionOrderFormNext(@this, _formName, _salesLine, _element);
                 var name = args.name();
@@ -177,7 +176,7 @@ namespace Dynamics.AX.Application
                          "Dynamics.AX.Application.DLWWPESalesLineTypeClass_Extension::createArgumentsForProductionOrderForm", 33);
                 if (scopeEntered) 
                 {
-                    ManagedSessionState.LeavePublisherScope("class:DLWWPESalesLineTypeClass_Extension.createArgumentsForProductionOrderForm", (int)1, (string)"ixsalio");
+                    ManagedSessionState.LeavePublisherScope("class:DLWWPESalesLineTypeClass_Extension.createArgumentsForProductionOrderForm", 1, "ixsalio");
                 }
             }
         }
@@ -192,7 +191,7 @@ namespace Dynamics.AX.Application
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(
                     "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxClass_DLWWPESalesLineTypeClass_Extension.xpp", 
                     "Dynamics.AX.Application.DLWWPESalesLineTypeClass_Extension::initSourcingOrigin", 44);
-                scopeEntered = ManagedSessionState.EnterPublisherScope("class:DLWWPESalesLineTypeClass_Extension.initSourcingOrigin", (int)1, (string)"ixsalio");
+                scopeEntered = ManagedSessionState.EnterPublisherScope("class:DLWWPESalesLineTypeClass_Extension.initSourcingOrigin", 1, "ixsalio");
                 if (DLWWPESalesLineTypeClass_Extension.initSourcingOriginPre != null || DLWWPESalesLineTypeClass_Extension.initSourcingOriginPost != null)
                 {
                     eventArgs = new Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs(@this);
@@ -218,7 +217,7 @@ namespace Dynamics.AX.Application
                          "Dynamics.AX.Application.DLWWPESalesLineTypeClass_Extension::initSourcingOrigin", 44);
                 if (scopeEntered) 
                 {
-                    ManagedSessionState.LeavePublisherScope("class:DLWWPESalesLineTypeClass_Extension.initSourcingOrigin", (int)1, (string)"ixsalio");
+                    ManagedSessionState.LeavePublisherScope("class:DLWWPESalesLineTypeClass_Extension.initSourcingOrigin", 1, "ixsalio");
                 }
             }
         }
@@ -233,7 +232,7 @@ namespace Dynamics.AX.Application
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(
                     "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxClass_DLWWPESalesLineTypeClass_Extension.xpp", 
                     "Dynamics.AX.Application.DLWWPESalesLineTypeClass_Extension::initFromSalesLine", 83);
-                scopeEntered = ManagedSessionState.EnterPublisherScope("class:DLWWPESalesLineTypeClass_Extension.initFromSalesLine", (int)1, (string)"ixsalio");
+                scopeEntered = ManagedSessionState.EnterPublisherScope("class:DLWWPESalesLineTypeClass_Extension.initFromSalesLine", 1, "ixsalio");
                 if (DLWWPESalesLineTypeClass_Extension.initFromSalesLinePre != null || DLWWPESalesLineTypeClass_Extension.initFromSalesLinePost != null)
                 {
                     eventArgs = new Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs(@this);
@@ -278,7 +277,7 @@ namespace Dynamics.AX.Application
                          "Dynamics.AX.Application.DLWWPESalesLineTypeClass_Extension::initFromSalesLine", 83);
                 if (scopeEntered) 
                 {
-                    ManagedSessionState.LeavePublisherScope("class:DLWWPESalesLineTypeClass_Extension.initFromSalesLine", (int)1, (string)"ixsalio");
+                    ManagedSessionState.LeavePublisherScope("class:DLWWPESalesLineTypeClass_Extension.initFromSalesLine", 1, "ixsalio");
                 }
             }
         }
@@ -293,7 +292,7 @@ namespace Dynamics.AX.Application
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(
                     "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxClass_DLWWPESalesLineTypeClass_Extension.xpp", 
                     "Dynamics.AX.Application.DLWWPESalesLineTypeClass_Extension::initFromCustInvoiceTrans", 117);
-                scopeEntered = ManagedSessionState.EnterPublisherScope("class:DLWWPESalesLineTypeClass_Extension.initFromCustInvoiceTrans", (int)1, (string)"ixsalio");
+                scopeEntered = ManagedSessionState.EnterPublisherScope("class:DLWWPESalesLineTypeClass_Extension.initFromCustInvoiceTrans", 1, "ixsalio");
                 if (DLWWPESalesLineTypeClass_Extension.initFromCustInvoiceTransPre != null || DLWWPESalesLineTypeClass_Extension.initFromCustInvoiceTransPost != null)
                 {
                     eventArgs = new Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs(@this);
@@ -338,7 +337,7 @@ namespace Dynamics.AX.Application
                          "Dynamics.AX.Application.DLWWPESalesLineTypeClass_Extension::initFromCustInvoiceTrans", 117);
                 if (scopeEntered) 
                 {
-                    ManagedSessionState.LeavePublisherScope("class:DLWWPESalesLineTypeClass_Extension.initFromCustInvoiceTrans", (int)1, (string)"ixsalio");
+                    ManagedSessionState.LeavePublisherScope("class:DLWWPESalesLineTypeClass_Extension.initFromCustInvoiceTrans", 1, "ixsalio");
                 }
             }
         }
@@ -353,7 +352,7 @@ namespace Dynamics.AX.Application
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(
                     "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxClass_DLWWPESalesLineTypeClass_Extension.xpp", 
                     "Dynamics.AX.Application.DLWWPESalesLineTypeClass_Extension::initFromTmpSuppItem", 123);
-                scopeEntered = ManagedSessionState.EnterPublisherScope("class:DLWWPESalesLineTypeClass_Extension.initFromTmpSuppItem", (int)1, (string)"ixsalio");
+                scopeEntered = ManagedSessionState.EnterPublisherScope("class:DLWWPESalesLineTypeClass_Extension.initFromTmpSuppItem", 1, "ixsalio");
                 if (DLWWPESalesLineTypeClass_Extension.initFromTmpSuppItemPre != null || DLWWPESalesLineTypeClass_Extension.initFromTmpSuppItemPost != null)
                 {
                     eventArgs = new Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs(@this);
@@ -383,7 +382,7 @@ namespace Dynamics.AX.Application
                          "Dynamics.AX.Application.DLWWPESalesLineTypeClass_Extension::initFromTmpSuppItem", 123);
                 if (scopeEntered) 
                 {
-                    ManagedSessionState.LeavePublisherScope("class:DLWWPESalesLineTypeClass_Extension.initFromTmpSuppItem", (int)1, (string)"ixsalio");
+                    ManagedSessionState.LeavePublisherScope("class:DLWWPESalesLineTypeClass_Extension.initFromTmpSuppItem", 1, "ixsalio");
                 }
             }
         }
