@@ -102,8 +102,8 @@ namespace Dynamics.AX.Application
                 _strTarget = PredefinedFunctions.GetNullString();
                 _salesParameters = SalesParameters.find();
                 Forms.PCRuntimeConfigurator.PCRuntimeConfiguratorCoCHelper.initNext(@this);
-                _DLWWPEEnableReconfig = (NoYes)(object)_salesParameters.getFieldValue("DLWWPEPCActivateReconfigurationWhenMarking") != NoYes.No && !EqualHelper.Equal((string)(object)_salesParameters.getFieldValue("DLWWPEPCReconfigurationSolverName"), "");
-                _DLWWPEEnableCopyDis = (NoYes)(object)_salesParameters.getFieldValue("DLWWPEPCActivateCopyDiscount") != NoYes.No && !EqualHelper.Equal((string)(object)_salesParameters.getFieldValue("DLWWPEPCDiscountSolverName"), "");
+                _DLWWPEEnableReconfig = (NoYes)_salesParameters.getFieldValue("DLWWPEPCActivateReconfigurationWhenMarking") != NoYes.No && !EqualHelper.Equal((string)_salesParameters.getFieldValue("DLWWPEPCReconfigurationSolverName"), "");
+                _DLWWPEEnableCopyDis = (NoYes)_salesParameters.getFieldValue("DLWWPEPCActivateCopyDiscount") != NoYes.No && !EqualHelper.Equal((string)_salesParameters.getFieldValue("DLWWPEPCDiscountSolverName"), "");
 
                 pcConfigurationLoader configurationLoader = pcConfigurationLoader.construct();
                 configurationLoader.load(@this.productConfiguration);
@@ -113,7 +113,7 @@ namespace Dynamics.AX.Application
                 //Exemple :  <Assignment xPath="AxaptaArchitecture/RemiseLigne" />
                 if (_DLWWPEEnableReconfig && @this.sourceLineTableId == SalesLine.__k_SalesLineId)
                 {
-                    Common sourceLine = (Common)@this.sourceDocumentLine;
+                    Common sourceLine = @this.sourceDocumentLine;
                     SalesLine mappedSalesLine;
                     if (!(typeof(Common)==((object)(sourceLine)).GetType()))
                     {
@@ -122,20 +122,20 @@ namespace Dynamics.AX.Application
                     else
                     {
                         mappedSalesLine = new SalesLine();
-                        ((Common)mappedSalesLine).SetNullCursor();
+                        mappedSalesLine.SetNullCursor();
                     }
                     SalesLine salesLine = mappedSalesLine;
 
                     if (!String.IsNullOrEmpty(salesLine.InventRefTransId))
                     {
-                        object[] targetArgs = { (string)(object)_salesParameters.getFieldValue("DLWWPEPCReconfigurationSolverName") };
+                        object[] targetArgs = { (string)_salesParameters.getFieldValue("DLWWPEPCReconfigurationSolverName") };
                         _strTarget = PredefinedFunctions.strfmt(@"<Assignment xPath=""%1""", targetArgs);
 
                         if (TrueFalseHelper.TrueFalse(PredefinedFunctions.StrScan(_xmlValues, _strTarget, 1, PredefinedFunctions.Strlen(_xmlValues))))
                         {
-                            object[] replacementArgs = { (string)(object)_salesParameters.getFieldValue("DLWWPEPCReconfigurationSolverName") };
+                            object[] replacementArgs = { (string)_salesParameters.getFieldValue("DLWWPEPCReconfigurationSolverName") };
                             _strReplacement = PredefinedFunctions.strfmt(@"<Assignment xPath=""%1"" value=""True"" />", replacementArgs);
-                            object[] falseTargetArgs = { (string)(object)_salesParameters.getFieldValue("DLWWPEPCReconfigurationSolverName") };
+                            object[] falseTargetArgs = { (string)_salesParameters.getFieldValue("DLWWPEPCReconfigurationSolverName") };
                             _strTarget = PredefinedFunctions.strfmt(@"<Assignment xPath=""%1"" value=""False"" />", falseTargetArgs);
                             _xmlValues = Global.strReplace(_xmlValues, _strTarget, _strReplacement);
 
@@ -147,7 +147,7 @@ namespace Dynamics.AX.Application
 
                 if (_DLWWPEEnableCopyDis && @this.sourceLineTableId == SalesLine.__k_SalesLineId)
                 {
-                    Common sourceLine = (Common)@this.sourceDocumentLine;
+                    Common sourceLine = @this.sourceDocumentLine;
                     SalesLine mappedSalesLine;
                     if (!(typeof(Common)==((object)(sourceLine)).GetType()))
                     {
@@ -156,7 +156,7 @@ namespace Dynamics.AX.Application
                     else
                     {
                         mappedSalesLine = new SalesLine();
-                        ((Common)mappedSalesLine).SetNullCursor();
+                        mappedSalesLine.SetNullCursor();
                     }
                     SalesLine salesLine = mappedSalesLine;
 
@@ -167,13 +167,13 @@ namespace Dynamics.AX.Application
                     {
                         _strTarget = ((FormRun)@this).args().parm();
 
-                        if (TrueFalseHelper.TrueFalse(PredefinedFunctions.StrScan(_strTarget, (string)(object)_salesParameters.getFieldValue("DLWWPEPCDiscountSolverName"), 1, PredefinedFunctions.Strlen(_strTarget))))
+                        if (TrueFalseHelper.TrueFalse(PredefinedFunctions.StrScan(_strTarget, (string)_salesParameters.getFieldValue("DLWWPEPCDiscountSolverName"), 1, PredefinedFunctions.Strlen(_strTarget))))
                         {
                             if (EqualHelper.Equal(_xmlValues, "<Assignments />"))
                             {
                                 object[] newValueArgs = {
-                                    (string)PredefinedFunctions.Num2Str(salesLine.LinePercent, 0, 2, 1, 3),
-                                    (string)(object)_salesParameters.getFieldValue("DLWWPEPCDiscountSolverName") };
+                                    PredefinedFunctions.Num2Str(salesLine.LinePercent, 0, 2, 1, 3),
+                                    (string)_salesParameters.getFieldValue("DLWWPEPCDiscountSolverName") };
                                 _strNewRemiseLigneValue = PredefinedFunctions.strfmt(@"<Assignments><Assignment value=""%1"" xPath=""%2""/></Assignments>", newValueArgs);
                                 _xmlValues = _strNewRemiseLigneValue;
                                 _PCRuntimeControl = (PCRuntimeControl)((FormRun)@this).design().controlName("PCRuntimeControl");
@@ -199,7 +199,7 @@ namespace Dynamics.AX.Application
 
                 if (_DLWWPEEnableCopyDis && @this.sourceLineTableId == SalesQuotationLine.__k_SalesQuotationLineId)
                 {
-                    Common sourceQuotationLine = (Common)@this.sourceDocumentLine;
+                    Common sourceQuotationLine = @this.sourceDocumentLine;
                     SalesQuotationLine mappedQuotationLine;
                     if (!(typeof(Common)==((object)(sourceQuotationLine)).GetType()))
                     {
@@ -208,19 +208,19 @@ namespace Dynamics.AX.Application
                     else
                     {
                         mappedQuotationLine = new SalesQuotationLine();
-                        ((Common)mappedQuotationLine).SetNullCursor();
+                        mappedQuotationLine.SetNullCursor();
                     }
                     SalesQuotationLine salesQuotationLine = mappedQuotationLine;
                     if (!EqualHelper.Equal(salesQuotationLine.LinePercent, 0))
                     {
                         _strTarget = ((FormRun)@this).args().parm();
-                        if (TrueFalseHelper.TrueFalse(PredefinedFunctions.StrScan(_strTarget, (string)(object)_salesParameters.getFieldValue("DLWWPEPCDiscountSolverName"), 1, PredefinedFunctions.Strlen(_strTarget))))
+                        if (TrueFalseHelper.TrueFalse(PredefinedFunctions.StrScan(_strTarget, (string)_salesParameters.getFieldValue("DLWWPEPCDiscountSolverName"), 1, PredefinedFunctions.Strlen(_strTarget))))
                         {
                             if (EqualHelper.Equal(_xmlValues, "<Assignments />"))
                             {
                                 object[] newValueArgs = {
-                                    (string)PredefinedFunctions.Num2Str(salesQuotationLine.LinePercent, 0, 2, 1, 3),
-                                    (string)(object)_salesParameters.getFieldValue("DLWWPEPCDiscountSolverName") };
+                                    PredefinedFunctions.Num2Str(salesQuotationLine.LinePercent, 0, 2, 1, 3),
+                                    (string)_salesParameters.getFieldValue("DLWWPEPCDiscountSolverName") };
                                 _strNewRemiseLigneValue = PredefinedFunctions.strfmt(@"<Assignments><Assignment value=""%1"" xPath=""%2""/></Assignments>", newValueArgs);
                                 _xmlValues = _strNewRemiseLigneValue;
                                 _PCRuntimeControl = (PCRuntimeControl)((FormRun)@this).design().controlName("PCRuntimeControl");
@@ -289,7 +289,7 @@ namespace Dynamics.AX.Application
 
                 _xmlDoc = XmlDocument.newXml(_xml);
                 // "/Assignments/Assignment[@xPath="<discount solver name>"]"
-                object[] pathArgs = { (string)(object)SalesParameters.find().getFieldValue("DLWWPEPCDiscountSolverName") };
+                object[] pathArgs = { (string)SalesParameters.find().getFieldValue("DLWWPEPCDiscountSolverName") };
                 _xmlRemiseLignePath = PredefinedFunctions.strfmt(@"/Assignments/Assignment[@xPath=""%1""]", pathArgs);
 
                 _xmlElement = _xmlDoc.selectSingleNode(_xmlRemiseLignePath) as XmlElement;
