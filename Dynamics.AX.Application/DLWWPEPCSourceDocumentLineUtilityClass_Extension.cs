@@ -22,13 +22,13 @@ namespace Dynamics.AX.Application
             InventDim                inventDimActive = new InventDim();
             InventDim                inventDimNew = new InventDim();
             InventDim                bomInventDim = new InventDim();
-            SalesParameters          SalesParameters = SalesParameters.find();
+            SalesParameters          salesParameters = SalesParameters.find();
 
             _bomId = EdtHelper.GetEdtStringTruncated(_bomId, "BOMId");
             _routeId = EdtHelper.GetEdtStringTruncated(_routeId, "RouteId");
             _newInventDimId = EdtHelper.GetEdtStringTruncated(_newInventDimId, "InventDimId");
 
-            if((NoYes)((Common)SalesParameters).getFieldValue("DLWWPEPCActivateReconfigurationWhenMarking") != NoYes.No && !string.IsNullOrEmpty(_salesLine.InventRefTransId))
+            if((NoYes)salesParameters.getFieldValue("DLWWPEPCActivateReconfigurationWhenMarking") != NoYes.No && !string.IsNullOrEmpty(_salesLine.InventRefTransId))
             {
                 PredefinedFunctions.ttsbegin();
 
@@ -61,16 +61,16 @@ namespace Dynamics.AX.Application
                                                                                              inventDimNew.InventVersionId,
                                                                                              true);
                 variantNew.DistinctProductVariant = variantActive.DistinctProductVariant;
-                ((Common)variantNew).GetConcreteTable().update();
-                ((PCProductConfiguration)((Common)variantActive).GetConcreteTable()).delete();
+                variantNew.GetConcreteTable().update();
+                ((PCProductConfiguration)variantActive.GetConcreteTable()).delete();
 
                 PredefinedFunctions.ttscommit();
                 _newInventDimId = EdtHelper.GetEdtStringTruncated(_salesLine.InventDimId, "InventDimId");
             }
 
-            string costingVersionId = (string)((Common)SalesParameters).getFieldValue("DLWWPEPCCostingVersionId");
+            string costingVersionId = (string)salesParameters.getFieldValue("DLWWPEPCCostingVersionId");
 
-            if((NoYes)((Common)SalesParameters).getFieldValue("DLWWPEPCActivateBOMCalculation") != NoYes.No && !string.IsNullOrEmpty(costingVersionId))
+            if((NoYes)salesParameters.getFieldValue("DLWWPEPCActivateBOMCalculation") != NoYes.No && !string.IsNullOrEmpty(costingVersionId))
             {
 
                 BomCalcJob_Item                     bomCalcJob_Item = new BomCalcJob_Item();
@@ -100,19 +100,19 @@ namespace Dynamics.AX.Application
 
                 bomCalcJob_Item.runOperation();
 
-                Common itemPrice = ((Common)InventItemPrice.findCostingVersion(_salesLine.ItemId, costingVersionId, DateTimeUtil.getSystemDate(DateTimeUtil.getUserPreferredTimeZone()), ExtensibleEnumValues.CostingVersionPriceType_Values.Cost, _newInventDimId)).GetMapTable();
-                ((Common)_salesLine).setFieldValue("DLWWPEMarginCostPrice", CastHelper.ObjectToReal(itemPrice.MakeReflectionCall("pcsPrice", new object[0])));
+                Common itemPrice = InventItemPrice.findCostingVersion(_salesLine.ItemId, costingVersionId, DateTimeUtil.getSystemDate(DateTimeUtil.getUserPreferredTimeZone()), ExtensibleEnumValues.CostingVersionPriceType_Values.Cost, _newInventDimId).GetMapTable();
+                _salesLine.setFieldValue("DLWWPEMarginCostPrice", CastHelper.ObjectToReal(itemPrice.MakeReflectionCall("pcsPrice", new object[0])));
 
             }
 
             PcSourceDocumentLineUtility.PcSourceDocumentLineUtilityCoCHelper.updateSalesLineDetailsNext(_this, _salesLine, _bomId, _routeId, _price, _deliveryDate, _newInventDimId, _update, false);
 
-            if((decimal)((Common)_salesLine).getFieldValue("DLWWPEMarginCostPrice") != 0m)
+            if((decimal)_salesLine.getFieldValue("DLWWPEMarginCostPrice") != 0m)
             {
             PredefinedFunctions.ttsbegin();
                 DLWWPESalesLineTable_Extension.DLWWPEmarginControl(_salesLine);
 
-                ((Common)_salesLine).selectForUpdate(true);
+                _salesLine.selectForUpdate(true);
 
                 _salesLine.update();
             PredefinedFunctions.ttscommit();
@@ -122,15 +122,15 @@ namespace Dynamics.AX.Application
         public static void updateSalesQuotationLineDetails(PcSourceDocumentLineUtility _this, SalesQuotationLine _salesQuotationLine, string _bomId, string _routeId, decimal _price, string _newInventDimId, bool _update)
         {
             const int MinimumContribution = 0;
-            SalesParameters          SalesParameters = SalesParameters.find();
+            SalesParameters          salesParameters = SalesParameters.find();
 
             _bomId = EdtHelper.GetEdtStringTruncated(_bomId, "BOMId");
             _routeId = EdtHelper.GetEdtStringTruncated(_routeId, "RouteId");
             _newInventDimId = EdtHelper.GetEdtStringTruncated(_newInventDimId, "InventDimId");
 
-            string costingVersionId = (string)((Common)SalesParameters).getFieldValue("DLWWPEPCCostingVersionId");
+            string costingVersionId = (string)salesParameters.getFieldValue("DLWWPEPCCostingVersionId");
 
-            if((NoYes)((Common)SalesParameters).getFieldValue("DLWWPEPCActivateBOMCalculation") != NoYes.No && !string.IsNullOrEmpty(costingVersionId))
+            if((NoYes)salesParameters.getFieldValue("DLWWPEPCActivateBOMCalculation") != NoYes.No && !string.IsNullOrEmpty(costingVersionId))
             {
 
                 BomCalcJob_Item                     bomCalcJob_Item = new BomCalcJob_Item();
@@ -160,19 +160,19 @@ namespace Dynamics.AX.Application
 
                 bomCalcJob_Item.runOperation();
 
-                Common itemPrice = ((Common)InventItemPrice.findCostingVersion(_salesQuotationLine.ItemId, costingVersionId, DateTimeUtil.getSystemDate(DateTimeUtil.getUserPreferredTimeZone()), ExtensibleEnumValues.CostingVersionPriceType_Values.Cost, _newInventDimId)).GetMapTable();
-                ((Common)_salesQuotationLine).setFieldValue("DLWWPEMarginCostPrice", CastHelper.ObjectToReal(itemPrice.MakeReflectionCall("pcsPrice", new object[0])));
+                Common itemPrice = InventItemPrice.findCostingVersion(_salesQuotationLine.ItemId, costingVersionId, DateTimeUtil.getSystemDate(DateTimeUtil.getUserPreferredTimeZone()), ExtensibleEnumValues.CostingVersionPriceType_Values.Cost, _newInventDimId).GetMapTable();
+                _salesQuotationLine.setFieldValue("DLWWPEMarginCostPrice", CastHelper.ObjectToReal(itemPrice.MakeReflectionCall("pcsPrice", new object[0])));
 
             }
 
             PcSourceDocumentLineUtility.PcSourceDocumentLineUtilityCoCHelper.updateSalesQuotationLineDetailsNext(_this, _salesQuotationLine, _bomId, _routeId, _price, _newInventDimId, _update, false);
 
-            if((decimal)((Common)_salesQuotationLine).getFieldValue("DLWWPEMarginCostPrice") != 0m)
+            if((decimal)_salesQuotationLine.getFieldValue("DLWWPEMarginCostPrice") != 0m)
             {
             PredefinedFunctions.ttsbegin();
                 DLWWPESalesQuotationLineTable_Extension.DLWWPEmarginControl(_salesQuotationLine);
 
-                ((Common)_salesQuotationLine).selectForUpdate(true);
+                _salesQuotationLine.selectForUpdate(true);
 
                 _salesQuotationLine.update();
             PredefinedFunctions.ttscommit();
