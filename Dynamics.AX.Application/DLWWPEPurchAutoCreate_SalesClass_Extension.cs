@@ -70,12 +70,10 @@ public sealed class DLWWPEPurchAutoCreate_SalesClass_Extension : XppObjectBase
         {
             Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxClass_DLWWPEPurchAutoCreate_SalesClass_Extension.xpp", "Dynamics.AX.Application.DLWWPEPurchAutoCreate_SalesClass_Extension::createPurchaseLine", 31u);
             publisherScopeEntered = ManagedSessionState.EnterPublisherScope("class:DLWWPEPurchAutoCreate_SalesClass_Extension.createPurchaseLine", 1, @"ixsalio");
-            PurchLine _DLWWPESPurchLine = new PurchLine();
             PurchAutoCreate_Sales.PurchAutoCreate_SalesCoCHelper.createPurchaseLineNext(@this, _purchLine);
 
-            _DLWWPESPurchLine = _purchLine;
-            _DLWWPESPurchLine.Reread();
-            InventTable _itemTable = InventTable.find( _DLWWPESPurchLine.ItemId);
+            _purchLine.Reread();
+            InventTable _itemTable = InventTable.find( _purchLine.ItemId);
             EcoResProductMaster concreteProductMaster = _itemTable.Product().GetConcreteTable() as EcoResProductMaster;
             EcoResProductMaster _productMaster;
             if ( !(concreteProductMaster  == null))
@@ -91,18 +89,18 @@ public sealed class DLWWPEPurchAutoCreate_SalesClass_Extension : XppObjectBase
 
             _salesParameters = SalesParameters.find();
 
-            if (TrueFalseHelper.TrueFalse(_DLWWPESPurchLine.RecId) &&
+            if (TrueFalseHelper.TrueFalse(_purchLine.RecId) &&
                 // selon le produit
                 _productMaster.VariantConfigurationTechnology == ExtensibleEnumValues.EcoResVariantConfigurationTechnologyType_Values.ConstraintBased &&
                 // selon le  paramètre
-                (NoYes)(object)_salesParameters.getFieldValue("DLWWPECopyConfigNoteToPO")!=0)
+                (NoYes)_salesParameters.getFieldValue("DLWWPECopyConfigNoteToPO")!=NoYes.No)
             {
                 // Gestion  de la copie des notes sur  l'article
 
                 const int equalOperator = 18;
                 const int andOperator = 13;
                 DocuRef _docuRef = new DocuRef();
-                SalesLine _intercompanySalesLine = _DLWWPESPurchLine.salesLine();
+                SalesLine _intercompanySalesLine = _purchLine.salesLine();
 
                 _docuRef.Search(_docuRef.__tablehandle());
                 binNode _expression = PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(_docuRef ,DocuRef.__k_RefRecId_ID),new valueNode(_intercompanySalesLine.RecId),equalOperator);
@@ -112,7 +110,7 @@ public sealed class DLWWPEPurchAutoCreate_SalesClass_Extension : XppObjectBase
                 while (_docuRef.NextRec())
                 {
                     PredefinedFunctions.ttsbegin();
-                    DocuRef.createFromDocuRef(_docuRef,  _DLWWPESPurchLine.RecId,PurchLine.__k_PurchLineId);
+                    DocuRef.createFromDocuRef(_docuRef,  _purchLine.RecId,PurchLine.__k_PurchLineId);
                     PredefinedFunctions.ttscommit();
                 }
             }
