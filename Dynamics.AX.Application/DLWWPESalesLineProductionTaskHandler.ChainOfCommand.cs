@@ -11,24 +11,24 @@ namespace Dynamics.AX.Application
 
     public partial class DLWWPESalesLineProductionTaskHandler : Runbase
     {
-        public static XppPrePostDelegate na;
-        public static XppPrePostDelegate nb;
-        public static XppPrePostDelegate nc;
-        public static XppPrePostDelegate nd;
-        public static XppPrePostDelegate ne;
-        public static XppPrePostDelegate nf;
-        public static XppPrePostDelegate ng;
-        public static XppPrePostDelegate nh;
-        public static XppPrePostDelegate ni;
-        public static XppPrePostDelegate nj;
-        public static XppPrePostDelegate nk;
-        public static XppPrePostDelegate nl;
-        public static XppPrePostDelegate nm;
-        public static XppPrePostDelegate nn;
-        public static XppPrePostDelegate no;
-        public static XppPrePostDelegate np;
-        public static XppPrePostDelegate nq;
-        public static XppPrePostDelegate nr;
+        public static XppPrePostDelegate unpackPreHandler;
+        public static XppPrePostDelegate unpackPostHandler;
+        public static XppPrePostDelegate validatePreHandler;
+        public static XppPrePostDelegate validatePostHandler;
+        public static XppPrePostDelegate constructPreHandler;
+        public static XppPrePostDelegate constructPostHandler;
+        public static XppPrePostDelegate descriptionPreHandler;
+        public static XppPrePostDelegate descriptionPostHandler;
+        public static XppPrePostDelegate parmSalesLineDataSourcePreHandler;
+        public static XppPrePostDelegate parmSalesLineDataSourcePostHandler;
+        public static XppPrePostDelegate parmSalesLinePreHandler;
+        public static XppPrePostDelegate parmSalesLinePostHandler;
+        public static XppPrePostDelegate MarkInventTransOKPreHandler;
+        public static XppPrePostDelegate MarkInventTransOKPostHandler;
+        public static XppPrePostDelegate mainPreHandler;
+        public static XppPrePostDelegate mainPostHandler;
+        public static XppPrePostDelegate productionTypeForSalesLinePreHandler;
+        public static XppPrePostDelegate productionTypeForSalesLinePostHandler;
 
         [DebuggerHidden]
         public override bool unpack([In] object[] packedClass)
@@ -45,13 +45,13 @@ namespace Dynamics.AX.Application
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::unpack", 0xba);
                 @bool = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.unpack", 1, @"ixsalio");
-                if ((na != null) || (nb != null))
+                if ((unpackPreHandler != null) || (unpackPostHandler != null))
                 {
                     args1 = new XppPrePostArgs(this);
-                    if (na != null)
+                    if (unpackPreHandler != null)
                     {
                         args1.addArg(@"packedClass", packedClass);
-                        na(args1);
+                        unpackPreHandler(args1);
                         packedClass = CastHelper.ObjectToContainer(args1.getArg(@"packedClass"));
                     }
                 }
@@ -67,12 +67,12 @@ namespace Dynamics.AX.Application
                 {
                     flag = false;
                 }
-                if (nb != null)
+                if (unpackPostHandler != null)
                 {
                     args1.setArg(@"packedClass", packedClass);
                     args1.setCalledWhen(XppEventHandlerCalledWhen.Post);
                     args1.setReturnValue(flag);
-                    nb(args1);
+                    unpackPostHandler(args1);
                     flag = CastHelper.ToBoolean(args1.getReturnValue());
                 }
             }
@@ -125,13 +125,13 @@ namespace Dynamics.AX.Application
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::validate", 0xc3);
                 flag = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.validate", 1, @"ixsalio");
-                if ((nc != null) || (nd != null))
+                if ((validatePreHandler != null) || (validatePostHandler != null))
                 {
                     args1 = new XppPrePostArgs(this);
-                    if (nc != null)
+                    if (validatePreHandler != null)
                     {
                         args1.addArg(@"_calledFrom", _calledFrom);
-                        nc(args1);
+                        validatePreHandler(args1);
                         _calledFrom = (XppObjectBase) args1.getArg(@"_calledFrom");
                     }
                 }
@@ -143,12 +143,12 @@ namespace Dynamics.AX.Application
                 {
                     result = true;
                 }
-                if (nd != null)
+                if (validatePostHandler != null)
                 {
                     args1.setArg(@"_calledFrom", _calledFrom);
                     args1.setCalledWhen(XppEventHandlerCalledWhen.Post);
                     args1.setReturnValue(result);
-                    nd(args1);
+                    validatePostHandler(args1);
                     result = CastHelper.ToBoolean(args1.getReturnValue());
                 }
             }
@@ -198,20 +198,20 @@ namespace Dynamics.AX.Application
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::construct", 200);
                 @bool = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.construct", 1, @"ixsalio");
-                if ((ne != null) || (nf != null))
+                if ((constructPreHandler != null) || (constructPostHandler != null))
                 {
                     args1 = new XppPrePostArgs(null);
-                    if (ne != null)
+                    if (constructPreHandler != null)
                     {
-                        ne(args1);
+                        constructPreHandler(args1);
                     }
                 }
                 handler = new DLWWPESalesLineProductionTaskHandler();
-                if (nf != null)
+                if (constructPostHandler != null)
                 {
                     args1.setCalledWhen(XppEventHandlerCalledWhen.Post);
                     args1.setReturnValue(handler);
-                    nf(args1);
+                    constructPostHandler(args1);
                     handler = (DLWWPESalesLineProductionTaskHandler) args1.getReturnValue();
                 }
             }
@@ -261,20 +261,20 @@ namespace Dynamics.AX.Application
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::description", 0xcd);
                 @bool = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.description", 1, @"ixsalio");
-                if ((ng != null) || (nh != null))
+                if ((descriptionPreHandler != null) || (descriptionPostHandler != null))
                 {
                     args1 = new XppPrePostArgs(null);
-                    if (ng != null)
+                    if (descriptionPreHandler != null)
                     {
-                        ng(args1);
+                        descriptionPreHandler(args1);
                     }
                 }
                 str = LabelHelper.GetLabel(@"DLWWPE", @"DLWWPE1015");
-                if (nh != null)
+                if (descriptionPostHandler != null)
                 {
                     args1.setCalledWhen(XppEventHandlerCalledWhen.Post);
                     args1.setReturnValue(str);
-                    nh(args1);
+                    descriptionPostHandler(args1);
                     str = CastHelper.ObjectToString(args1.getReturnValue());
                 }
             }
@@ -339,13 +339,13 @@ namespace Dynamics.AX.Application
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::parmSalesLineDataSource", 0xd6);
                 flag = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.parmSalesLineDataSource", 1, @"ixsalio");
-                if ((ni != null) || (nj != null))
+                if ((parmSalesLineDataSourcePreHandler != null) || (parmSalesLineDataSourcePostHandler != null))
                 {
                     args1 = new XppPrePostArgs(this);
-                    if (ni != null)
+                    if (parmSalesLineDataSourcePreHandler != null)
                     {
                         args1.addArg(@"_salesLineDataSource", _salesLineDataSource);
-                        ni(args1);
+                        parmSalesLineDataSourcePreHandler(args1);
                         _salesLineDataSource = (FormDataSource) args1.getArg(@"_salesLineDataSource");
                     }
                 }
@@ -354,12 +354,12 @@ namespace Dynamics.AX.Application
                     this.salesLineDataSource = _salesLineDataSource;
                 }
                 result = this.salesLineDataSource;
-                if (nj != null)
+                if (parmSalesLineDataSourcePostHandler != null)
                 {
                     args1.setArg(@"_salesLineDataSource", _salesLineDataSource);
                     args1.setCalledWhen(XppEventHandlerCalledWhen.Post);
                     args1.setReturnValue(result);
-                    nj(args1);
+                    parmSalesLineDataSourcePostHandler(args1);
                     result = (FormDataSource) args1.getReturnValue();
                 }
             }
@@ -424,13 +424,13 @@ namespace Dynamics.AX.Application
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::parmSalesLine", 0xdf);
                 flag = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.parmSalesLine", 1, @"ixsalio");
-                if ((nk != null) || (nl != null))
+                if ((parmSalesLinePreHandler != null) || (parmSalesLinePostHandler != null))
                 {
                     args1 = new XppPrePostArgs(this);
-                    if (nk != null)
+                    if (parmSalesLinePreHandler != null)
                     {
                         args1.addArg(@"_salesLine", _salesLine);
-                        nk(args1);
+                        parmSalesLinePreHandler(args1);
                         Common argCommon = CastHelper.ObjectToCommon(args1.getArg(@"_salesLine"));
                         if (argCommon != null && argCommon.GetType() != typeof(Common))
                         {
@@ -448,12 +448,12 @@ namespace Dynamics.AX.Application
                     this.salesLine = _salesLine;
                 }
                 result = this.salesLine;
-                if (nl != null)
+                if (parmSalesLinePostHandler != null)
                 {
                     args1.setArg(@"_salesLine", _salesLine);
                     args1.setCalledWhen(XppEventHandlerCalledWhen.Post);
                     args1.setReturnValue(result);
-                    nl(args1);
+                    parmSalesLinePostHandler(args1);
                     Common returnCommon = CastHelper.ObjectToCommon(args1.getReturnValue());
                     if (returnCommon != null && returnCommon.GetType() != typeof(Common))
                     {

@@ -181,13 +181,13 @@ namespace Dynamics.AX.Application
                 {
                     xppEnterSession = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("class:DLWWPESalesLineProductionTaskHandler.main", 1, "ixsalio");
 
-                    if (no != null || np != null)
+                    if (mainPreHandler != null || mainPostHandler != null)
                     {
                         xppPrePostArgs = new Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs(null);
-                        if (no != null)
+                        if (mainPreHandler != null)
                         {
                             xppPrePostArgs.addArg("args", args);
-                            no(xppPrePostArgs);
+                            mainPreHandler(xppPrePostArgs);
                             args = (Args)xppPrePostArgs.getArg("args");
                         }
                     }
@@ -224,11 +224,11 @@ namespace Dynamics.AX.Application
                         }
                     }
 
-                    if (np != null)
+                    if (mainPostHandler != null)
                     {
                         xppPrePostArgs.setArg("args", args);
                         xppPrePostArgs.setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
-                        np(xppPrePostArgs);
+                        mainPostHandler(xppPrePostArgs);
                     }
                 }
             }
@@ -319,13 +319,13 @@ namespace Dynamics.AX.Application
                 {
                     xppEnterSession = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("class:DLWWPESalesLineProductionTaskHandler.productionTypeForSalesLine", 1, "ixsalio");
 
-                    if (nq != null || nr != null)
+                    if (productionTypeForSalesLinePreHandler != null || productionTypeForSalesLinePostHandler != null)
                     {
                         xppPrePostArgs = new Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs(null);
-                        if (nq != null)
+                        if (productionTypeForSalesLinePreHandler != null)
                         {
                             xppPrePostArgs.addArg("_salesLine", _salesLine);
-                            nq(xppPrePostArgs);
+                            productionTypeForSalesLinePreHandler(xppPrePostArgs);
                             Microsoft.Dynamics.Ax.Xpp.Common salesLineArg = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToCommon(xppPrePostArgs.getArg("_salesLine")) as Microsoft.Dynamics.Ax.Xpp.Common;
                             if (salesLineArg != null && salesLineArg.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))
                             {
@@ -355,12 +355,12 @@ namespace Dynamics.AX.Application
                         }
                     }
 
-                    if (nr != null)
+                    if (productionTypeForSalesLinePostHandler != null)
                     {
                         xppPrePostArgs.setArg("_salesLine", _salesLine);
                         xppPrePostArgs.setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
                         xppPrePostArgs.setReturnValue(result);
-                        nr(xppPrePostArgs);
+                        productionTypeForSalesLinePostHandler(xppPrePostArgs);
                         result = (DLWWPEProductionType)Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToInt(xppPrePostArgs.getReturnValue());
                     }
                 }

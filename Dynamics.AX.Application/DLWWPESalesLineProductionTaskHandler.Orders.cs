@@ -321,14 +321,14 @@ namespace Dynamics.AX.Application
                                                                                                                         "Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::MarkInventTransOK",
                                                                                                                         731U);
                 publisherScopeEntered = ManagedSessionState.EnterPublisherScope("class:DLWWPESalesLineProductionTaskHandler.MarkInventTransOK", 1, "ixsalio");
-                if (nm != null || nn != null)
+                if (MarkInventTransOKPreHandler != null || MarkInventTransOKPostHandler != null)
                 {
                     xppPrePostEventArgs = new XppPrePostArgs(this);
-                    if (nm != null)
+                    if (MarkInventTransOKPreHandler != null)
                     {
                         xppPrePostEventArgs.addArg("_inventMarkingIssueTransId", EdtHelper.GetEdtStringTruncated(_inventMarkingIssueTransId, "TradeInventTransId"));
                         xppPrePostEventArgs.addArg("_container", _container);
-                        nm(xppPrePostEventArgs);
+                        MarkInventTransOKPreHandler(xppPrePostEventArgs);
                         _inventMarkingIssueTransId = CastHelper.ObjectToString(xppPrePostEventArgs.getArg("_inventMarkingIssueTransId"));
                         _container = CastHelper.ObjectToContainer(xppPrePostEventArgs.getArg("_container"));
                     }
@@ -386,12 +386,12 @@ namespace Dynamics.AX.Application
                     i++;
                 }
                 PredefinedFunctions.ttscommit();
-                if (nn != null)
+                if (MarkInventTransOKPostHandler != null)
                 {
                     xppPrePostEventArgs.setArg("_inventMarkingIssueTransId", _inventMarkingIssueTransId);
                     xppPrePostEventArgs.setArg("_container", _container);
                     xppPrePostEventArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                    nn(xppPrePostEventArgs);
+                    MarkInventTransOKPostHandler(xppPrePostEventArgs);
                 }
 
             }
