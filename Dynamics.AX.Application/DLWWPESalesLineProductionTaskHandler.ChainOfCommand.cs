@@ -33,10 +33,10 @@ namespace Dynamics.AX.Application
         [DebuggerHidden]
         public override bool unpack([In] object[] packedClass)
         {
-            return this.ob(packedClass);
+            return this.unpackImplementation(packedClass);
         }
 
-        public bool ob([In] object[] packedClass)
+        public bool unpackImplementation([In] object[] packedClass)
         {
             XppPrePostArgs args1 = null;
             bool @bool = false;
@@ -101,7 +101,7 @@ namespace Dynamics.AX.Application
                 {
                     stack = this.getCoCCounter(@"validate");
                     stack.Push(0);
-                    return DLWWPESalesLineProductionTaskHandlerCoCHelper.qm(this, _calledFrom, chainCalls);
+                    return DLWWPESalesLineProductionTaskHandlerCoCHelper.validateNext(this, _calledFrom, chainCalls);
                 }
                 finally
                 {
@@ -112,11 +112,11 @@ namespace Dynamics.AX.Application
                     }
                 }
             }
-            return this.oc(_calledFrom, chainCalls);
+            return this.validateImplementation(_calledFrom, chainCalls);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never), OptionalParameterGeneratedMethod]
-        public bool oc([In] XppObjectBase _calledFrom, [In, DefaultParameterValue(true)] bool chainCalls)
+        public bool validateImplementation([In] XppObjectBase _calledFrom, [In, DefaultParameterValue(true)] bool chainCalls)
         {
             XppPrePostArgs args1 = null;
             bool flag = false;
@@ -175,7 +175,7 @@ namespace Dynamics.AX.Application
                         setSessionStack1(new Stack<int>());
                     }
                     getSessionStack1().Push(0);
-                    return DLWWPESalesLineProductionTaskHandlerCoCHelper.qn(null);
+                    return DLWWPESalesLineProductionTaskHandlerCoCHelper.constructNext(null);
                 }
                 finally
                 {
@@ -186,10 +186,10 @@ namespace Dynamics.AX.Application
                     }
                 }
             }
-            return od();
+            return constructImplementation();
         }
 
-        public static DLWWPESalesLineProductionTaskHandler od()
+        public static DLWWPESalesLineProductionTaskHandler constructImplementation()
         {
             XppPrePostArgs args1 = null;
             bool @bool = false;
@@ -238,7 +238,7 @@ namespace Dynamics.AX.Application
                         setSessionStack2(new Stack<int>());
                     }
                     getSessionStack2().Push(0);
-                    return DLWWPESalesLineProductionTaskHandlerCoCHelper.qo(null);
+                    return DLWWPESalesLineProductionTaskHandlerCoCHelper.descriptionNext(null);
                 }
                 finally
                 {
@@ -249,10 +249,10 @@ namespace Dynamics.AX.Application
                     }
                 }
             }
-            return DLWWPESalesLineProductionTaskHandler.oe();
+            return DLWWPESalesLineProductionTaskHandler.descriptionImplementation();
         }
 
-        public static string oe()
+        public static string descriptionImplementation()
         {
             XppPrePostArgs args1 = null;
             bool @bool = false;
@@ -315,7 +315,7 @@ namespace Dynamics.AX.Application
                 {
                     stack = this.getCoCCounter(@"parmSalesLineDataSource");
                     stack.Push(0);
-                    return DLWWPESalesLineProductionTaskHandlerCoCHelper.qp(this, _salesLineDataSource, chainCalls);
+                    return DLWWPESalesLineProductionTaskHandlerCoCHelper.parmSalesLineDataSourceNext(this, _salesLineDataSource, chainCalls);
                 }
                 finally
                 {
@@ -326,11 +326,11 @@ namespace Dynamics.AX.Application
                     }
                 }
             }
-            return this.of(_salesLineDataSource, chainCalls);
+            return this.parmSalesLineDataSourceImplementation(_salesLineDataSource, chainCalls);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never), OptionalParameterGeneratedMethod]
-        public FormDataSource of([In] FormDataSource _salesLineDataSource, [In, DefaultParameterValue(true)] bool chainCalls)
+        public FormDataSource parmSalesLineDataSourceImplementation([In] FormDataSource _salesLineDataSource, [In, DefaultParameterValue(true)] bool chainCalls)
         {
             XppPrePostArgs args1 = null;
             bool flag = false;
@@ -400,7 +400,7 @@ namespace Dynamics.AX.Application
                 {
                     stack = this.getCoCCounter(@"parmSalesLine");
                     stack.Push(0);
-                    return DLWWPESalesLineProductionTaskHandlerCoCHelper.qq(this, _salesLine, chainCalls);
+                    return DLWWPESalesLineProductionTaskHandlerCoCHelper.parmSalesLineNext(this, _salesLine, chainCalls);
                 }
                 finally
                 {
@@ -411,11 +411,11 @@ namespace Dynamics.AX.Application
                     }
                 }
             }
-            return this.og(_salesLine, chainCalls);
+            return this.parmSalesLineImplementation(_salesLine, chainCalls);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never), OptionalParameterGeneratedMethod]
-        public SalesLine og([In] SalesLine _salesLine, [In, DefaultParameterValue(true)] bool chainCalls)
+        public SalesLine parmSalesLineImplementation([In] SalesLine _salesLine, [In, DefaultParameterValue(true)] bool chainCalls)
         {
             XppPrePostArgs args1 = null;
             bool flag = false;
@@ -524,42 +524,42 @@ namespace Dynamics.AX.Application
             }
 
             [DebuggerHidden]
-            public static bool qm(DLWWPESalesLineProductionTaskHandler instance, XppObjectBase _calledFrom, bool chainCalls)
+            public static bool validateNext(DLWWPESalesLineProductionTaskHandler instance, XppObjectBase _calledFrom, bool chainCalls)
             {
                 int i = nextIndex(instance, instance.getCoCCounter(@"validate"), validateList.Count, validateTypeList);
-                return i < validateList.Count ? validateList[i](instance, _calledFrom) : instance.oc(_calledFrom, chainCalls);
+                return i < validateList.Count ? validateList[i](instance, _calledFrom) : instance.validateImplementation(_calledFrom, chainCalls);
             }
 
             [DebuggerHidden]
-            public static DLWWPESalesLineProductionTaskHandler qn(DLWWPESalesLineProductionTaskHandler instance)
+            public static DLWWPESalesLineProductionTaskHandler constructNext(DLWWPESalesLineProductionTaskHandler instance)
             {
                 int i = nextStaticIndex(getSessionStack1(), constructList.Count);
-                return i < constructList.Count ? constructList[i]() : DLWWPESalesLineProductionTaskHandler.od();
+                return i < constructList.Count ? constructList[i]() : DLWWPESalesLineProductionTaskHandler.constructImplementation();
             }
 
             [DebuggerHidden]
-            public static string qo(DLWWPESalesLineProductionTaskHandler instance)
+            public static string descriptionNext(DLWWPESalesLineProductionTaskHandler instance)
             {
                 int i = nextStaticIndex(getSessionStack2(), descriptionList.Count);
-                return i < descriptionList.Count ? descriptionList[i]() : DLWWPESalesLineProductionTaskHandler.oe();
+                return i < descriptionList.Count ? descriptionList[i]() : DLWWPESalesLineProductionTaskHandler.descriptionImplementation();
             }
 
             [DebuggerHidden]
-            public static FormDataSource qp(DLWWPESalesLineProductionTaskHandler instance, FormDataSource _salesLineDataSource, bool chainCalls)
+            public static FormDataSource parmSalesLineDataSourceNext(DLWWPESalesLineProductionTaskHandler instance, FormDataSource _salesLineDataSource, bool chainCalls)
             {
                 int i = nextIndex(instance, instance.getCoCCounter(@"parmSalesLineDataSource"), parmSalesLineDataSourceList.Count, parmSalesLineDataSourceTypeList);
-                return i < parmSalesLineDataSourceList.Count ? parmSalesLineDataSourceList[i](instance, _salesLineDataSource) : instance.of(_salesLineDataSource, chainCalls);
+                return i < parmSalesLineDataSourceList.Count ? parmSalesLineDataSourceList[i](instance, _salesLineDataSource) : instance.parmSalesLineDataSourceImplementation(_salesLineDataSource, chainCalls);
             }
 
             [DebuggerHidden]
-            public static SalesLine qq(DLWWPESalesLineProductionTaskHandler instance, SalesLine _salesLine, bool chainCalls)
+            public static SalesLine parmSalesLineNext(DLWWPESalesLineProductionTaskHandler instance, SalesLine _salesLine, bool chainCalls)
             {
                 int i = nextIndex(instance, instance.getCoCCounter(@"parmSalesLine"), parmSalesLineList.Count, parmSalesLineTypeList);
-                return i < parmSalesLineList.Count ? parmSalesLineList[i](instance, _salesLine) : instance.og(_salesLine, chainCalls);
+                return i < parmSalesLineList.Count ? parmSalesLineList[i](instance, _salesLine) : instance.parmSalesLineImplementation(_salesLine, chainCalls);
             }
 
             [DebuggerHidden]
-            public static void NextMarkInventTransOK(DLWWPESalesLineProductionTaskHandler instance, string _inventMarkingIssueTransId, object[] _container)
+            public static void MarkInventTransOKNext(DLWWPESalesLineProductionTaskHandler instance, string _inventMarkingIssueTransId, object[] _container)
             {
                 int i = nextIndex(instance, instance.getCoCCounter(@"MarkInventTransOK"), MarkInventTransOKList.Count, MarkInventTransOKTypeList);
                 if (i < MarkInventTransOKList.Count)
@@ -567,11 +567,11 @@ namespace Dynamics.AX.Application
                     MarkInventTransOKList[i](instance, _inventMarkingIssueTransId, _container);
                     return;
                 }
-                instance.MarkInventTransOK_Original(_inventMarkingIssueTransId, _container);
+                instance.MarkInventTransOKImplementation(_inventMarkingIssueTransId, _container);
             }
 
             [DebuggerHidden]
-            public static void qs(DLWWPESalesLineProductionTaskHandler instance, Args args)
+            public static void mainNext(DLWWPESalesLineProductionTaskHandler instance, Args args)
             {
                 int i = nextStaticIndex(getMainCoCStack(), mainList.Count);
                 if (i < mainList.Count)
@@ -583,14 +583,14 @@ namespace Dynamics.AX.Application
             }
 
             [DebuggerHidden]
-            public static bool qt(DLWWPESalesLineProductionTaskHandler instance)
+            public static bool canRunInNewSessionNext(DLWWPESalesLineProductionTaskHandler instance)
             {
                 int i = nextIndex(instance, instance.getCoCCounter(@"canRunInNewSession"), canRunInNewSessionList.Count, canRunInNewSessionTypeList);
                 return i < canRunInNewSessionList.Count ? canRunInNewSessionList[i](instance) : instance.canRunInNewSessionImplementation();
             }
 
             [DebuggerHidden]
-            public static DLWWPEProductionType qu(DLWWPESalesLineProductionTaskHandler instance, SalesLine _salesLine)
+            public static DLWWPEProductionType productionTypeForSalesLineNext(DLWWPESalesLineProductionTaskHandler instance, SalesLine _salesLine)
             {
                 int i = nextStaticIndex(ov(), productionTypeForSalesLineList.Count);
                 return i < productionTypeForSalesLineList.Count ? productionTypeForSalesLineList[i](_salesLine) : DLWWPESalesLineProductionTaskHandler.productionTypeForSalesLineImplementation(_salesLine);

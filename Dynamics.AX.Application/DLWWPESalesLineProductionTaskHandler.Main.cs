@@ -157,7 +157,7 @@ namespace Dynamics.AX.Application
                 {
                     if (DLWWPESalesLineProductionTaskHandler.getMainCoCStack() == default(System.Collections.Generic.Stack<int>)) DLWWPESalesLineProductionTaskHandler.ou(new System.Collections.Generic.Stack<int>());
                     DLWWPESalesLineProductionTaskHandler.getMainCoCStack().Push(0);
-                    DLWWPESalesLineProductionTaskHandler.DLWWPESalesLineProductionTaskHandlerCoCHelper.qs(null, args);
+                    DLWWPESalesLineProductionTaskHandler.DLWWPESalesLineProductionTaskHandlerCoCHelper.mainNext(null, args);
                     return;
                 }
                 finally
@@ -253,7 +253,7 @@ namespace Dynamics.AX.Application
                 {
                     dlwwPESalesLineProductionTaskHandlerCoCCounter = getCoCCounter("canRunInNewSession");
                     dlwwPESalesLineProductionTaskHandlerCoCCounter.Push(0);
-                    return DLWWPESalesLineProductionTaskHandler.DLWWPESalesLineProductionTaskHandlerCoCHelper.qt(this);
+                    return DLWWPESalesLineProductionTaskHandler.DLWWPESalesLineProductionTaskHandlerCoCHelper.canRunInNewSessionNext(this);
                 }
                 finally
                 {
@@ -295,7 +295,7 @@ namespace Dynamics.AX.Application
                 {
                     if (DLWWPESalesLineProductionTaskHandler.ov() == default(System.Collections.Generic.Stack<int>)) DLWWPESalesLineProductionTaskHandler.ow(new System.Collections.Generic.Stack<int>());
                     DLWWPESalesLineProductionTaskHandler.ov().Push(0);
-                    return DLWWPESalesLineProductionTaskHandler.DLWWPESalesLineProductionTaskHandlerCoCHelper.qu(null, _salesLine);
+                    return DLWWPESalesLineProductionTaskHandler.DLWWPESalesLineProductionTaskHandlerCoCHelper.productionTypeForSalesLineNext(null, _salesLine);
                 }
                 finally
                 {

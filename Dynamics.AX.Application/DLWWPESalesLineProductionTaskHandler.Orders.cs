@@ -294,7 +294,7 @@ namespace Dynamics.AX.Application
                 {
                     s = getCoCCounter("MarkInventTransOK");
                     s.Push(0);
-                    DLWWPESalesLineProductionTaskHandlerCoCHelper.NextMarkInventTransOK(this, _inventMarkingIssueTransId, _container);
+                    DLWWPESalesLineProductionTaskHandlerCoCHelper.MarkInventTransOKNext(this, _inventMarkingIssueTransId, _container);
                     return;
                 }
                 finally
@@ -307,10 +307,10 @@ namespace Dynamics.AX.Application
                     }
                 }
             }
-            this.MarkInventTransOK_Original(_inventMarkingIssueTransId, _container);
+            this.MarkInventTransOKImplementation(_inventMarkingIssueTransId, _container);
         }
 
-        public void MarkInventTransOK_Original([global::System.Runtime.InteropServices.In] string _inventMarkingIssueTransId, [global::System.Runtime.InteropServices.In] object[] _container)
+        public void MarkInventTransOKImplementation([global::System.Runtime.InteropServices.In] string _inventMarkingIssueTransId, [global::System.Runtime.InteropServices.In] object[] _container)
         {
             bool publisherScopeEntered = false;
             XppPrePostArgs xppPrePostEventArgs = null;
