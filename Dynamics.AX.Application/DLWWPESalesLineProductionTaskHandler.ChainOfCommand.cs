@@ -170,19 +170,19 @@ namespace Dynamics.AX.Application
             {
                 try
                 {
-                    if (getSessionStack1() == null)
+                    if (getConstructCoCStack() == null)
                     {
-                        setSessionStack1(new Stack<int>());
+                        setConstructCoCStack(new Stack<int>());
                     }
-                    getSessionStack1().Push(0);
+                    getConstructCoCStack().Push(0);
                     return DLWWPESalesLineProductionTaskHandlerCoCHelper.constructNext(null);
                 }
                 finally
                 {
-                    getSessionStack1().Pop();
-                    if (getSessionStack1().Count <= 0)
+                    getConstructCoCStack().Pop();
+                    if (getConstructCoCStack().Count <= 0)
                     {
-                        setSessionStack1(null);
+                        setConstructCoCStack(null);
                     }
                 }
             }
@@ -233,19 +233,19 @@ namespace Dynamics.AX.Application
             {
                 try
                 {
-                    if (getSessionStack2() == null)
+                    if (getDescriptionCoCStack() == null)
                     {
-                        setSessionStack2(new Stack<int>());
+                        setDescriptionCoCStack(new Stack<int>());
                     }
-                    getSessionStack2().Push(0);
+                    getDescriptionCoCStack().Push(0);
                     return DLWWPESalesLineProductionTaskHandlerCoCHelper.descriptionNext(null);
                 }
                 finally
                 {
-                    getSessionStack2().Pop();
-                    if (getSessionStack2().Count <= 0)
+                    getDescriptionCoCStack().Pop();
+                    if (getDescriptionCoCStack().Count <= 0)
                     {
-                        setSessionStack2(null);
+                        setDescriptionCoCStack(null);
                     }
                 }
             }
@@ -533,14 +533,14 @@ namespace Dynamics.AX.Application
             [DebuggerHidden]
             public static DLWWPESalesLineProductionTaskHandler constructNext(DLWWPESalesLineProductionTaskHandler instance)
             {
-                int i = nextStaticIndex(getSessionStack1(), constructList.Count);
+                int i = nextStaticIndex(getConstructCoCStack(), constructList.Count);
                 return i < constructList.Count ? constructList[i]() : DLWWPESalesLineProductionTaskHandler.constructImplementation();
             }
 
             [DebuggerHidden]
             public static string descriptionNext(DLWWPESalesLineProductionTaskHandler instance)
             {
-                int i = nextStaticIndex(getSessionStack2(), descriptionList.Count);
+                int i = nextStaticIndex(getDescriptionCoCStack(), descriptionList.Count);
                 return i < descriptionList.Count ? descriptionList[i]() : DLWWPESalesLineProductionTaskHandler.descriptionImplementation();
             }
 
@@ -592,7 +592,7 @@ namespace Dynamics.AX.Application
             [DebuggerHidden]
             public static DLWWPEProductionType productionTypeForSalesLineNext(DLWWPESalesLineProductionTaskHandler instance, SalesLine _salesLine)
             {
-                int i = nextStaticIndex(ov(), productionTypeForSalesLineList.Count);
+                int i = nextStaticIndex(getProductionTypeForSalesLineCoCStack(), productionTypeForSalesLineList.Count);
                 return i < productionTypeForSalesLineList.Count ? productionTypeForSalesLineList[i](_salesLine) : DLWWPESalesLineProductionTaskHandler.productionTypeForSalesLineImplementation(_salesLine);
             }
         }

@@ -155,7 +155,7 @@ namespace Dynamics.AX.Application
             {
                 try
                 {
-                    if (DLWWPESalesLineProductionTaskHandler.getMainCoCStack() == default(System.Collections.Generic.Stack<int>)) DLWWPESalesLineProductionTaskHandler.ou(new System.Collections.Generic.Stack<int>());
+                    if (DLWWPESalesLineProductionTaskHandler.getMainCoCStack() == default(System.Collections.Generic.Stack<int>)) DLWWPESalesLineProductionTaskHandler.setMainCoCStack(new System.Collections.Generic.Stack<int>());
                     DLWWPESalesLineProductionTaskHandler.getMainCoCStack().Push(0);
                     DLWWPESalesLineProductionTaskHandler.DLWWPESalesLineProductionTaskHandlerCoCHelper.mainNext(null, args);
                     return;
@@ -163,7 +163,7 @@ namespace Dynamics.AX.Application
                 finally
                 {
                     DLWWPESalesLineProductionTaskHandler.getMainCoCStack().Pop();
-                    if (DLWWPESalesLineProductionTaskHandler.getMainCoCStack().Count <= 0) DLWWPESalesLineProductionTaskHandler.ou(null);
+                    if (DLWWPESalesLineProductionTaskHandler.getMainCoCStack().Count <= 0) DLWWPESalesLineProductionTaskHandler.setMainCoCStack(null);
                 }
             }
             DLWWPESalesLineProductionTaskHandler.mainImplementation(args);
@@ -293,14 +293,14 @@ namespace Dynamics.AX.Application
             {
                 try
                 {
-                    if (DLWWPESalesLineProductionTaskHandler.ov() == default(System.Collections.Generic.Stack<int>)) DLWWPESalesLineProductionTaskHandler.ow(new System.Collections.Generic.Stack<int>());
-                    DLWWPESalesLineProductionTaskHandler.ov().Push(0);
+                    if (DLWWPESalesLineProductionTaskHandler.getProductionTypeForSalesLineCoCStack() == default(System.Collections.Generic.Stack<int>)) DLWWPESalesLineProductionTaskHandler.setProductionTypeForSalesLineCoCStack(new System.Collections.Generic.Stack<int>());
+                    DLWWPESalesLineProductionTaskHandler.getProductionTypeForSalesLineCoCStack().Push(0);
                     return DLWWPESalesLineProductionTaskHandler.DLWWPESalesLineProductionTaskHandlerCoCHelper.productionTypeForSalesLineNext(null, _salesLine);
                 }
                 finally
                 {
-                    DLWWPESalesLineProductionTaskHandler.ov().Pop();
-                    if (DLWWPESalesLineProductionTaskHandler.ov().Count <= 0) DLWWPESalesLineProductionTaskHandler.ow(null);
+                    DLWWPESalesLineProductionTaskHandler.getProductionTypeForSalesLineCoCStack().Pop();
+                    if (DLWWPESalesLineProductionTaskHandler.getProductionTypeForSalesLineCoCStack().Count <= 0) DLWWPESalesLineProductionTaskHandler.setProductionTypeForSalesLineCoCStack(null);
                 }
             }
             return DLWWPESalesLineProductionTaskHandler.productionTypeForSalesLineImplementation(_salesLine);
@@ -431,39 +431,39 @@ namespace Dynamics.AX.Application
             return result;
         }
 
-        private System.Collections.Generic.Dictionary<string, System.Collections.Generic.Stack<int>> ns;
+        private System.Collections.Generic.Dictionary<string, System.Collections.Generic.Stack<int>> coCCounters;
 
-        private System.Collections.Generic.Stack<int> getCoCCounter(string _p1)
+        private System.Collections.Generic.Stack<int> getCoCCounter(string _methodName)
         {
-            if (ns == null) ns = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.Stack<int>>();
+            if (coCCounters == null) coCCounters = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.Stack<int>>();
             System.Collections.Generic.Stack<int> result;
-            if (ns.TryGetValue(_p1, out result)) return result;
+            if (coCCounters.TryGetValue(_methodName, out result)) return result;
             result = new System.Collections.Generic.Stack<int>();
-            ns.Add(_p1, result);
+            coCCounters.Add(_methodName, result);
             return result;
         }
-        private void removeCoCCounter(string _p1)
+        private void removeCoCCounter(string _methodName)
         {
-            ns.Remove(_p1);
+            coCCounters.Remove(_methodName);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public static System.Collections.Generic.Stack<int> getSessionStack1()
+        public static System.Collections.Generic.Stack<int> getConstructCoCStack()
         {
             return (System.Collections.Generic.Stack<int>)Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetObjectInSession(Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetKey((long)typeof(DLWWPESalesLineProductionTaskHandler).TypeHandle.Value, 1));
         }
         [System.Runtime.CompilerServices.SpecialName]
-        public static void setSessionStack1(System.Collections.Generic.Stack<int> value)
+        public static void setConstructCoCStack(System.Collections.Generic.Stack<int> value)
         {
             Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.SetObjectInSession(Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetKey((long)typeof(DLWWPESalesLineProductionTaskHandler).TypeHandle.Value, 1), value);
         }
         [System.Runtime.CompilerServices.SpecialName]
-        public static System.Collections.Generic.Stack<int> getSessionStack2()
+        public static System.Collections.Generic.Stack<int> getDescriptionCoCStack()
         {
             return (System.Collections.Generic.Stack<int>)Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetObjectInSession(Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetKey((long)typeof(DLWWPESalesLineProductionTaskHandler).TypeHandle.Value, 2));
         }
         [System.Runtime.CompilerServices.SpecialName]
-        public static void setSessionStack2(System.Collections.Generic.Stack<int> value)
+        public static void setDescriptionCoCStack(System.Collections.Generic.Stack<int> value)
         {
             Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.SetObjectInSession(Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetKey((long)typeof(DLWWPESalesLineProductionTaskHandler).TypeHandle.Value, 2), value);
         }
@@ -473,17 +473,17 @@ namespace Dynamics.AX.Application
             return (System.Collections.Generic.Stack<int>)Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetObjectInSession(Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetKey((long)typeof(DLWWPESalesLineProductionTaskHandler).TypeHandle.Value, 3));
         }
         [System.Runtime.CompilerServices.SpecialName]
-        public static void ou(System.Collections.Generic.Stack<int> value)
+        public static void setMainCoCStack(System.Collections.Generic.Stack<int> value)
         {
             Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.SetObjectInSession(Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetKey((long)typeof(DLWWPESalesLineProductionTaskHandler).TypeHandle.Value, 3), value);
         }
         [System.Runtime.CompilerServices.SpecialName]
-        public static System.Collections.Generic.Stack<int> ov()
+        public static System.Collections.Generic.Stack<int> getProductionTypeForSalesLineCoCStack()
         {
             return (System.Collections.Generic.Stack<int>)Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetObjectInSession(Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetKey((long)typeof(DLWWPESalesLineProductionTaskHandler).TypeHandle.Value, 4));
         }
         [System.Runtime.CompilerServices.SpecialName]
-        public static void ow(System.Collections.Generic.Stack<int> value)
+        public static void setProductionTypeForSalesLineCoCStack(System.Collections.Generic.Stack<int> value)
         {
             Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.SetObjectInSession(Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetKey((long)typeof(DLWWPESalesLineProductionTaskHandler).TypeHandle.Value, 4), value);
         }
