@@ -39,12 +39,12 @@ namespace Dynamics.AX.Application
         public bool unpackImplementation([In] object[] packedClass)
         {
             XppPrePostArgs args1 = null;
-            bool @bool = false;
-            bool flag;
+            bool xppEnterSession = false;
+            bool result;
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::unpack", 0xba);
-                @bool = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.unpack", 1, @"ixsalio");
+                xppEnterSession = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.unpack", 1, @"ixsalio");
                 if ((unpackPreHandler != null) || (unpackPostHandler != null))
                 {
                     args1 = new XppPrePostArgs(this);
@@ -55,36 +55,35 @@ namespace Dynamics.AX.Application
                         packedClass = CastHelper.ObjectToContainer(args1.getArg(@"packedClass"));
                     }
                 }
-                int num = getVersion(packedClass);
-                int num2 = num;
-                if (EqualHelper.Equal(num2, 1))
+                int version = getVersion(packedClass);
+                if (EqualHelper.Equal(version, 1))
                 {
-                    num = CastHelper.ObjectToInt(PredefinedFunctions.qpeek(packedClass, 1));
+                    version = CastHelper.ObjectToInt(PredefinedFunctions.qpeek(packedClass, 1));
                     this.comment = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(packedClass, 2)), @"Description1000");
-                    flag = true;
+                    result = true;
                 }
                 else
                 {
-                    flag = false;
+                    result = false;
                 }
                 if (unpackPostHandler != null)
                 {
                     args1.setArg(@"packedClass", packedClass);
                     args1.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                    args1.setReturnValue(flag);
+                    args1.setReturnValue(result);
                     unpackPostHandler(args1);
-                    flag = CastHelper.ToBoolean(args1.getReturnValue());
+                    result = CastHelper.ToBoolean(args1.getReturnValue());
                 }
             }
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::unpack", 0xba);
-                if (@bool)
+                if (xppEnterSession)
                 {
                     ManagedSessionState.LeavePublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.unpack", 1, @"ixsalio");
                 }
             }
-            return flag;
+            return result;
         }
 
         [EditorBrowsable(EditorBrowsableState.Never), OptionalParameterGeneratedMethod, DebuggerHidden]
@@ -119,12 +118,12 @@ namespace Dynamics.AX.Application
         public bool validateImplementation([In] XppObjectBase _calledFrom, [In, DefaultParameterValue(true)] bool chainCalls)
         {
             XppPrePostArgs args1 = null;
-            bool flag = false;
+            bool xppEnterSession = false;
             bool result;
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::validate", 0xc3);
-                flag = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.validate", 1, @"ixsalio");
+                xppEnterSession = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.validate", 1, @"ixsalio");
                 if ((validatePreHandler != null) || (validatePostHandler != null))
                 {
                     args1 = new XppPrePostArgs(this);
@@ -155,7 +154,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::validate", 0xc3);
-                if (flag)
+                if (xppEnterSession)
                 {
                     ManagedSessionState.LeavePublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.validate", 1, @"ixsalio");
                 }
@@ -192,12 +191,12 @@ namespace Dynamics.AX.Application
         public static DLWWPESalesLineProductionTaskHandler constructImplementation()
         {
             XppPrePostArgs args1 = null;
-            bool @bool = false;
+            bool xppEnterSession = false;
             DLWWPESalesLineProductionTaskHandler handler;
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::construct", 200);
-                @bool = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.construct", 1, @"ixsalio");
+                xppEnterSession = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.construct", 1, @"ixsalio");
                 if ((constructPreHandler != null) || (constructPostHandler != null))
                 {
                     args1 = new XppPrePostArgs(null);
@@ -218,7 +217,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::construct", 200);
-                if (@bool)
+                if (xppEnterSession)
                 {
                     ManagedSessionState.LeavePublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.construct", 1, @"ixsalio");
                 }
@@ -255,12 +254,12 @@ namespace Dynamics.AX.Application
         public static string descriptionImplementation()
         {
             XppPrePostArgs args1 = null;
-            bool @bool = false;
+            bool xppEnterSession = false;
             string str;
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::description", 0xcd);
-                @bool = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.description", 1, @"ixsalio");
+                xppEnterSession = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.description", 1, @"ixsalio");
                 if ((descriptionPreHandler != null) || (descriptionPostHandler != null))
                 {
                     args1 = new XppPrePostArgs(null);
@@ -281,7 +280,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::description", 0xcd);
-                if (@bool)
+                if (xppEnterSession)
                 {
                     ManagedSessionState.LeavePublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.description", 1, @"ixsalio");
                 }
@@ -333,12 +332,12 @@ namespace Dynamics.AX.Application
         public FormDataSource parmSalesLineDataSourceImplementation([In] FormDataSource _salesLineDataSource, [In, DefaultParameterValue(true)] bool chainCalls)
         {
             XppPrePostArgs args1 = null;
-            bool flag = false;
+            bool xppEnterSession = false;
             FormDataSource result;
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::parmSalesLineDataSource", 0xd6);
-                flag = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.parmSalesLineDataSource", 1, @"ixsalio");
+                xppEnterSession = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.parmSalesLineDataSource", 1, @"ixsalio");
                 if ((parmSalesLineDataSourcePreHandler != null) || (parmSalesLineDataSourcePostHandler != null))
                 {
                     args1 = new XppPrePostArgs(this);
@@ -366,7 +365,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::parmSalesLineDataSource", 0xd6);
-                if (flag)
+                if (xppEnterSession)
                 {
                     ManagedSessionState.LeavePublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.parmSalesLineDataSource", 1, @"ixsalio");
                 }
@@ -418,12 +417,12 @@ namespace Dynamics.AX.Application
         public SalesLine parmSalesLineImplementation([In] SalesLine _salesLine, [In, DefaultParameterValue(true)] bool chainCalls)
         {
             XppPrePostArgs args1 = null;
-            bool flag = false;
+            bool xppEnterSession = false;
             SalesLine result;
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::parmSalesLine", 0xdf);
-                flag = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.parmSalesLine", 1, @"ixsalio");
+                xppEnterSession = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.parmSalesLine", 1, @"ixsalio");
                 if ((parmSalesLinePreHandler != null) || (parmSalesLinePostHandler != null))
                 {
                     args1 = new XppPrePostArgs(this);
@@ -469,7 +468,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::parmSalesLine", 0xdf);
-                if (flag)
+                if (xppEnterSession)
                 {
                     ManagedSessionState.LeavePublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.parmSalesLine", 1, @"ixsalio");
                 }

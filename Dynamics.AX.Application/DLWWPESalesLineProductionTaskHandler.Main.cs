@@ -15,19 +15,19 @@ namespace Dynamics.AX.Application
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", "Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::createTaskOrderFromTransferLine", 1034);
                 {
                     ProdTable ptable = new ProdTable();
-                    ProdBOM ttsbonnbomtable = new ProdBOM();
+                    ProdBOM prodBOM = new ProdBOM();
                     InventDim newInvDim = new InventDim();
                     InventDimParm inventDimParm = new InventDimParm();
-                    bool piPosttrackingExsitBatch = false;
+                    bool isExistingProductionOrder = false;
 
-                    ProdTable ptableExsit = new ProdTable();
+                    ProdTable existingProdTable = new ProdTable();
 
-                    ptableExsit.Dirs();
-                    ptableExsit.FirstOnly();
-                    Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where((Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode((Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr((Microsoft.Dynamics.Ax.Xpp.Common)ptableExsit, Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(ptableExsit.__tablehandle(), "DLWWPESalesLineTransId")), (Microsoft.Dynamics.Ax.Xpp.exprNode)new Microsoft.Dynamics.Ax.Xpp.valueNode(_salesLine.InventTransId), 18), (Microsoft.Dynamics.Ax.Xpp.Common)ptableExsit);
-                    ptableExsit.DirFld(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(ptableExsit.__tablehandle(), "RecId"));
-                    piPosttrackingExsitBatch = !Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(ptableExsit.RecId, 0);
-                    if (piPosttrackingExsitBatch)
+                    existingProdTable.Dirs();
+                    existingProdTable.FirstOnly();
+                    Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where((Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode((Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr((Microsoft.Dynamics.Ax.Xpp.Common)existingProdTable, Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(existingProdTable.__tablehandle(), "DLWWPESalesLineTransId")), (Microsoft.Dynamics.Ax.Xpp.exprNode)new Microsoft.Dynamics.Ax.Xpp.valueNode(_salesLine.InventTransId), 18), (Microsoft.Dynamics.Ax.Xpp.Common)existingProdTable);
+                    existingProdTable.DirFld(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(existingProdTable.__tablehandle(), "RecId"));
+                    isExistingProductionOrder = !Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(existingProdTable.RecId, 0);
+                    if (isExistingProductionOrder)
                     {
                         Global.warning(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.strfmt(Microsoft.Dynamics.Ax.Xpp.LabelHelper.GetLabel("DLWWPE", "DLWWPE1028"), _salesLine.LineNum, _salesLine.ItemId));
                         return;
@@ -86,25 +86,25 @@ namespace Dynamics.AX.Application
                     prodIdsToSchedule = Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus(prodIdsToSchedule, ptable.ProdId);
 
                     #region Main BOM Line
-                    ttsbonnbomtable.Clear();
-                    ttsbonnbomtable.initValue();
-                    ttsbonnbomtable.initFromProdTable(ptable);
+                    prodBOM.Clear();
+                    prodBOM.initValue();
+                    prodBOM.initFromProdTable(ptable);
 
-                    ttsbonnbomtable.ItemId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(ptable.ItemId, "ItemIdInventoried");
-                    ttsbonnbomtable.initFromInventTable(InventTable.find(ttsbonnbomtable.ItemId));
-                    ttsbonnbomtable.InventDimId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(ptable.InventDimId, "InventDimId");
-                    ttsbonnbomtable.BOMQty = qty;
-                    ttsbonnbomtable.ProdLineType = BOMType.Item;
+                    prodBOM.ItemId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(ptable.ItemId, "ItemIdInventoried");
+                    prodBOM.initFromInventTable(InventTable.find(prodBOM.ItemId));
+                    prodBOM.InventDimId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(ptable.InventDimId, "InventDimId");
+                    prodBOM.BOMQty = qty;
+                    prodBOM.ProdLineType = BOMType.Item;
 
-                    ttsbonnbomtable.setFieldValue("DLWWPEleadingSerialItem", Microsoft.Dynamics.Ax.Xpp.NoYes.Yes);
+                    prodBOM.setFieldValue("DLWWPEleadingSerialItem", Microsoft.Dynamics.Ax.Xpp.NoYes.Yes);
 
-                    ttsbonnbomtable.QtyInventCalc = ttsbonnbomtable.BOMQty;
-                    ttsbonnbomtable.RemainBOMPhysical = ttsbonnbomtable.BOMQty;
-                    ttsbonnbomtable.RemainInventPhysical = ttsbonnbomtable.BOMQty;
+                    prodBOM.QtyInventCalc = prodBOM.BOMQty;
+                    prodBOM.RemainBOMPhysical = prodBOM.BOMQty;
+                    prodBOM.RemainInventPhysical = prodBOM.BOMQty;
 
-                    ttsbonnbomtable.RawMaterialDate = ptable.SchedEnd;
+                    prodBOM.RawMaterialDate = ptable.SchedEnd;
 
-                    ttsbonnbomtable.insert();
+                    prodBOM.insert();
                     #endregion
                 }
             }
