@@ -38,7 +38,7 @@ namespace Dynamics.AX.Application
                     PredefinedFunctions.newBinNode(
                         PredefinedFunctions.newFieldExpr(prodTableExist, PredefinedFunctions.Fieldname2id(prodTableExist.__tablehandle(), "DLWWPESalesLineTransId")),
                         new valueNode(_salesLine.InventTransId),
-                        18),
+                        equalOperator),
                     prodTableExist);
                 prodTableExist.DirFld(PredefinedFunctions.Fieldname2id(prodTableExist.__tablehandle(), "RecId"));
                 prodTableExists = prodTableExist.RecId != 0;
@@ -200,7 +200,7 @@ namespace Dynamics.AX.Application
                     PredefinedFunctions.newBinNode(
                         PredefinedFunctions.newFieldExpr(prodTableExist, PredefinedFunctions.Fieldname2id(prodTableExist.__tablehandle(), "DLWWPESalesLineTransId")),
                         new valueNode(_salesLine.InventTransId),
-                        18),
+                        equalOperator),
                     prodTableExist);
                 prodTableExist.DirFld(PredefinedFunctions.Fieldname2id(prodTableExist.__tablehandle(), "RecId"));
                 prodTableExists = prodTableExist.RecId != 0;
@@ -366,12 +366,12 @@ namespace Dynamics.AX.Application
                     binNode originMatch = PredefinedFunctions.newBinNode(
                         PredefinedFunctions.newFieldExpr(tmpInventTransMark, TmpInventTransMark.__k_InventTransOrigin_ID),
                         new valueNode(inventTransIssue.InventTransOrigin),
-                        18);
+                        equalOperator);
                     binNode dimMatch = PredefinedFunctions.newBinNode(
                         PredefinedFunctions.newFieldExpr(tmpInventTransMark, TmpInventTransMark.__k_InventDimId_ID),
                         new valueNode(inventTransIssue.inventDimId),
-                        18);
-                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(originMatch, dimMatch, 13), tmpInventTransMark);
+                        equalOperator);
+                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(originMatch, dimMatch, andOperator), tmpInventTransMark);
                     tmpInventTransMark.EndFind();
 
                     if (tmpInventTransMark.RecId != 0)

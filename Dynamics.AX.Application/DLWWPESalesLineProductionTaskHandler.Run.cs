@@ -82,7 +82,7 @@ namespace Dynamics.AX.Application
                     ProdTable prodTable = new ProdTable();
                     ((Common)prodTable).Dirs();
                     ((Common)prodTable).FirstOnly();
-                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr((Common)prodTable, PredefinedFunctions.Fieldname2id(prodTable.__tablehandle(), "DLWWPESalesLineTransId")), new valueNode(salesLine.InventTransId), 18), (Common)prodTable);
+                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(prodTable, PredefinedFunctions.Fieldname2id(prodTable.__tablehandle(), "DLWWPESalesLineTransId")), new valueNode(salesLine.InventTransId), equalOperator), prodTable);
                     ((Common)prodTable).DirFld(PredefinedFunctions.Fieldname2id(prodTable.__tablehandle(), "RecId"));
                     prodExists = !EqualHelper.Equal(((Common)prodTable).RecId, 0);
                     if (!prodExists && !GreaterThanHelper.GreaterThan(salesLine.RemainInventPhysical, 0))
@@ -140,7 +140,7 @@ namespace Dynamics.AX.Application
                                     fieldList.Add(shippingDateRequestedFieldId, 0);
                                     ((Common)salesLine2).AggregationList(fieldList);
                                     ((Common)salesLine2).FirstOnly();
-                                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr((Common)salesLine2, SalesLine.__k_SalesId_ID), new valueNode(salesLine.SalesId), 18), (Common)salesLine2);
+                                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(salesLine2, SalesLine.__k_SalesId_ID), new valueNode(salesLine.SalesId), equalOperator), salesLine2);
                                     Dictionary<Common, FieldList> fieldQCollection = PredefinedFunctions.GetFieldQCollection();
                                     PredefinedFunctions.AddFieldQ(fieldQCollection, (Common)salesLine2, salesLine2.__tablehandle(), SalesLine.__k_ShippingDateRequested_ID, 0, 0);
                                     PredefinedFunctions.OrderQ(fieldQCollection);
@@ -313,7 +313,7 @@ namespace Dynamics.AX.Application
                     {
                         prodTable = ProdTable.find(CastHelper.ObjectToString(PredefinedFunctions.qpeek(this.prodIdsToSchedule, index)));
                         ((Common)prodTable2).Search(prodTable2.__tablehandle());
-                        PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr((Common)prodTable2, ProdTable.__k_CollectRefProdId_ID), new valueNode(prodTable.ProdId), 18), PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr((Common)prodTable2, ProdTable.__k_CollectRefLevel_ID), new valueNode(0), 20), 13), (Common)prodTable2);
+                        PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(prodTable2, ProdTable.__k_CollectRefProdId_ID), new valueNode(prodTable.ProdId), equalOperator), PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(prodTable2, ProdTable.__k_CollectRefLevel_ID), new valueNode(0), 20), andOperator), prodTable2);
                         while (((Common)prodTable2).NextRec())
                         {
                             prodMultiSchedulingOperation = (ProdMultiSchedulingOperation)ProdMultiScheduling.construct(ProdSchedMethod.OperationScheduling);
