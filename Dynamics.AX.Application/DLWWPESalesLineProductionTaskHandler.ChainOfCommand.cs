@@ -438,7 +438,7 @@ namespace Dynamics.AX.Application
                         else
                         {
                             _salesLine = new SalesLine();
-                            ((Common) _salesLine).SetNullCursor();
+                            _salesLine.SetNullCursor();
                         }
                     }
                 }
@@ -461,7 +461,7 @@ namespace Dynamics.AX.Application
                     else
                     {
                         result = new SalesLine();
-                        ((Common) result).SetNullCursor();
+                        result.SetNullCursor();
                     }
                 }
             }

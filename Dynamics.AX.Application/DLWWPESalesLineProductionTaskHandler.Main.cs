@@ -326,7 +326,7 @@ namespace Dynamics.AX.Application
                         {
                             xppPrePostArgs.addArg("_salesLine", _salesLine);
                             productionTypeForSalesLinePreHandler(xppPrePostArgs);
-                            Microsoft.Dynamics.Ax.Xpp.Common salesLineArg = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToCommon(xppPrePostArgs.getArg("_salesLine")) as Microsoft.Dynamics.Ax.Xpp.Common;
+                            Microsoft.Dynamics.Ax.Xpp.Common salesLineArg = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToCommon(xppPrePostArgs.getArg("_salesLine"));
                             if (salesLineArg != null && salesLineArg.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))
                             {
                                 _salesLine = (SalesLine)salesLineArg.GetMapTable();

@@ -26,30 +26,30 @@ namespace Dynamics.AX.Application
                 if (TrueFalseHelper.TrueFalse(this.parmSalesLineDataSource().getFirst(1)))
                 {
                     Common first = this.parmSalesLineDataSource().getFirst(1);
-                    if (!(((object)first).GetType() == typeof(Common)))
+                    if (!(first.GetType() == typeof(Common)))
                     {
                         salesLine = (SalesLine)first.GetMapTable();
                     }
                     else
                     {
                         salesLine = new SalesLine();
-                        ((Common)salesLine).SetNullCursor();
+                        salesLine.SetNullCursor();
                     }
                 }
                 else
                 {
                     Common common = this.parmSalesLineDataSource().cursor();
-                    if (!(((object)common).GetType() == typeof(Common)))
+                    if (!(common.GetType() == typeof(Common)))
                     {
                         salesLine = (SalesLine)common.GetMapTable();
                     }
                     else
                     {
                         salesLine = new SalesLine();
-                        ((Common)salesLine).SetNullCursor();
+                        salesLine.SetNullCursor();
                     }
                 }
-                while (TrueFalseHelper.TrueFalse((Common)salesLine))
+                while (TrueFalseHelper.TrueFalse(salesLine))
                 {
                     if (salesLine.SalesType != Dynamics.AX.Application.ExtensibleEnumValues.SalesType_Values.Sales)
                     {
@@ -65,7 +65,7 @@ namespace Dynamics.AX.Application
                             salesLine.ItemId
                         })));
                     }
-                    if (!CastHelper.ToBoolean(((Common)InventItemOrderSetupMap.find(salesLine.ItemId, InventItemOrderSetupMap.module2SetupType(Dynamics.AX.Application.ExtensibleEnumValues.ModuleInventPurchSales_Values.Invent), salesLine.InventDimId)).GetMapTable().MakeReflectionCall("checkNotStopped", new object[0])))
+                    if (!CastHelper.ToBoolean(InventItemOrderSetupMap.find(salesLine.ItemId, InventItemOrderSetupMap.module2SetupType(Dynamics.AX.Application.ExtensibleEnumValues.ModuleInventPurchSales_Values.Invent), salesLine.InventDimId).GetMapTable().MakeReflectionCall("checkNotStopped", new object[0])))
                     {
                         throw XppExceptions.Throw((int)Global.error(PredefinedFunctions.strfmt(Microsoft.Dynamics.Ax.Xpp.LabelHelper.GetLabel("DLWWPE", "DLWWPE1020"), new object[]
                         {
@@ -80,11 +80,11 @@ namespace Dynamics.AX.Application
                         })));
                     }
                     ProdTable prodTable = new ProdTable();
-                    ((Common)prodTable).Dirs();
-                    ((Common)prodTable).FirstOnly();
+                    prodTable.Dirs();
+                    prodTable.FirstOnly();
                     PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(prodTable, PredefinedFunctions.Fieldname2id(prodTable.__tablehandle(), "DLWWPESalesLineTransId")), new valueNode(salesLine.InventTransId), equalOperator), prodTable);
-                    ((Common)prodTable).DirFld(PredefinedFunctions.Fieldname2id(prodTable.__tablehandle(), "RecId"));
-                    prodExists = !EqualHelper.Equal(((Common)prodTable).RecId, 0);
+                    prodTable.DirFld(PredefinedFunctions.Fieldname2id(prodTable.__tablehandle(), "RecId"));
+                    prodExists = !EqualHelper.Equal(prodTable.RecId, 0);
                     if (!prodExists && !GreaterThanHelper.GreaterThan(salesLine.RemainInventPhysical, 0))
                     {
                         throw XppExceptions.Throw((int)Global.error(PredefinedFunctions.strfmt(Microsoft.Dynamics.Ax.Xpp.LabelHelper.GetLabel("DLWWPE", "DLWWPE1021"), new object[]
@@ -113,7 +113,7 @@ namespace Dynamics.AX.Application
                     {
                         InventDim inventDim = salesLine.inventDim();
                         ProdParametersDim prodParametersDim = this.getProdParametersDim(inventDim);
-                        if (!TrueFalseHelper.TrueFalse((Common)prodParametersDim) || EqualHelper.Equal(prodParametersDim.InventDimId, InventDim.inventDimIdBlank()))
+                        if (!TrueFalseHelper.TrueFalse(prodParametersDim) || EqualHelper.Equal(prodParametersDim.InventDimId, InventDim.inventDimIdBlank()))
                         {
                             this.prodParameterCompanyUsage = true;
                         }
@@ -122,56 +122,56 @@ namespace Dynamics.AX.Application
                             siteParameterCount++;
                             if (siteParameterCount == 1)
                             {
-                                this.siteLevelSODateParameter = CastHelper.ToBoolean((int)(NoYes)((Common)prodParametersDim).getFieldValue("DLWWPEFollowSODate"));
-                                this.siteLevelSplitParameter = CastHelper.ToBoolean((int)(NoYes)((Common)prodParametersDim).getFieldValue("DLWWPEDefaultSplit"));
+                                this.siteLevelSODateParameter = CastHelper.ToBoolean((int)(NoYes)prodParametersDim.getFieldValue("DLWWPEFollowSODate"));
+                                this.siteLevelSplitParameter = CastHelper.ToBoolean((int)(NoYes)prodParametersDim.getFieldValue("DLWWPEDefaultSplit"));
                             }
                             else
                             {
-                                if ((this.siteLevelSODateParameter ? 1 : 0) != (int)(NoYes)((Common)prodParametersDim).getFieldValue("DLWWPEFollowSODate") && !this.useCompanyLevelSODateParameter)
+                                if ((this.siteLevelSODateParameter ? 1 : 0) != (int)(NoYes)prodParametersDim.getFieldValue("DLWWPEFollowSODate") && !this.useCompanyLevelSODateParameter)
                                 {
                                     Global.warning(Microsoft.Dynamics.Ax.Xpp.LabelHelper.GetLabel("DLWWPE", "DLWWPE1023"));
                                     this.useCompanyLevelSODateParameter = true;
                                     salesLine2 = new SalesLine();
-                                    ((Common)salesLine2).Find(salesLine2.__tablehandle());
+                                    salesLine2.Find(salesLine2.__tablehandle());
                                     FieldList fieldList = new FieldList();
                                     int salesIdFieldId = SalesLine.__k_SalesId_ID;
                                     fieldList.Add(salesIdFieldId, 0);
                                     int shippingDateRequestedFieldId = SalesLine.__k_ShippingDateRequested_ID;
                                     fieldList.Add(shippingDateRequestedFieldId, 0);
-                                    ((Common)salesLine2).AggregationList(fieldList);
-                                    ((Common)salesLine2).FirstOnly();
+                                    salesLine2.AggregationList(fieldList);
+                                    salesLine2.FirstOnly();
                                     PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(salesLine2, SalesLine.__k_SalesId_ID), new valueNode(salesLine.SalesId), equalOperator), salesLine2);
                                     Dictionary<Common, FieldList> fieldQCollection = PredefinedFunctions.GetFieldQCollection();
-                                    PredefinedFunctions.AddFieldQ(fieldQCollection, (Common)salesLine2, salesLine2.__tablehandle(), SalesLine.__k_ShippingDateRequested_ID, 0, 0);
+                                    PredefinedFunctions.AddFieldQ(fieldQCollection, salesLine2, salesLine2.__tablehandle(), SalesLine.__k_ShippingDateRequested_ID, 0, 0);
                                     PredefinedFunctions.OrderQ(fieldQCollection);
-                                    ((Common)salesLine2).EndFind();
+                                    salesLine2.EndFind();
                                     this.dlvDate = salesLine2.ShippingDateRequested;
                                 }
                                 else
                                 {
-                                    this.siteLevelSODateParameter = CastHelper.ToBoolean((int)(NoYes)((Common)prodParametersDim).getFieldValue("DLWWPEFollowSODate"));
+                                    this.siteLevelSODateParameter = CastHelper.ToBoolean((int)(NoYes)prodParametersDim.getFieldValue("DLWWPEFollowSODate"));
                                 }
-                                if ((this.siteLevelSplitParameter ? 1 : 0) != (int)(NoYes)((Common)prodParametersDim).getFieldValue("DLWWPEDefaultSplit"))
+                                if ((this.siteLevelSplitParameter ? 1 : 0) != (int)(NoYes)prodParametersDim.getFieldValue("DLWWPEDefaultSplit"))
                                 {
                                     Global.warning(Microsoft.Dynamics.Ax.Xpp.LabelHelper.GetLabel("DLWWPE", "DLWWPE1024"));
                                     this.useCompanyLevelSplitParameter = true;
                                 }
                                 else
                                 {
-                                    this.siteLevelSplitParameter = CastHelper.ToBoolean((int)(NoYes)((Common)prodParametersDim).getFieldValue("DLWWPEDefaultSplit"));
+                                    this.siteLevelSplitParameter = CastHelper.ToBoolean((int)(NoYes)prodParametersDim.getFieldValue("DLWWPEDefaultSplit"));
                                 }
                             }
                         }
                     }
                     Common next = this.parmSalesLineDataSource().getNext();
-                    if (!(((object)next).GetType() == typeof(Common)))
+                    if (!(next.GetType() == typeof(Common)))
                     {
                         salesLine = (SalesLine)next.GetMapTable();
                     }
                     else
                     {
                         salesLine = new SalesLine();
-                        ((Common)salesLine).SetNullCursor();
+                        salesLine.SetNullCursor();
                     }
                 }
                 if (this.useCompanyLevelSplitParameter || this.useCompanyLevelSODateParameter)
@@ -191,7 +191,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", "Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::mustPrompt", 347U);
-                ((Common)salesLine2)?.dispose();
+                salesLine2?.dispose();
             }
             return result;
         }
@@ -208,30 +208,30 @@ namespace Dynamics.AX.Application
                 if (TrueFalseHelper.TrueFalse(this.parmSalesLineDataSource().getFirst(1)))
                 {
                     Common first = this.parmSalesLineDataSource().getFirst(1);
-                    if (!(((object)first).GetType() == typeof(Common)))
+                    if (!(first.GetType() == typeof(Common)))
                     {
                         salesLine = (SalesLine)first.GetMapTable();
                     }
                     else
                     {
                         salesLine = new SalesLine();
-                        ((Common)salesLine).SetNullCursor();
+                        salesLine.SetNullCursor();
                     }
                 }
                 else
                 {
                     Common common = this.parmSalesLineDataSource().cursor();
-                    if (!(((object)common).GetType() == typeof(Common)))
+                    if (!(common.GetType() == typeof(Common)))
                     {
                         salesLine = (SalesLine)common.GetMapTable();
                     }
                     else
                     {
                         salesLine = new SalesLine();
-                        ((Common)salesLine).SetNullCursor();
+                        salesLine.SetNullCursor();
                     }
                 }
-                while (TrueFalseHelper.TrueFalse((Common)salesLine))
+                while (TrueFalseHelper.TrueFalse(salesLine))
                 {
                     reqSetupDim = ReqSetupDim.newInventTable(salesLine.inventTable(), salesLine.InventDimId);
                     if (reqSetupDim.plannedOrderTypeReq() == Dynamics.AX.Application.ExtensibleEnumValues.ReqRefType_Values.TransferPlannedOrder)
@@ -250,14 +250,14 @@ namespace Dynamics.AX.Application
                         }
                     }
                     Common next = this.parmSalesLineDataSource().getNext();
-                    if (!(((object)next).GetType() == typeof(Common)))
+                    if (!(next.GetType() == typeof(Common)))
                     {
                         salesLine = (SalesLine)next.GetMapTable();
                     }
                     else
                     {
                         salesLine = new SalesLine();
-                        ((Common)salesLine).SetNullCursor();
+                        salesLine.SetNullCursor();
                     }
                 }
                 this.scheduleOperationForProductionOrders();
@@ -293,11 +293,11 @@ namespace Dynamics.AX.Application
                         prodTable = ProdTable.find(CastHelper.ObjectToString(PredefinedFunctions.qpeek(this.prodIdsToSchedule, index)));
                         prodMultiSchedulingOperation = (ProdMultiSchedulingOperation)ProdMultiScheduling.construct(ProdSchedMethod.OperationScheduling);
                         RunBaseMultiParm.initParm((RunBaseMultiParm)prodMultiSchedulingOperation);
-                        prodParmScheduling = (ProdParmScheduling)((Common)((ProdMultiScheduling)prodMultiSchedulingOperation).defaultParmBuffer()).GetMapTable();
-                        prodMultiSchedulingOperation.insert((Common)prodTable, CastHelper.CastCommon<ParmBuffer>((Common)prodParmScheduling, CommonCastMode.Implicit, CommonCastContext.None));
+                        prodParmScheduling = (ProdParmScheduling)prodMultiSchedulingOperation.defaultParmBuffer().GetMapTable();
+                        prodMultiSchedulingOperation.insert(prodTable, CastHelper.CastCommon<ParmBuffer>(prodParmScheduling, CommonCastMode.Implicit, CommonCastContext.None));
                         prodParmScheduling.SchedDirection = Dynamics.AX.Application.ExtensibleEnumValues.ProdSchedDirection_Values.ForwardFromSchedDate;
                         prodParmScheduling.SchedDate = this.dlvDate;
-                        ((Common)prodParmScheduling).Update();
+                        prodParmScheduling.Update();
                         if (this.processSchedulingInBatch != 0)
                         {
                             batchHeader.addTask((Batchable)prodMultiSchedulingOperation);
@@ -312,17 +312,17 @@ namespace Dynamics.AX.Application
                     while (index <= PredefinedFunctions.qlen(this.prodIdsToSchedule))
                     {
                         prodTable = ProdTable.find(CastHelper.ObjectToString(PredefinedFunctions.qpeek(this.prodIdsToSchedule, index)));
-                        ((Common)prodTable2).Search(prodTable2.__tablehandle());
+                        prodTable2.Search(prodTable2.__tablehandle());
                         PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(prodTable2, ProdTable.__k_CollectRefProdId_ID), new valueNode(prodTable.ProdId), equalOperator), PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(prodTable2, ProdTable.__k_CollectRefLevel_ID), new valueNode(0), 20), andOperator), prodTable2);
-                        while (((Common)prodTable2).NextRec())
+                        while (prodTable2.NextRec())
                         {
                             prodMultiSchedulingOperation = (ProdMultiSchedulingOperation)ProdMultiScheduling.construct(ProdSchedMethod.OperationScheduling);
                             RunBaseMultiParm.initParm((RunBaseMultiParm)prodMultiSchedulingOperation);
-                            prodParmScheduling = (ProdParmScheduling)((Common)((ProdMultiScheduling)prodMultiSchedulingOperation).defaultParmBuffer()).GetMapTable();
-                            prodMultiSchedulingOperation.insert((Common)prodTable2, CastHelper.CastCommon<ParmBuffer>((Common)prodParmScheduling, CommonCastMode.Implicit, CommonCastContext.None));
+                            prodParmScheduling = (ProdParmScheduling)prodMultiSchedulingOperation.defaultParmBuffer().GetMapTable();
+                            prodMultiSchedulingOperation.insert(prodTable2, CastHelper.CastCommon<ParmBuffer>(prodParmScheduling, CommonCastMode.Implicit, CommonCastContext.None));
                             prodParmScheduling.SchedDirection = Dynamics.AX.Application.ExtensibleEnumValues.ProdSchedDirection_Values.BackwardFromSchedDate;
                             prodParmScheduling.SchedDate = this.dlvDate;
-                            ((Common)prodParmScheduling).Update();
+                            prodParmScheduling.Update();
                             if (this.processSchedulingInBatch != 0)
                             {
                                 batchHeader.addTask((Batchable)prodMultiSchedulingOperation);

@@ -24,20 +24,20 @@ public partial class DLWWPESalesLineProductionTaskHandler : Runbase
         inventTransferTable.FirstOnly();
 
         binNode salesIdMatches = PredefinedFunctions.newBinNode(
-            (exprNode)PredefinedFunctions.newFieldExpr(inventTransferTable, PredefinedFunctions.Fieldname2id(inventTransferTable.__tablehandle(), "DLWWPESalesId")),
-            (exprNode)new valueNode(_salesId),
+            PredefinedFunctions.newFieldExpr(inventTransferTable, PredefinedFunctions.Fieldname2id(inventTransferTable.__tablehandle(), "DLWWPESalesId")),
+            new valueNode(_salesId),
             equalOperator);
         binNode fromWarehouseMatches = PredefinedFunctions.newBinNode(
-            (exprNode)PredefinedFunctions.newFieldExpr(inventTransferTable, InventTransferTable.__k_InventLocationIdFrom_ID),
-            (exprNode)new valueNode(_fromWarehouse),
+            PredefinedFunctions.newFieldExpr(inventTransferTable, InventTransferTable.__k_InventLocationIdFrom_ID),
+            new valueNode(_fromWarehouse),
             equalOperator);
         binNode toWarehouseMatches = PredefinedFunctions.newBinNode(
-            (exprNode)PredefinedFunctions.newFieldExpr(inventTransferTable, InventTransferTable.__k_InventLocationIdTo_ID),
-            (exprNode)new valueNode(_toWarehouse),
+            PredefinedFunctions.newFieldExpr(inventTransferTable, InventTransferTable.__k_InventLocationIdTo_ID),
+            new valueNode(_toWarehouse),
             equalOperator);
         binNode statusMatches = PredefinedFunctions.newBinNode(
-            (exprNode)PredefinedFunctions.newFieldExpr(inventTransferTable, InventTransferTable.__k_TransferStatus_ID),
-            (exprNode)new valueNode((int)ExtensibleEnumValues.InventTransferStatus_Values.Created),
+            PredefinedFunctions.newFieldExpr(inventTransferTable, InventTransferTable.__k_TransferStatus_ID),
+            new valueNode((int)ExtensibleEnumValues.InventTransferStatus_Values.Created),
             equalOperator);
 
         binNode condition = PredefinedFunctions.newBinNode(salesIdMatches, fromWarehouseMatches, andOperator);
@@ -161,7 +161,7 @@ public partial class DLWWPESalesLineProductionTaskHandler : Runbase
             }
 
             object[] receiptOriginRecIds = new object[1];
-            PredefinedFunctions.AddToContainer((object)InventTransOrigin.findByInventTransId(inventTransferLine.InventTransIdReceive).RecId, 0, receiptOriginRecIds);
+            PredefinedFunctions.AddToContainer(InventTransOrigin.findByInventTransId(inventTransferLine.InventTransIdReceive).RecId, 0, receiptOriginRecIds);
             this.MarkInventTransOK(_salesLine.InventTransId, receiptOriginRecIds);
 
             if (productionTypeForSalesLine(_salesLine) == ExtensibleEnumValues.DLWWPEProductionType_Values.Task)
@@ -189,9 +189,9 @@ public partial class DLWWPESalesLineProductionTaskHandler : Runbase
         existingProdTable.Dirs();
         existingProdTable.FirstOnly();
         PredefinedFunctions.Where(
-            (exprNode)PredefinedFunctions.newBinNode(
-                (exprNode)PredefinedFunctions.newFieldExpr(existingProdTable, PredefinedFunctions.Fieldname2id(existingProdTable.__tablehandle(), "DLWWPESalesLineTransId")),
-                (exprNode)new valueNode(_salesLine.InventTransId),
+            PredefinedFunctions.newBinNode(
+                PredefinedFunctions.newFieldExpr(existingProdTable, PredefinedFunctions.Fieldname2id(existingProdTable.__tablehandle(), "DLWWPESalesLineTransId")),
+                new valueNode(_salesLine.InventTransId),
                 equalOperator),
             existingProdTable);
         existingProdTable.DirFld(PredefinedFunctions.Fieldname2id(existingProdTable.__tablehandle(), "RecId"));
@@ -269,7 +269,7 @@ public partial class DLWWPESalesLineProductionTaskHandler : Runbase
         prodTable.setFieldValue("DLWWPEProductionType"          ,ExtensibleEnumValues.DLWWPEProductionType_Values.Production);
 
         prodTable.insert();
-        prodIdsToSchedule = PlusHelper.Plus(prodIdsToSchedule, (object)prodTable.ProdId);
+        prodIdsToSchedule = PlusHelper.Plus(prodIdsToSchedule, prodTable.ProdId);
     }
 
 }
