@@ -7,6 +7,6 @@ namespace Dynamics.AX.Application
 {
     public partial class DLWWPESalesLineProductionTaskHandler : Runbase
     {
-        public delegate bool TaskHandlerPredicate(DLWWPESalesLineProductionTaskHandler p0, XppObjectBase p1);
+        public delegate bool TaskHandlerPredicate(DLWWPESalesLineProductionTaskHandler instance, XppObjectBase _calledFrom);
     }
 }

@@ -10,7 +10,7 @@ namespace Dynamics.AX.Application
         [Attributes.SuppressBPWarning("BPUnusedStrFmtArgument", "Needed")]
         private bool mustPrompt()
         {
-            SalesLine salesLine2 = null;
+            SalesLine earliestSalesLine = null;
             bool result;
             try
             {
@@ -131,21 +131,19 @@ namespace Dynamics.AX.Application
                                 {
                                     Global.warning(Microsoft.Dynamics.Ax.Xpp.LabelHelper.GetLabel("DLWWPE", "DLWWPE1023"));
                                     this.useCompanyLevelSODateParameter = true;
-                                    salesLine2 = new SalesLine();
-                                    salesLine2.Find(salesLine2.__tablehandle());
+                                    earliestSalesLine = new SalesLine();
+                                    earliestSalesLine.Find(earliestSalesLine.__tablehandle());
                                     FieldList fieldList = new FieldList();
-                                    int salesIdFieldId = SalesLine.__k_SalesId_ID;
-                                    fieldList.Add(salesIdFieldId, 0);
-                                    int shippingDateRequestedFieldId = SalesLine.__k_ShippingDateRequested_ID;
-                                    fieldList.Add(shippingDateRequestedFieldId, 0);
-                                    salesLine2.AggregationList(fieldList);
-                                    salesLine2.FirstOnly();
-                                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(salesLine2, SalesLine.__k_SalesId_ID), new valueNode(salesLine.SalesId), equalOperator), salesLine2);
+                                    fieldList.Add(SalesLine.__k_SalesId_ID, 0);
+                                    fieldList.Add(SalesLine.__k_ShippingDateRequested_ID, 0);
+                                    earliestSalesLine.AggregationList(fieldList);
+                                    earliestSalesLine.FirstOnly();
+                                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(earliestSalesLine, SalesLine.__k_SalesId_ID), new valueNode(salesLine.SalesId), equalOperator), earliestSalesLine);
                                     Dictionary<Common, FieldList> fieldQCollection = PredefinedFunctions.GetFieldQCollection();
-                                    PredefinedFunctions.AddFieldQ(fieldQCollection, salesLine2, salesLine2.__tablehandle(), SalesLine.__k_ShippingDateRequested_ID, 0, 0);
+                                    PredefinedFunctions.AddFieldQ(fieldQCollection, earliestSalesLine, earliestSalesLine.__tablehandle(), SalesLine.__k_ShippingDateRequested_ID, 0, 0);
                                     PredefinedFunctions.OrderQ(fieldQCollection);
-                                    salesLine2.EndFind();
-                                    this.dlvDate = salesLine2.ShippingDateRequested;
+                                    earliestSalesLine.EndFind();
+                                    this.dlvDate = earliestSalesLine.ShippingDateRequested;
                                 }
                                 else
                                 {
@@ -191,7 +189,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", "Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::mustPrompt", 347U);
-                salesLine2?.dispose();
+                earliestSalesLine?.dispose();
             }
             return result;
         }
@@ -276,7 +274,7 @@ namespace Dynamics.AX.Application
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", "Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::scheduleOperationForProductionOrders", 462U);
                 BatchHeader batchHeader = null;
                 ProdTable prodTable = new ProdTable();
-                ProdTable prodTable2 = new ProdTable();
+                ProdTable subProdTable = new ProdTable();
                 ProdMultiSchedulingOperation prodMultiSchedulingOperation = null;
                 ProdParmScheduling prodParmScheduling = new ProdParmScheduling();
                 int index = 0;
@@ -312,14 +310,14 @@ namespace Dynamics.AX.Application
                     while (index <= PredefinedFunctions.qlen(this.prodIdsToSchedule))
                     {
                         prodTable = ProdTable.find(CastHelper.ObjectToString(PredefinedFunctions.qpeek(this.prodIdsToSchedule, index)));
-                        prodTable2.Search(prodTable2.__tablehandle());
-                        PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(prodTable2, ProdTable.__k_CollectRefProdId_ID), new valueNode(prodTable.ProdId), equalOperator), PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(prodTable2, ProdTable.__k_CollectRefLevel_ID), new valueNode(0), 20), andOperator), prodTable2);
-                        while (prodTable2.NextRec())
+                        subProdTable.Search(subProdTable.__tablehandle());
+                        PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(subProdTable, ProdTable.__k_CollectRefProdId_ID), new valueNode(prodTable.ProdId), equalOperator), PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(subProdTable, ProdTable.__k_CollectRefLevel_ID), new valueNode(0), 20), andOperator), subProdTable);
+                        while (subProdTable.NextRec())
                         {
                             prodMultiSchedulingOperation = (ProdMultiSchedulingOperation)ProdMultiScheduling.construct(ProdSchedMethod.OperationScheduling);
                             RunBaseMultiParm.initParm((RunBaseMultiParm)prodMultiSchedulingOperation);
                             prodParmScheduling = (ProdParmScheduling)prodMultiSchedulingOperation.defaultParmBuffer().GetMapTable();
-                            prodMultiSchedulingOperation.insert(prodTable2, CastHelper.CastCommon<ParmBuffer>(prodParmScheduling, CommonCastMode.Implicit, CommonCastContext.None));
+                            prodMultiSchedulingOperation.insert(subProdTable, CastHelper.CastCommon<ParmBuffer>(prodParmScheduling, CommonCastMode.Implicit, CommonCastContext.None));
                             prodParmScheduling.SchedDirection = Dynamics.AX.Application.ExtensibleEnumValues.ProdSchedDirection_Values.BackwardFromSchedDate;
                             prodParmScheduling.SchedDate = this.dlvDate;
                             prodParmScheduling.Update();
