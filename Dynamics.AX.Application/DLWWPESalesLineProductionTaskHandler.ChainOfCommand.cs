@@ -11,80 +11,79 @@ namespace Dynamics.AX.Application
 
     public partial class DLWWPESalesLineProductionTaskHandler : Runbase
     {
-        public static XppPrePostDelegate na;
-        public static XppPrePostDelegate nb;
-        public static XppPrePostDelegate nc;
-        public static XppPrePostDelegate nd;
-        public static XppPrePostDelegate ne;
-        public static XppPrePostDelegate nf;
-        public static XppPrePostDelegate ng;
-        public static XppPrePostDelegate nh;
-        public static XppPrePostDelegate ni;
-        public static XppPrePostDelegate nj;
-        public static XppPrePostDelegate nk;
-        public static XppPrePostDelegate nl;
-        public static XppPrePostDelegate nm;
-        public static XppPrePostDelegate nn;
-        public static XppPrePostDelegate no;
-        public static XppPrePostDelegate np;
-        public static XppPrePostDelegate nq;
-        public static XppPrePostDelegate nr;
+        public static XppPrePostDelegate unpackPreHandler;
+        public static XppPrePostDelegate unpackPostHandler;
+        public static XppPrePostDelegate validatePreHandler;
+        public static XppPrePostDelegate validatePostHandler;
+        public static XppPrePostDelegate constructPreHandler;
+        public static XppPrePostDelegate constructPostHandler;
+        public static XppPrePostDelegate descriptionPreHandler;
+        public static XppPrePostDelegate descriptionPostHandler;
+        public static XppPrePostDelegate parmSalesLineDataSourcePreHandler;
+        public static XppPrePostDelegate parmSalesLineDataSourcePostHandler;
+        public static XppPrePostDelegate parmSalesLinePreHandler;
+        public static XppPrePostDelegate parmSalesLinePostHandler;
+        public static XppPrePostDelegate MarkInventTransOKPreHandler;
+        public static XppPrePostDelegate MarkInventTransOKPostHandler;
+        public static XppPrePostDelegate mainPreHandler;
+        public static XppPrePostDelegate mainPostHandler;
+        public static XppPrePostDelegate productionTypeForSalesLinePreHandler;
+        public static XppPrePostDelegate productionTypeForSalesLinePostHandler;
 
         [DebuggerHidden]
         public override bool unpack([In] object[] packedClass)
         {
-            return this.ob(packedClass);
+            return this.unpackImplementation(packedClass);
         }
 
-        public bool ob([In] object[] packedClass)
+        public bool unpackImplementation([In] object[] packedClass)
         {
             XppPrePostArgs args1 = null;
-            bool @bool = false;
-            bool flag;
+            bool xppEnterSession = false;
+            bool result;
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::unpack", 0xba);
-                @bool = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.unpack", 1, @"ixsalio");
-                if ((na != null) || (nb != null))
+                xppEnterSession = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.unpack", 1, @"ixsalio");
+                if ((unpackPreHandler != null) || (unpackPostHandler != null))
                 {
                     args1 = new XppPrePostArgs(this);
-                    if (na != null)
+                    if (unpackPreHandler != null)
                     {
                         args1.addArg(@"packedClass", packedClass);
-                        na(args1);
+                        unpackPreHandler(args1);
                         packedClass = CastHelper.ObjectToContainer(args1.getArg(@"packedClass"));
                     }
                 }
-                int num = getVersion(packedClass);
-                int num2 = num;
-                if (EqualHelper.Equal(num2, 1))
+                int version = getVersion(packedClass);
+                if (EqualHelper.Equal(version, 1))
                 {
-                    num = CastHelper.ObjectToInt(PredefinedFunctions.qpeek(packedClass, 1));
+                    version = CastHelper.ObjectToInt(PredefinedFunctions.qpeek(packedClass, 1));
                     this.comment = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(packedClass, 2)), @"Description1000");
-                    flag = true;
+                    result = true;
                 }
                 else
                 {
-                    flag = false;
+                    result = false;
                 }
-                if (nb != null)
+                if (unpackPostHandler != null)
                 {
                     args1.setArg(@"packedClass", packedClass);
                     args1.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                    args1.setReturnValue(flag);
-                    nb(args1);
-                    flag = CastHelper.ToBoolean(args1.getReturnValue());
+                    args1.setReturnValue(result);
+                    unpackPostHandler(args1);
+                    result = CastHelper.ToBoolean(args1.getReturnValue());
                 }
             }
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::unpack", 0xba);
-                if (@bool)
+                if (xppEnterSession)
                 {
                     ManagedSessionState.LeavePublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.unpack", 1, @"ixsalio");
                 }
             }
-            return flag;
+            return result;
         }
 
         [EditorBrowsable(EditorBrowsableState.Never), OptionalParameterGeneratedMethod, DebuggerHidden]
@@ -101,7 +100,7 @@ namespace Dynamics.AX.Application
                 {
                     stack = this.getCoCCounter(@"validate");
                     stack.Push(0);
-                    return DLWWPESalesLineProductionTaskHandlerCoCHelper.qm(this, _calledFrom, chainCalls);
+                    return DLWWPESalesLineProductionTaskHandlerCoCHelper.validateNext(this, _calledFrom, chainCalls);
                 }
                 finally
                 {
@@ -112,26 +111,26 @@ namespace Dynamics.AX.Application
                     }
                 }
             }
-            return this.oc(_calledFrom, chainCalls);
+            return this.validateImplementation(_calledFrom, chainCalls);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never), OptionalParameterGeneratedMethod]
-        public bool oc([In] XppObjectBase _calledFrom, [In, DefaultParameterValue(true)] bool chainCalls)
+        public bool validateImplementation([In] XppObjectBase _calledFrom, [In, DefaultParameterValue(true)] bool chainCalls)
         {
             XppPrePostArgs args1 = null;
-            bool flag = false;
+            bool xppEnterSession = false;
             bool result;
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::validate", 0xc3);
-                flag = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.validate", 1, @"ixsalio");
-                if ((nc != null) || (nd != null))
+                xppEnterSession = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.validate", 1, @"ixsalio");
+                if ((validatePreHandler != null) || (validatePostHandler != null))
                 {
                     args1 = new XppPrePostArgs(this);
-                    if (nc != null)
+                    if (validatePreHandler != null)
                     {
                         args1.addArg(@"_calledFrom", _calledFrom);
-                        nc(args1);
+                        validatePreHandler(args1);
                         _calledFrom = (XppObjectBase) args1.getArg(@"_calledFrom");
                     }
                 }
@@ -143,19 +142,19 @@ namespace Dynamics.AX.Application
                 {
                     result = true;
                 }
-                if (nd != null)
+                if (validatePostHandler != null)
                 {
                     args1.setArg(@"_calledFrom", _calledFrom);
                     args1.setCalledWhen(XppEventHandlerCalledWhen.Post);
                     args1.setReturnValue(result);
-                    nd(args1);
+                    validatePostHandler(args1);
                     result = CastHelper.ToBoolean(args1.getReturnValue());
                 }
             }
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::validate", 0xc3);
-                if (flag)
+                if (xppEnterSession)
                 {
                     ManagedSessionState.LeavePublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.validate", 1, @"ixsalio");
                 }
@@ -170,55 +169,55 @@ namespace Dynamics.AX.Application
             {
                 try
                 {
-                    if (getSessionStack1() == null)
+                    if (getConstructCoCStack() == null)
                     {
-                        setSessionStack1(new Stack<int>());
+                        setConstructCoCStack(new Stack<int>());
                     }
-                    getSessionStack1().Push(0);
-                    return DLWWPESalesLineProductionTaskHandlerCoCHelper.qn(null);
+                    getConstructCoCStack().Push(0);
+                    return DLWWPESalesLineProductionTaskHandlerCoCHelper.constructNext(null);
                 }
                 finally
                 {
-                    getSessionStack1().Pop();
-                    if (getSessionStack1().Count <= 0)
+                    getConstructCoCStack().Pop();
+                    if (getConstructCoCStack().Count <= 0)
                     {
-                        setSessionStack1(null);
+                        setConstructCoCStack(null);
                     }
                 }
             }
-            return od();
+            return constructImplementation();
         }
 
-        public static DLWWPESalesLineProductionTaskHandler od()
+        public static DLWWPESalesLineProductionTaskHandler constructImplementation()
         {
             XppPrePostArgs args1 = null;
-            bool @bool = false;
+            bool xppEnterSession = false;
             DLWWPESalesLineProductionTaskHandler handler;
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::construct", 200);
-                @bool = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.construct", 1, @"ixsalio");
-                if ((ne != null) || (nf != null))
+                xppEnterSession = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.construct", 1, @"ixsalio");
+                if ((constructPreHandler != null) || (constructPostHandler != null))
                 {
                     args1 = new XppPrePostArgs(null);
-                    if (ne != null)
+                    if (constructPreHandler != null)
                     {
-                        ne(args1);
+                        constructPreHandler(args1);
                     }
                 }
                 handler = new DLWWPESalesLineProductionTaskHandler();
-                if (nf != null)
+                if (constructPostHandler != null)
                 {
                     args1.setCalledWhen(XppEventHandlerCalledWhen.Post);
                     args1.setReturnValue(handler);
-                    nf(args1);
+                    constructPostHandler(args1);
                     handler = (DLWWPESalesLineProductionTaskHandler) args1.getReturnValue();
                 }
             }
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::construct", 200);
-                if (@bool)
+                if (xppEnterSession)
                 {
                     ManagedSessionState.LeavePublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.construct", 1, @"ixsalio");
                 }
@@ -233,55 +232,55 @@ namespace Dynamics.AX.Application
             {
                 try
                 {
-                    if (getSessionStack2() == null)
+                    if (getDescriptionCoCStack() == null)
                     {
-                        setSessionStack2(new Stack<int>());
+                        setDescriptionCoCStack(new Stack<int>());
                     }
-                    getSessionStack2().Push(0);
-                    return DLWWPESalesLineProductionTaskHandlerCoCHelper.qo(null);
+                    getDescriptionCoCStack().Push(0);
+                    return DLWWPESalesLineProductionTaskHandlerCoCHelper.descriptionNext(null);
                 }
                 finally
                 {
-                    getSessionStack2().Pop();
-                    if (getSessionStack2().Count <= 0)
+                    getDescriptionCoCStack().Pop();
+                    if (getDescriptionCoCStack().Count <= 0)
                     {
-                        setSessionStack2(null);
+                        setDescriptionCoCStack(null);
                     }
                 }
             }
-            return DLWWPESalesLineProductionTaskHandler.oe();
+            return DLWWPESalesLineProductionTaskHandler.descriptionImplementation();
         }
 
-        public static string oe()
+        public static string descriptionImplementation()
         {
             XppPrePostArgs args1 = null;
-            bool @bool = false;
+            bool xppEnterSession = false;
             string str;
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::description", 0xcd);
-                @bool = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.description", 1, @"ixsalio");
-                if ((ng != null) || (nh != null))
+                xppEnterSession = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.description", 1, @"ixsalio");
+                if ((descriptionPreHandler != null) || (descriptionPostHandler != null))
                 {
                     args1 = new XppPrePostArgs(null);
-                    if (ng != null)
+                    if (descriptionPreHandler != null)
                     {
-                        ng(args1);
+                        descriptionPreHandler(args1);
                     }
                 }
                 str = LabelHelper.GetLabel(@"DLWWPE", @"DLWWPE1015");
-                if (nh != null)
+                if (descriptionPostHandler != null)
                 {
                     args1.setCalledWhen(XppEventHandlerCalledWhen.Post);
                     args1.setReturnValue(str);
-                    nh(args1);
+                    descriptionPostHandler(args1);
                     str = CastHelper.ObjectToString(args1.getReturnValue());
                 }
             }
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::description", 0xcd);
-                if (@bool)
+                if (xppEnterSession)
                 {
                     ManagedSessionState.LeavePublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.description", 1, @"ixsalio");
                 }
@@ -315,7 +314,7 @@ namespace Dynamics.AX.Application
                 {
                     stack = this.getCoCCounter(@"parmSalesLineDataSource");
                     stack.Push(0);
-                    return DLWWPESalesLineProductionTaskHandlerCoCHelper.qp(this, _salesLineDataSource, chainCalls);
+                    return DLWWPESalesLineProductionTaskHandlerCoCHelper.parmSalesLineDataSourceNext(this, _salesLineDataSource, chainCalls);
                 }
                 finally
                 {
@@ -326,26 +325,26 @@ namespace Dynamics.AX.Application
                     }
                 }
             }
-            return this.of(_salesLineDataSource, chainCalls);
+            return this.parmSalesLineDataSourceImplementation(_salesLineDataSource, chainCalls);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never), OptionalParameterGeneratedMethod]
-        public FormDataSource of([In] FormDataSource _salesLineDataSource, [In, DefaultParameterValue(true)] bool chainCalls)
+        public FormDataSource parmSalesLineDataSourceImplementation([In] FormDataSource _salesLineDataSource, [In, DefaultParameterValue(true)] bool chainCalls)
         {
             XppPrePostArgs args1 = null;
-            bool flag = false;
+            bool xppEnterSession = false;
             FormDataSource result;
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::parmSalesLineDataSource", 0xd6);
-                flag = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.parmSalesLineDataSource", 1, @"ixsalio");
-                if ((ni != null) || (nj != null))
+                xppEnterSession = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.parmSalesLineDataSource", 1, @"ixsalio");
+                if ((parmSalesLineDataSourcePreHandler != null) || (parmSalesLineDataSourcePostHandler != null))
                 {
                     args1 = new XppPrePostArgs(this);
-                    if (ni != null)
+                    if (parmSalesLineDataSourcePreHandler != null)
                     {
                         args1.addArg(@"_salesLineDataSource", _salesLineDataSource);
-                        ni(args1);
+                        parmSalesLineDataSourcePreHandler(args1);
                         _salesLineDataSource = (FormDataSource) args1.getArg(@"_salesLineDataSource");
                     }
                 }
@@ -354,19 +353,19 @@ namespace Dynamics.AX.Application
                     this.salesLineDataSource = _salesLineDataSource;
                 }
                 result = this.salesLineDataSource;
-                if (nj != null)
+                if (parmSalesLineDataSourcePostHandler != null)
                 {
                     args1.setArg(@"_salesLineDataSource", _salesLineDataSource);
                     args1.setCalledWhen(XppEventHandlerCalledWhen.Post);
                     args1.setReturnValue(result);
-                    nj(args1);
+                    parmSalesLineDataSourcePostHandler(args1);
                     result = (FormDataSource) args1.getReturnValue();
                 }
             }
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::parmSalesLineDataSource", 0xd6);
-                if (flag)
+                if (xppEnterSession)
                 {
                     ManagedSessionState.LeavePublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.parmSalesLineDataSource", 1, @"ixsalio");
                 }
@@ -400,7 +399,7 @@ namespace Dynamics.AX.Application
                 {
                     stack = this.getCoCCounter(@"parmSalesLine");
                     stack.Push(0);
-                    return DLWWPESalesLineProductionTaskHandlerCoCHelper.qq(this, _salesLine, chainCalls);
+                    return DLWWPESalesLineProductionTaskHandlerCoCHelper.parmSalesLineNext(this, _salesLine, chainCalls);
                 }
                 finally
                 {
@@ -411,26 +410,26 @@ namespace Dynamics.AX.Application
                     }
                 }
             }
-            return this.og(_salesLine, chainCalls);
+            return this.parmSalesLineImplementation(_salesLine, chainCalls);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never), OptionalParameterGeneratedMethod]
-        public SalesLine og([In] SalesLine _salesLine, [In, DefaultParameterValue(true)] bool chainCalls)
+        public SalesLine parmSalesLineImplementation([In] SalesLine _salesLine, [In, DefaultParameterValue(true)] bool chainCalls)
         {
             XppPrePostArgs args1 = null;
-            bool flag = false;
+            bool xppEnterSession = false;
             SalesLine result;
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::parmSalesLine", 0xdf);
-                flag = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.parmSalesLine", 1, @"ixsalio");
-                if ((nk != null) || (nl != null))
+                xppEnterSession = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.parmSalesLine", 1, @"ixsalio");
+                if ((parmSalesLinePreHandler != null) || (parmSalesLinePostHandler != null))
                 {
                     args1 = new XppPrePostArgs(this);
-                    if (nk != null)
+                    if (parmSalesLinePreHandler != null)
                     {
                         args1.addArg(@"_salesLine", _salesLine);
-                        nk(args1);
+                        parmSalesLinePreHandler(args1);
                         Common argCommon = CastHelper.ObjectToCommon(args1.getArg(@"_salesLine"));
                         if (argCommon != null && argCommon.GetType() != typeof(Common))
                         {
@@ -439,7 +438,7 @@ namespace Dynamics.AX.Application
                         else
                         {
                             _salesLine = new SalesLine();
-                            ((Common) _salesLine).SetNullCursor();
+                            _salesLine.SetNullCursor();
                         }
                     }
                 }
@@ -448,12 +447,12 @@ namespace Dynamics.AX.Application
                     this.salesLine = _salesLine;
                 }
                 result = this.salesLine;
-                if (nl != null)
+                if (parmSalesLinePostHandler != null)
                 {
                     args1.setArg(@"_salesLine", _salesLine);
                     args1.setCalledWhen(XppEventHandlerCalledWhen.Post);
                     args1.setReturnValue(result);
-                    nl(args1);
+                    parmSalesLinePostHandler(args1);
                     Common returnCommon = CastHelper.ObjectToCommon(args1.getReturnValue());
                     if (returnCommon != null && returnCommon.GetType() != typeof(Common))
                     {
@@ -462,14 +461,14 @@ namespace Dynamics.AX.Application
                     else
                     {
                         result = new SalesLine();
-                        ((Common) result).SetNullCursor();
+                        result.SetNullCursor();
                     }
                 }
             }
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", @"Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::parmSalesLine", 0xdf);
-                if (flag)
+                if (xppEnterSession)
                 {
                     ManagedSessionState.LeavePublisherScope(@"class:DLWWPESalesLineProductionTaskHandler.parmSalesLine", 1, @"ixsalio");
                 }
@@ -524,42 +523,42 @@ namespace Dynamics.AX.Application
             }
 
             [DebuggerHidden]
-            public static bool qm(DLWWPESalesLineProductionTaskHandler instance, XppObjectBase _calledFrom, bool chainCalls)
+            public static bool validateNext(DLWWPESalesLineProductionTaskHandler instance, XppObjectBase _calledFrom, bool chainCalls)
             {
                 int i = nextIndex(instance, instance.getCoCCounter(@"validate"), validateList.Count, validateTypeList);
-                return i < validateList.Count ? validateList[i](instance, _calledFrom) : instance.oc(_calledFrom, chainCalls);
+                return i < validateList.Count ? validateList[i](instance, _calledFrom) : instance.validateImplementation(_calledFrom, chainCalls);
             }
 
             [DebuggerHidden]
-            public static DLWWPESalesLineProductionTaskHandler qn(DLWWPESalesLineProductionTaskHandler instance)
+            public static DLWWPESalesLineProductionTaskHandler constructNext(DLWWPESalesLineProductionTaskHandler instance)
             {
-                int i = nextStaticIndex(getSessionStack1(), constructList.Count);
-                return i < constructList.Count ? constructList[i]() : DLWWPESalesLineProductionTaskHandler.od();
+                int i = nextStaticIndex(getConstructCoCStack(), constructList.Count);
+                return i < constructList.Count ? constructList[i]() : DLWWPESalesLineProductionTaskHandler.constructImplementation();
             }
 
             [DebuggerHidden]
-            public static string qo(DLWWPESalesLineProductionTaskHandler instance)
+            public static string descriptionNext(DLWWPESalesLineProductionTaskHandler instance)
             {
-                int i = nextStaticIndex(getSessionStack2(), descriptionList.Count);
-                return i < descriptionList.Count ? descriptionList[i]() : DLWWPESalesLineProductionTaskHandler.oe();
+                int i = nextStaticIndex(getDescriptionCoCStack(), descriptionList.Count);
+                return i < descriptionList.Count ? descriptionList[i]() : DLWWPESalesLineProductionTaskHandler.descriptionImplementation();
             }
 
             [DebuggerHidden]
-            public static FormDataSource qp(DLWWPESalesLineProductionTaskHandler instance, FormDataSource _salesLineDataSource, bool chainCalls)
+            public static FormDataSource parmSalesLineDataSourceNext(DLWWPESalesLineProductionTaskHandler instance, FormDataSource _salesLineDataSource, bool chainCalls)
             {
                 int i = nextIndex(instance, instance.getCoCCounter(@"parmSalesLineDataSource"), parmSalesLineDataSourceList.Count, parmSalesLineDataSourceTypeList);
-                return i < parmSalesLineDataSourceList.Count ? parmSalesLineDataSourceList[i](instance, _salesLineDataSource) : instance.of(_salesLineDataSource, chainCalls);
+                return i < parmSalesLineDataSourceList.Count ? parmSalesLineDataSourceList[i](instance, _salesLineDataSource) : instance.parmSalesLineDataSourceImplementation(_salesLineDataSource, chainCalls);
             }
 
             [DebuggerHidden]
-            public static SalesLine qq(DLWWPESalesLineProductionTaskHandler instance, SalesLine _salesLine, bool chainCalls)
+            public static SalesLine parmSalesLineNext(DLWWPESalesLineProductionTaskHandler instance, SalesLine _salesLine, bool chainCalls)
             {
                 int i = nextIndex(instance, instance.getCoCCounter(@"parmSalesLine"), parmSalesLineList.Count, parmSalesLineTypeList);
-                return i < parmSalesLineList.Count ? parmSalesLineList[i](instance, _salesLine) : instance.og(_salesLine, chainCalls);
+                return i < parmSalesLineList.Count ? parmSalesLineList[i](instance, _salesLine) : instance.parmSalesLineImplementation(_salesLine, chainCalls);
             }
 
             [DebuggerHidden]
-            public static void NextMarkInventTransOK(DLWWPESalesLineProductionTaskHandler instance, string _inventMarkingIssueTransId, object[] _container)
+            public static void MarkInventTransOKNext(DLWWPESalesLineProductionTaskHandler instance, string _inventMarkingIssueTransId, object[] _container)
             {
                 int i = nextIndex(instance, instance.getCoCCounter(@"MarkInventTransOK"), MarkInventTransOKList.Count, MarkInventTransOKTypeList);
                 if (i < MarkInventTransOKList.Count)
@@ -567,11 +566,11 @@ namespace Dynamics.AX.Application
                     MarkInventTransOKList[i](instance, _inventMarkingIssueTransId, _container);
                     return;
                 }
-                instance.MarkInventTransOK_Original(_inventMarkingIssueTransId, _container);
+                instance.MarkInventTransOKImplementation(_inventMarkingIssueTransId, _container);
             }
 
             [DebuggerHidden]
-            public static void qs(DLWWPESalesLineProductionTaskHandler instance, Args args)
+            public static void mainNext(DLWWPESalesLineProductionTaskHandler instance, Args args)
             {
                 int i = nextStaticIndex(getMainCoCStack(), mainList.Count);
                 if (i < mainList.Count)
@@ -583,16 +582,16 @@ namespace Dynamics.AX.Application
             }
 
             [DebuggerHidden]
-            public static bool qt(DLWWPESalesLineProductionTaskHandler instance)
+            public static bool canRunInNewSessionNext(DLWWPESalesLineProductionTaskHandler instance)
             {
                 int i = nextIndex(instance, instance.getCoCCounter(@"canRunInNewSession"), canRunInNewSessionList.Count, canRunInNewSessionTypeList);
                 return i < canRunInNewSessionList.Count ? canRunInNewSessionList[i](instance) : instance.canRunInNewSessionImplementation();
             }
 
             [DebuggerHidden]
-            public static DLWWPEProductionType qu(DLWWPESalesLineProductionTaskHandler instance, SalesLine _salesLine)
+            public static DLWWPEProductionType productionTypeForSalesLineNext(DLWWPESalesLineProductionTaskHandler instance, SalesLine _salesLine)
             {
-                int i = nextStaticIndex(ov(), productionTypeForSalesLineList.Count);
+                int i = nextStaticIndex(getProductionTypeForSalesLineCoCStack(), productionTypeForSalesLineList.Count);
                 return i < productionTypeForSalesLineList.Count ? productionTypeForSalesLineList[i](_salesLine) : DLWWPESalesLineProductionTaskHandler.productionTypeForSalesLineImplementation(_salesLine);
             }
         }

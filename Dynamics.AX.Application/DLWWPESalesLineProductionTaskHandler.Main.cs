@@ -15,19 +15,19 @@ namespace Dynamics.AX.Application
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", "Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::createTaskOrderFromTransferLine", 1034);
                 {
                     ProdTable ptable = new ProdTable();
-                    ProdBOM ttsbonnbomtable = new ProdBOM();
+                    ProdBOM prodBOM = new ProdBOM();
                     InventDim newInvDim = new InventDim();
                     InventDimParm inventDimParm = new InventDimParm();
-                    bool piPosttrackingExsitBatch = false;
+                    bool isExistingProductionOrder = false;
 
-                    ProdTable ptableExsit = new ProdTable();
+                    ProdTable existingProdTable = new ProdTable();
 
-                    ptableExsit.Dirs();
-                    ptableExsit.FirstOnly();
-                    Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where((Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode((Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr((Microsoft.Dynamics.Ax.Xpp.Common)ptableExsit, Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(ptableExsit.__tablehandle(), "DLWWPESalesLineTransId")), (Microsoft.Dynamics.Ax.Xpp.exprNode)new Microsoft.Dynamics.Ax.Xpp.valueNode(_salesLine.InventTransId), 18), (Microsoft.Dynamics.Ax.Xpp.Common)ptableExsit);
-                    ptableExsit.DirFld(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(ptableExsit.__tablehandle(), "RecId"));
-                    piPosttrackingExsitBatch = !Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(ptableExsit.RecId, 0);
-                    if (piPosttrackingExsitBatch)
+                    existingProdTable.Dirs();
+                    existingProdTable.FirstOnly();
+                    Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(existingProdTable, Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(existingProdTable.__tablehandle(), "DLWWPESalesLineTransId")), new Microsoft.Dynamics.Ax.Xpp.valueNode(_salesLine.InventTransId), equalOperator), existingProdTable);
+                    existingProdTable.DirFld(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(existingProdTable.__tablehandle(), "RecId"));
+                    isExistingProductionOrder = !Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(existingProdTable.RecId, 0);
+                    if (isExistingProductionOrder)
                     {
                         Global.warning(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.strfmt(Microsoft.Dynamics.Ax.Xpp.LabelHelper.GetLabel("DLWWPE", "DLWWPE1028"), _salesLine.LineNum, _salesLine.ItemId));
                         return;
@@ -86,25 +86,25 @@ namespace Dynamics.AX.Application
                     prodIdsToSchedule = Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus(prodIdsToSchedule, ptable.ProdId);
 
                     #region Main BOM Line
-                    ttsbonnbomtable.Clear();
-                    ttsbonnbomtable.initValue();
-                    ttsbonnbomtable.initFromProdTable(ptable);
+                    prodBOM.Clear();
+                    prodBOM.initValue();
+                    prodBOM.initFromProdTable(ptable);
 
-                    ttsbonnbomtable.ItemId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(ptable.ItemId, "ItemIdInventoried");
-                    ttsbonnbomtable.initFromInventTable(InventTable.find(ttsbonnbomtable.ItemId));
-                    ttsbonnbomtable.InventDimId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(ptable.InventDimId, "InventDimId");
-                    ttsbonnbomtable.BOMQty = qty;
-                    ttsbonnbomtable.ProdLineType = BOMType.Item;
+                    prodBOM.ItemId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(ptable.ItemId, "ItemIdInventoried");
+                    prodBOM.initFromInventTable(InventTable.find(prodBOM.ItemId));
+                    prodBOM.InventDimId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(ptable.InventDimId, "InventDimId");
+                    prodBOM.BOMQty = qty;
+                    prodBOM.ProdLineType = BOMType.Item;
 
-                    ttsbonnbomtable.setFieldValue("DLWWPEleadingSerialItem", Microsoft.Dynamics.Ax.Xpp.NoYes.Yes);
+                    prodBOM.setFieldValue("DLWWPEleadingSerialItem", Microsoft.Dynamics.Ax.Xpp.NoYes.Yes);
 
-                    ttsbonnbomtable.QtyInventCalc = ttsbonnbomtable.BOMQty;
-                    ttsbonnbomtable.RemainBOMPhysical = ttsbonnbomtable.BOMQty;
-                    ttsbonnbomtable.RemainInventPhysical = ttsbonnbomtable.BOMQty;
+                    prodBOM.QtyInventCalc = prodBOM.BOMQty;
+                    prodBOM.RemainBOMPhysical = prodBOM.BOMQty;
+                    prodBOM.RemainInventPhysical = prodBOM.BOMQty;
 
-                    ttsbonnbomtable.RawMaterialDate = ptable.SchedEnd;
+                    prodBOM.RawMaterialDate = ptable.SchedEnd;
 
-                    ttsbonnbomtable.insert();
+                    prodBOM.insert();
                     #endregion
                 }
             }
@@ -155,15 +155,15 @@ namespace Dynamics.AX.Application
             {
                 try
                 {
-                    if (DLWWPESalesLineProductionTaskHandler.getMainCoCStack() == default(System.Collections.Generic.Stack<int>)) DLWWPESalesLineProductionTaskHandler.ou(new System.Collections.Generic.Stack<int>());
+                    if (DLWWPESalesLineProductionTaskHandler.getMainCoCStack() == default(System.Collections.Generic.Stack<int>)) DLWWPESalesLineProductionTaskHandler.setMainCoCStack(new System.Collections.Generic.Stack<int>());
                     DLWWPESalesLineProductionTaskHandler.getMainCoCStack().Push(0);
-                    DLWWPESalesLineProductionTaskHandler.DLWWPESalesLineProductionTaskHandlerCoCHelper.qs(null, args);
+                    DLWWPESalesLineProductionTaskHandler.DLWWPESalesLineProductionTaskHandlerCoCHelper.mainNext(null, args);
                     return;
                 }
                 finally
                 {
                     DLWWPESalesLineProductionTaskHandler.getMainCoCStack().Pop();
-                    if (DLWWPESalesLineProductionTaskHandler.getMainCoCStack().Count <= 0) DLWWPESalesLineProductionTaskHandler.ou(null);
+                    if (DLWWPESalesLineProductionTaskHandler.getMainCoCStack().Count <= 0) DLWWPESalesLineProductionTaskHandler.setMainCoCStack(null);
                 }
             }
             DLWWPESalesLineProductionTaskHandler.mainImplementation(args);
@@ -181,13 +181,13 @@ namespace Dynamics.AX.Application
                 {
                     xppEnterSession = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("class:DLWWPESalesLineProductionTaskHandler.main", 1, "ixsalio");
 
-                    if (no != null || np != null)
+                    if (mainPreHandler != null || mainPostHandler != null)
                     {
                         xppPrePostArgs = new Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs(null);
-                        if (no != null)
+                        if (mainPreHandler != null)
                         {
                             xppPrePostArgs.addArg("args", args);
-                            no(xppPrePostArgs);
+                            mainPreHandler(xppPrePostArgs);
                             args = (Args)xppPrePostArgs.getArg("args");
                         }
                     }
@@ -224,11 +224,11 @@ namespace Dynamics.AX.Application
                         }
                     }
 
-                    if (np != null)
+                    if (mainPostHandler != null)
                     {
                         xppPrePostArgs.setArg("args", args);
                         xppPrePostArgs.setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
-                        np(xppPrePostArgs);
+                        mainPostHandler(xppPrePostArgs);
                     }
                 }
             }
@@ -253,7 +253,7 @@ namespace Dynamics.AX.Application
                 {
                     dlwwPESalesLineProductionTaskHandlerCoCCounter = getCoCCounter("canRunInNewSession");
                     dlwwPESalesLineProductionTaskHandlerCoCCounter.Push(0);
-                    return DLWWPESalesLineProductionTaskHandler.DLWWPESalesLineProductionTaskHandlerCoCHelper.qt(this);
+                    return DLWWPESalesLineProductionTaskHandler.DLWWPESalesLineProductionTaskHandlerCoCHelper.canRunInNewSessionNext(this);
                 }
                 finally
                 {
@@ -293,14 +293,14 @@ namespace Dynamics.AX.Application
             {
                 try
                 {
-                    if (DLWWPESalesLineProductionTaskHandler.ov() == default(System.Collections.Generic.Stack<int>)) DLWWPESalesLineProductionTaskHandler.ow(new System.Collections.Generic.Stack<int>());
-                    DLWWPESalesLineProductionTaskHandler.ov().Push(0);
-                    return DLWWPESalesLineProductionTaskHandler.DLWWPESalesLineProductionTaskHandlerCoCHelper.qu(null, _salesLine);
+                    if (DLWWPESalesLineProductionTaskHandler.getProductionTypeForSalesLineCoCStack() == default(System.Collections.Generic.Stack<int>)) DLWWPESalesLineProductionTaskHandler.setProductionTypeForSalesLineCoCStack(new System.Collections.Generic.Stack<int>());
+                    DLWWPESalesLineProductionTaskHandler.getProductionTypeForSalesLineCoCStack().Push(0);
+                    return DLWWPESalesLineProductionTaskHandler.DLWWPESalesLineProductionTaskHandlerCoCHelper.productionTypeForSalesLineNext(null, _salesLine);
                 }
                 finally
                 {
-                    DLWWPESalesLineProductionTaskHandler.ov().Pop();
-                    if (DLWWPESalesLineProductionTaskHandler.ov().Count <= 0) DLWWPESalesLineProductionTaskHandler.ow(null);
+                    DLWWPESalesLineProductionTaskHandler.getProductionTypeForSalesLineCoCStack().Pop();
+                    if (DLWWPESalesLineProductionTaskHandler.getProductionTypeForSalesLineCoCStack().Count <= 0) DLWWPESalesLineProductionTaskHandler.setProductionTypeForSalesLineCoCStack(null);
                 }
             }
             return DLWWPESalesLineProductionTaskHandler.productionTypeForSalesLineImplementation(_salesLine);
@@ -319,14 +319,14 @@ namespace Dynamics.AX.Application
                 {
                     xppEnterSession = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("class:DLWWPESalesLineProductionTaskHandler.productionTypeForSalesLine", 1, "ixsalio");
 
-                    if (nq != null || nr != null)
+                    if (productionTypeForSalesLinePreHandler != null || productionTypeForSalesLinePostHandler != null)
                     {
                         xppPrePostArgs = new Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs(null);
-                        if (nq != null)
+                        if (productionTypeForSalesLinePreHandler != null)
                         {
                             xppPrePostArgs.addArg("_salesLine", _salesLine);
-                            nq(xppPrePostArgs);
-                            Microsoft.Dynamics.Ax.Xpp.Common salesLineArg = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToCommon(xppPrePostArgs.getArg("_salesLine")) as Microsoft.Dynamics.Ax.Xpp.Common;
+                            productionTypeForSalesLinePreHandler(xppPrePostArgs);
+                            Microsoft.Dynamics.Ax.Xpp.Common salesLineArg = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToCommon(xppPrePostArgs.getArg("_salesLine"));
                             if (salesLineArg != null && salesLineArg.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))
                             {
                                 _salesLine = (SalesLine)salesLineArg.GetMapTable();
@@ -355,12 +355,12 @@ namespace Dynamics.AX.Application
                         }
                     }
 
-                    if (nr != null)
+                    if (productionTypeForSalesLinePostHandler != null)
                     {
                         xppPrePostArgs.setArg("_salesLine", _salesLine);
                         xppPrePostArgs.setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
                         xppPrePostArgs.setReturnValue(result);
-                        nr(xppPrePostArgs);
+                        productionTypeForSalesLinePostHandler(xppPrePostArgs);
                         result = (DLWWPEProductionType)Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToInt(xppPrePostArgs.getReturnValue());
                     }
                 }
@@ -387,7 +387,7 @@ namespace Dynamics.AX.Application
                     invDim.Find(invDim.__tablehandle());
                     invDim.AggregationList(new Microsoft.Dynamics.Ax.Xpp.FieldList() { { InventDim.__k_inventDimId_ID, Microsoft.Dynamics.Ax.Xpp.FieldOperation.Value }, { InventDim.__k_InventLocationId_ID, Microsoft.Dynamics.Ax.Xpp.FieldOperation.Value }, { InventDim.__k_InventSiteId_ID, Microsoft.Dynamics.Ax.Xpp.FieldOperation.Value }, { InventDim.__k_configId_ID, Microsoft.Dynamics.Ax.Xpp.FieldOperation.Value }, { InventDim.__k_inventSerialId_ID, Microsoft.Dynamics.Ax.Xpp.FieldOperation.Value }, { InventDim.__k_InventStatusId_ID, Microsoft.Dynamics.Ax.Xpp.FieldOperation.Value } });
                     invDim.FirstOnly();
-                    Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where((Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode((Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode((Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode((Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode((Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode((Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr((Microsoft.Dynamics.Ax.Xpp.Common)invDim, InventDim.__k_InventSiteId_ID), (Microsoft.Dynamics.Ax.Xpp.exprNode)new Microsoft.Dynamics.Ax.Xpp.valueNode(_salesLineDim.InventSiteId), 18), (Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode((Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr((Microsoft.Dynamics.Ax.Xpp.Common)invDim, InventDim.__k_InventLocationId_ID), (Microsoft.Dynamics.Ax.Xpp.exprNode)new Microsoft.Dynamics.Ax.Xpp.valueNode(""), 18), 13), (Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode((Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr((Microsoft.Dynamics.Ax.Xpp.Common)invDim, InventDim.__k_configId_ID), (Microsoft.Dynamics.Ax.Xpp.exprNode)new Microsoft.Dynamics.Ax.Xpp.valueNode(""), 18), 13), (Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode((Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr((Microsoft.Dynamics.Ax.Xpp.Common)invDim, InventDim.__k_inventSerialId_ID), (Microsoft.Dynamics.Ax.Xpp.exprNode)new Microsoft.Dynamics.Ax.Xpp.valueNode(""), 18), 13), (Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode((Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr((Microsoft.Dynamics.Ax.Xpp.Common)invDim, InventDim.__k_InventStatusId_ID), (Microsoft.Dynamics.Ax.Xpp.exprNode)new Microsoft.Dynamics.Ax.Xpp.valueNode(""), 18), 13), (Microsoft.Dynamics.Ax.Xpp.Common)invDim);
+                    Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(invDim, InventDim.__k_InventSiteId_ID), new Microsoft.Dynamics.Ax.Xpp.valueNode(_salesLineDim.InventSiteId), equalOperator), Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(invDim, InventDim.__k_InventLocationId_ID), new Microsoft.Dynamics.Ax.Xpp.valueNode(""), equalOperator), andOperator), Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(invDim, InventDim.__k_configId_ID), new Microsoft.Dynamics.Ax.Xpp.valueNode(""), equalOperator), andOperator), Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(invDim, InventDim.__k_inventSerialId_ID), new Microsoft.Dynamics.Ax.Xpp.valueNode(""), equalOperator), andOperator), Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(invDim, InventDim.__k_InventStatusId_ID), new Microsoft.Dynamics.Ax.Xpp.valueNode(""), equalOperator), andOperator), invDim);
                     invDim.EndFind();
 
                     ProdParametersDim prodParameters = ProdParametersDim.find(invDim.inventDimId);
@@ -431,39 +431,39 @@ namespace Dynamics.AX.Application
             return result;
         }
 
-        private System.Collections.Generic.Dictionary<string, System.Collections.Generic.Stack<int>> ns;
+        private System.Collections.Generic.Dictionary<string, System.Collections.Generic.Stack<int>> coCCounters;
 
-        private System.Collections.Generic.Stack<int> getCoCCounter(string _p1)
+        private System.Collections.Generic.Stack<int> getCoCCounter(string _methodName)
         {
-            if (ns == null) ns = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.Stack<int>>();
+            if (coCCounters == null) coCCounters = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.Stack<int>>();
             System.Collections.Generic.Stack<int> result;
-            if (ns.TryGetValue(_p1, out result)) return result;
+            if (coCCounters.TryGetValue(_methodName, out result)) return result;
             result = new System.Collections.Generic.Stack<int>();
-            ns.Add(_p1, result);
+            coCCounters.Add(_methodName, result);
             return result;
         }
-        private void removeCoCCounter(string _p1)
+        private void removeCoCCounter(string _methodName)
         {
-            ns.Remove(_p1);
+            coCCounters.Remove(_methodName);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public static System.Collections.Generic.Stack<int> getSessionStack1()
+        public static System.Collections.Generic.Stack<int> getConstructCoCStack()
         {
             return (System.Collections.Generic.Stack<int>)Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetObjectInSession(Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetKey((long)typeof(DLWWPESalesLineProductionTaskHandler).TypeHandle.Value, 1));
         }
         [System.Runtime.CompilerServices.SpecialName]
-        public static void setSessionStack1(System.Collections.Generic.Stack<int> value)
+        public static void setConstructCoCStack(System.Collections.Generic.Stack<int> value)
         {
             Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.SetObjectInSession(Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetKey((long)typeof(DLWWPESalesLineProductionTaskHandler).TypeHandle.Value, 1), value);
         }
         [System.Runtime.CompilerServices.SpecialName]
-        public static System.Collections.Generic.Stack<int> getSessionStack2()
+        public static System.Collections.Generic.Stack<int> getDescriptionCoCStack()
         {
             return (System.Collections.Generic.Stack<int>)Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetObjectInSession(Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetKey((long)typeof(DLWWPESalesLineProductionTaskHandler).TypeHandle.Value, 2));
         }
         [System.Runtime.CompilerServices.SpecialName]
-        public static void setSessionStack2(System.Collections.Generic.Stack<int> value)
+        public static void setDescriptionCoCStack(System.Collections.Generic.Stack<int> value)
         {
             Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.SetObjectInSession(Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetKey((long)typeof(DLWWPESalesLineProductionTaskHandler).TypeHandle.Value, 2), value);
         }
@@ -473,17 +473,17 @@ namespace Dynamics.AX.Application
             return (System.Collections.Generic.Stack<int>)Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetObjectInSession(Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetKey((long)typeof(DLWWPESalesLineProductionTaskHandler).TypeHandle.Value, 3));
         }
         [System.Runtime.CompilerServices.SpecialName]
-        public static void ou(System.Collections.Generic.Stack<int> value)
+        public static void setMainCoCStack(System.Collections.Generic.Stack<int> value)
         {
             Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.SetObjectInSession(Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetKey((long)typeof(DLWWPESalesLineProductionTaskHandler).TypeHandle.Value, 3), value);
         }
         [System.Runtime.CompilerServices.SpecialName]
-        public static System.Collections.Generic.Stack<int> ov()
+        public static System.Collections.Generic.Stack<int> getProductionTypeForSalesLineCoCStack()
         {
             return (System.Collections.Generic.Stack<int>)Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetObjectInSession(Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetKey((long)typeof(DLWWPESalesLineProductionTaskHandler).TypeHandle.Value, 4));
         }
         [System.Runtime.CompilerServices.SpecialName]
-        public static void ow(System.Collections.Generic.Stack<int> value)
+        public static void setProductionTypeForSalesLineCoCStack(System.Collections.Generic.Stack<int> value)
         {
             Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.SetObjectInSession(Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetKey((long)typeof(DLWWPESalesLineProductionTaskHandler).TypeHandle.Value, 4), value);
         }

@@ -38,7 +38,7 @@ namespace Dynamics.AX.Application
                     PredefinedFunctions.newBinNode(
                         PredefinedFunctions.newFieldExpr(prodTableExist, PredefinedFunctions.Fieldname2id(prodTableExist.__tablehandle(), "DLWWPESalesLineTransId")),
                         new valueNode(_salesLine.InventTransId),
-                        18),
+                        equalOperator),
                     prodTableExist);
                 prodTableExist.DirFld(PredefinedFunctions.Fieldname2id(prodTableExist.__tablehandle(), "RecId"));
                 prodTableExists = prodTableExist.RecId != 0;
@@ -200,7 +200,7 @@ namespace Dynamics.AX.Application
                     PredefinedFunctions.newBinNode(
                         PredefinedFunctions.newFieldExpr(prodTableExist, PredefinedFunctions.Fieldname2id(prodTableExist.__tablehandle(), "DLWWPESalesLineTransId")),
                         new valueNode(_salesLine.InventTransId),
-                        18),
+                        equalOperator),
                     prodTableExist);
                 prodTableExist.DirFld(PredefinedFunctions.Fieldname2id(prodTableExist.__tablehandle(), "RecId"));
                 prodTableExists = prodTableExist.RecId != 0;
@@ -294,7 +294,7 @@ namespace Dynamics.AX.Application
                 {
                     s = getCoCCounter("MarkInventTransOK");
                     s.Push(0);
-                    DLWWPESalesLineProductionTaskHandlerCoCHelper.NextMarkInventTransOK(this, _inventMarkingIssueTransId, _container);
+                    DLWWPESalesLineProductionTaskHandlerCoCHelper.MarkInventTransOKNext(this, _inventMarkingIssueTransId, _container);
                     return;
                 }
                 finally
@@ -307,10 +307,10 @@ namespace Dynamics.AX.Application
                     }
                 }
             }
-            this.MarkInventTransOK_Original(_inventMarkingIssueTransId, _container);
+            this.MarkInventTransOKImplementation(_inventMarkingIssueTransId, _container);
         }
 
-        public void MarkInventTransOK_Original([global::System.Runtime.InteropServices.In] string _inventMarkingIssueTransId, [global::System.Runtime.InteropServices.In] object[] _container)
+        public void MarkInventTransOKImplementation([global::System.Runtime.InteropServices.In] string _inventMarkingIssueTransId, [global::System.Runtime.InteropServices.In] object[] _container)
         {
             bool publisherScopeEntered = false;
             XppPrePostArgs xppPrePostEventArgs = null;
@@ -321,14 +321,14 @@ namespace Dynamics.AX.Application
                                                                                                                         "Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::MarkInventTransOK",
                                                                                                                         731U);
                 publisherScopeEntered = ManagedSessionState.EnterPublisherScope("class:DLWWPESalesLineProductionTaskHandler.MarkInventTransOK", 1, "ixsalio");
-                if (nm != null || nn != null)
+                if (MarkInventTransOKPreHandler != null || MarkInventTransOKPostHandler != null)
                 {
                     xppPrePostEventArgs = new XppPrePostArgs(this);
-                    if (nm != null)
+                    if (MarkInventTransOKPreHandler != null)
                     {
                         xppPrePostEventArgs.addArg("_inventMarkingIssueTransId", EdtHelper.GetEdtStringTruncated(_inventMarkingIssueTransId, "TradeInventTransId"));
                         xppPrePostEventArgs.addArg("_container", _container);
-                        nm(xppPrePostEventArgs);
+                        MarkInventTransOKPreHandler(xppPrePostEventArgs);
                         _inventMarkingIssueTransId = CastHelper.ObjectToString(xppPrePostEventArgs.getArg("_inventMarkingIssueTransId"));
                         _container = CastHelper.ObjectToContainer(xppPrePostEventArgs.getArg("_container"));
                     }
@@ -366,12 +366,12 @@ namespace Dynamics.AX.Application
                     binNode originMatch = PredefinedFunctions.newBinNode(
                         PredefinedFunctions.newFieldExpr(tmpInventTransMark, TmpInventTransMark.__k_InventTransOrigin_ID),
                         new valueNode(inventTransIssue.InventTransOrigin),
-                        18);
+                        equalOperator);
                     binNode dimMatch = PredefinedFunctions.newBinNode(
                         PredefinedFunctions.newFieldExpr(tmpInventTransMark, TmpInventTransMark.__k_InventDimId_ID),
                         new valueNode(inventTransIssue.inventDimId),
-                        18);
-                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(originMatch, dimMatch, 13), tmpInventTransMark);
+                        equalOperator);
+                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(originMatch, dimMatch, andOperator), tmpInventTransMark);
                     tmpInventTransMark.EndFind();
 
                     if (tmpInventTransMark.RecId != 0)
@@ -386,12 +386,12 @@ namespace Dynamics.AX.Application
                     i++;
                 }
                 PredefinedFunctions.ttscommit();
-                if (nn != null)
+                if (MarkInventTransOKPostHandler != null)
                 {
                     xppPrePostEventArgs.setArg("_inventMarkingIssueTransId", _inventMarkingIssueTransId);
                     xppPrePostEventArgs.setArg("_container", _container);
                     xppPrePostEventArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                    nn(xppPrePostEventArgs);
+                    MarkInventTransOKPostHandler(xppPrePostEventArgs);
                 }
 
             }

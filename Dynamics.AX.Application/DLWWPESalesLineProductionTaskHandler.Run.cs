@@ -10,7 +10,7 @@ namespace Dynamics.AX.Application
         [Attributes.SuppressBPWarning("BPUnusedStrFmtArgument", "Needed")]
         private bool mustPrompt()
         {
-            SalesLine salesLine2 = null;
+            SalesLine earliestSalesLine = null;
             bool result;
             try
             {
@@ -26,30 +26,30 @@ namespace Dynamics.AX.Application
                 if (TrueFalseHelper.TrueFalse(this.parmSalesLineDataSource().getFirst(1)))
                 {
                     Common first = this.parmSalesLineDataSource().getFirst(1);
-                    if (!(((object)first).GetType() == typeof(Common)))
+                    if (!(first.GetType() == typeof(Common)))
                     {
                         salesLine = (SalesLine)first.GetMapTable();
                     }
                     else
                     {
                         salesLine = new SalesLine();
-                        ((Common)salesLine).SetNullCursor();
+                        salesLine.SetNullCursor();
                     }
                 }
                 else
                 {
                     Common common = this.parmSalesLineDataSource().cursor();
-                    if (!(((object)common).GetType() == typeof(Common)))
+                    if (!(common.GetType() == typeof(Common)))
                     {
                         salesLine = (SalesLine)common.GetMapTable();
                     }
                     else
                     {
                         salesLine = new SalesLine();
-                        ((Common)salesLine).SetNullCursor();
+                        salesLine.SetNullCursor();
                     }
                 }
-                while (TrueFalseHelper.TrueFalse((Common)salesLine))
+                while (TrueFalseHelper.TrueFalse(salesLine))
                 {
                     if (salesLine.SalesType != Dynamics.AX.Application.ExtensibleEnumValues.SalesType_Values.Sales)
                     {
@@ -65,7 +65,7 @@ namespace Dynamics.AX.Application
                             salesLine.ItemId
                         })));
                     }
-                    if (!CastHelper.ToBoolean(((Common)InventItemOrderSetupMap.find(salesLine.ItemId, InventItemOrderSetupMap.module2SetupType(Dynamics.AX.Application.ExtensibleEnumValues.ModuleInventPurchSales_Values.Invent), salesLine.InventDimId)).GetMapTable().MakeReflectionCall("checkNotStopped", new object[0])))
+                    if (!CastHelper.ToBoolean(InventItemOrderSetupMap.find(salesLine.ItemId, InventItemOrderSetupMap.module2SetupType(Dynamics.AX.Application.ExtensibleEnumValues.ModuleInventPurchSales_Values.Invent), salesLine.InventDimId).GetMapTable().MakeReflectionCall("checkNotStopped", new object[0])))
                     {
                         throw XppExceptions.Throw((int)Global.error(PredefinedFunctions.strfmt(Microsoft.Dynamics.Ax.Xpp.LabelHelper.GetLabel("DLWWPE", "DLWWPE1020"), new object[]
                         {
@@ -80,11 +80,11 @@ namespace Dynamics.AX.Application
                         })));
                     }
                     ProdTable prodTable = new ProdTable();
-                    ((Common)prodTable).Dirs();
-                    ((Common)prodTable).FirstOnly();
-                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr((Common)prodTable, PredefinedFunctions.Fieldname2id(prodTable.__tablehandle(), "DLWWPESalesLineTransId")), new valueNode(salesLine.InventTransId), 18), (Common)prodTable);
-                    ((Common)prodTable).DirFld(PredefinedFunctions.Fieldname2id(prodTable.__tablehandle(), "RecId"));
-                    prodExists = !EqualHelper.Equal(((Common)prodTable).RecId, 0);
+                    prodTable.Dirs();
+                    prodTable.FirstOnly();
+                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(prodTable, PredefinedFunctions.Fieldname2id(prodTable.__tablehandle(), "DLWWPESalesLineTransId")), new valueNode(salesLine.InventTransId), equalOperator), prodTable);
+                    prodTable.DirFld(PredefinedFunctions.Fieldname2id(prodTable.__tablehandle(), "RecId"));
+                    prodExists = !EqualHelper.Equal(prodTable.RecId, 0);
                     if (!prodExists && !GreaterThanHelper.GreaterThan(salesLine.RemainInventPhysical, 0))
                     {
                         throw XppExceptions.Throw((int)Global.error(PredefinedFunctions.strfmt(Microsoft.Dynamics.Ax.Xpp.LabelHelper.GetLabel("DLWWPE", "DLWWPE1021"), new object[]
@@ -113,7 +113,7 @@ namespace Dynamics.AX.Application
                     {
                         InventDim inventDim = salesLine.inventDim();
                         ProdParametersDim prodParametersDim = this.getProdParametersDim(inventDim);
-                        if (!TrueFalseHelper.TrueFalse((Common)prodParametersDim) || EqualHelper.Equal(prodParametersDim.InventDimId, InventDim.inventDimIdBlank()))
+                        if (!TrueFalseHelper.TrueFalse(prodParametersDim) || EqualHelper.Equal(prodParametersDim.InventDimId, InventDim.inventDimIdBlank()))
                         {
                             this.prodParameterCompanyUsage = true;
                         }
@@ -122,56 +122,54 @@ namespace Dynamics.AX.Application
                             siteParameterCount++;
                             if (siteParameterCount == 1)
                             {
-                                this.siteLevelSODateParameter = CastHelper.ToBoolean((int)(NoYes)((Common)prodParametersDim).getFieldValue("DLWWPEFollowSODate"));
-                                this.siteLevelSplitParameter = CastHelper.ToBoolean((int)(NoYes)((Common)prodParametersDim).getFieldValue("DLWWPEDefaultSplit"));
+                                this.siteLevelSODateParameter = CastHelper.ToBoolean((int)(NoYes)prodParametersDim.getFieldValue("DLWWPEFollowSODate"));
+                                this.siteLevelSplitParameter = CastHelper.ToBoolean((int)(NoYes)prodParametersDim.getFieldValue("DLWWPEDefaultSplit"));
                             }
                             else
                             {
-                                if ((this.siteLevelSODateParameter ? 1 : 0) != (int)(NoYes)((Common)prodParametersDim).getFieldValue("DLWWPEFollowSODate") && !this.useCompanyLevelSODateParameter)
+                                if ((this.siteLevelSODateParameter ? 1 : 0) != (int)(NoYes)prodParametersDim.getFieldValue("DLWWPEFollowSODate") && !this.useCompanyLevelSODateParameter)
                                 {
                                     Global.warning(Microsoft.Dynamics.Ax.Xpp.LabelHelper.GetLabel("DLWWPE", "DLWWPE1023"));
                                     this.useCompanyLevelSODateParameter = true;
-                                    salesLine2 = new SalesLine();
-                                    ((Common)salesLine2).Find(salesLine2.__tablehandle());
+                                    earliestSalesLine = new SalesLine();
+                                    earliestSalesLine.Find(earliestSalesLine.__tablehandle());
                                     FieldList fieldList = new FieldList();
-                                    int salesIdFieldId = SalesLine.__k_SalesId_ID;
-                                    fieldList.Add(salesIdFieldId, 0);
-                                    int shippingDateRequestedFieldId = SalesLine.__k_ShippingDateRequested_ID;
-                                    fieldList.Add(shippingDateRequestedFieldId, 0);
-                                    ((Common)salesLine2).AggregationList(fieldList);
-                                    ((Common)salesLine2).FirstOnly();
-                                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr((Common)salesLine2, SalesLine.__k_SalesId_ID), new valueNode(salesLine.SalesId), 18), (Common)salesLine2);
+                                    fieldList.Add(SalesLine.__k_SalesId_ID, 0);
+                                    fieldList.Add(SalesLine.__k_ShippingDateRequested_ID, 0);
+                                    earliestSalesLine.AggregationList(fieldList);
+                                    earliestSalesLine.FirstOnly();
+                                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(earliestSalesLine, SalesLine.__k_SalesId_ID), new valueNode(salesLine.SalesId), equalOperator), earliestSalesLine);
                                     Dictionary<Common, FieldList> fieldQCollection = PredefinedFunctions.GetFieldQCollection();
-                                    PredefinedFunctions.AddFieldQ(fieldQCollection, (Common)salesLine2, salesLine2.__tablehandle(), SalesLine.__k_ShippingDateRequested_ID, 0, 0);
+                                    PredefinedFunctions.AddFieldQ(fieldQCollection, earliestSalesLine, earliestSalesLine.__tablehandle(), SalesLine.__k_ShippingDateRequested_ID, 0, 0);
                                     PredefinedFunctions.OrderQ(fieldQCollection);
-                                    ((Common)salesLine2).EndFind();
-                                    this.dlvDate = salesLine2.ShippingDateRequested;
+                                    earliestSalesLine.EndFind();
+                                    this.dlvDate = earliestSalesLine.ShippingDateRequested;
                                 }
                                 else
                                 {
-                                    this.siteLevelSODateParameter = CastHelper.ToBoolean((int)(NoYes)((Common)prodParametersDim).getFieldValue("DLWWPEFollowSODate"));
+                                    this.siteLevelSODateParameter = CastHelper.ToBoolean((int)(NoYes)prodParametersDim.getFieldValue("DLWWPEFollowSODate"));
                                 }
-                                if ((this.siteLevelSplitParameter ? 1 : 0) != (int)(NoYes)((Common)prodParametersDim).getFieldValue("DLWWPEDefaultSplit"))
+                                if ((this.siteLevelSplitParameter ? 1 : 0) != (int)(NoYes)prodParametersDim.getFieldValue("DLWWPEDefaultSplit"))
                                 {
                                     Global.warning(Microsoft.Dynamics.Ax.Xpp.LabelHelper.GetLabel("DLWWPE", "DLWWPE1024"));
                                     this.useCompanyLevelSplitParameter = true;
                                 }
                                 else
                                 {
-                                    this.siteLevelSplitParameter = CastHelper.ToBoolean((int)(NoYes)((Common)prodParametersDim).getFieldValue("DLWWPEDefaultSplit"));
+                                    this.siteLevelSplitParameter = CastHelper.ToBoolean((int)(NoYes)prodParametersDim.getFieldValue("DLWWPEDefaultSplit"));
                                 }
                             }
                         }
                     }
                     Common next = this.parmSalesLineDataSource().getNext();
-                    if (!(((object)next).GetType() == typeof(Common)))
+                    if (!(next.GetType() == typeof(Common)))
                     {
                         salesLine = (SalesLine)next.GetMapTable();
                     }
                     else
                     {
                         salesLine = new SalesLine();
-                        ((Common)salesLine).SetNullCursor();
+                        salesLine.SetNullCursor();
                     }
                 }
                 if (this.useCompanyLevelSplitParameter || this.useCompanyLevelSODateParameter)
@@ -191,7 +189,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", "Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::mustPrompt", 347U);
-                ((Common)salesLine2)?.dispose();
+                earliestSalesLine?.dispose();
             }
             return result;
         }
@@ -208,30 +206,30 @@ namespace Dynamics.AX.Application
                 if (TrueFalseHelper.TrueFalse(this.parmSalesLineDataSource().getFirst(1)))
                 {
                     Common first = this.parmSalesLineDataSource().getFirst(1);
-                    if (!(((object)first).GetType() == typeof(Common)))
+                    if (!(first.GetType() == typeof(Common)))
                     {
                         salesLine = (SalesLine)first.GetMapTable();
                     }
                     else
                     {
                         salesLine = new SalesLine();
-                        ((Common)salesLine).SetNullCursor();
+                        salesLine.SetNullCursor();
                     }
                 }
                 else
                 {
                     Common common = this.parmSalesLineDataSource().cursor();
-                    if (!(((object)common).GetType() == typeof(Common)))
+                    if (!(common.GetType() == typeof(Common)))
                     {
                         salesLine = (SalesLine)common.GetMapTable();
                     }
                     else
                     {
                         salesLine = new SalesLine();
-                        ((Common)salesLine).SetNullCursor();
+                        salesLine.SetNullCursor();
                     }
                 }
-                while (TrueFalseHelper.TrueFalse((Common)salesLine))
+                while (TrueFalseHelper.TrueFalse(salesLine))
                 {
                     reqSetupDim = ReqSetupDim.newInventTable(salesLine.inventTable(), salesLine.InventDimId);
                     if (reqSetupDim.plannedOrderTypeReq() == Dynamics.AX.Application.ExtensibleEnumValues.ReqRefType_Values.TransferPlannedOrder)
@@ -250,14 +248,14 @@ namespace Dynamics.AX.Application
                         }
                     }
                     Common next = this.parmSalesLineDataSource().getNext();
-                    if (!(((object)next).GetType() == typeof(Common)))
+                    if (!(next.GetType() == typeof(Common)))
                     {
                         salesLine = (SalesLine)next.GetMapTable();
                     }
                     else
                     {
                         salesLine = new SalesLine();
-                        ((Common)salesLine).SetNullCursor();
+                        salesLine.SetNullCursor();
                     }
                 }
                 this.scheduleOperationForProductionOrders();
@@ -276,7 +274,7 @@ namespace Dynamics.AX.Application
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxClass_DLWWPESalesLineProductionTaskHandler.xpp", "Dynamics.AX.Application.DLWWPESalesLineProductionTaskHandler::scheduleOperationForProductionOrders", 462U);
                 BatchHeader batchHeader = null;
                 ProdTable prodTable = new ProdTable();
-                ProdTable prodTable2 = new ProdTable();
+                ProdTable subProdTable = new ProdTable();
                 ProdMultiSchedulingOperation prodMultiSchedulingOperation = null;
                 ProdParmScheduling prodParmScheduling = new ProdParmScheduling();
                 int index = 0;
@@ -293,11 +291,11 @@ namespace Dynamics.AX.Application
                         prodTable = ProdTable.find(CastHelper.ObjectToString(PredefinedFunctions.qpeek(this.prodIdsToSchedule, index)));
                         prodMultiSchedulingOperation = (ProdMultiSchedulingOperation)ProdMultiScheduling.construct(ProdSchedMethod.OperationScheduling);
                         RunBaseMultiParm.initParm((RunBaseMultiParm)prodMultiSchedulingOperation);
-                        prodParmScheduling = (ProdParmScheduling)((Common)((ProdMultiScheduling)prodMultiSchedulingOperation).defaultParmBuffer()).GetMapTable();
-                        prodMultiSchedulingOperation.insert((Common)prodTable, CastHelper.CastCommon<ParmBuffer>((Common)prodParmScheduling, CommonCastMode.Implicit, CommonCastContext.None));
+                        prodParmScheduling = (ProdParmScheduling)prodMultiSchedulingOperation.defaultParmBuffer().GetMapTable();
+                        prodMultiSchedulingOperation.insert(prodTable, CastHelper.CastCommon<ParmBuffer>(prodParmScheduling, CommonCastMode.Implicit, CommonCastContext.None));
                         prodParmScheduling.SchedDirection = Dynamics.AX.Application.ExtensibleEnumValues.ProdSchedDirection_Values.ForwardFromSchedDate;
                         prodParmScheduling.SchedDate = this.dlvDate;
-                        ((Common)prodParmScheduling).Update();
+                        prodParmScheduling.Update();
                         if (this.processSchedulingInBatch != 0)
                         {
                             batchHeader.addTask((Batchable)prodMultiSchedulingOperation);
@@ -312,17 +310,17 @@ namespace Dynamics.AX.Application
                     while (index <= PredefinedFunctions.qlen(this.prodIdsToSchedule))
                     {
                         prodTable = ProdTable.find(CastHelper.ObjectToString(PredefinedFunctions.qpeek(this.prodIdsToSchedule, index)));
-                        ((Common)prodTable2).Search(prodTable2.__tablehandle());
-                        PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr((Common)prodTable2, ProdTable.__k_CollectRefProdId_ID), new valueNode(prodTable.ProdId), 18), PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr((Common)prodTable2, ProdTable.__k_CollectRefLevel_ID), new valueNode(0), 20), 13), (Common)prodTable2);
-                        while (((Common)prodTable2).NextRec())
+                        subProdTable.Search(subProdTable.__tablehandle());
+                        PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(subProdTable, ProdTable.__k_CollectRefProdId_ID), new valueNode(prodTable.ProdId), equalOperator), PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(subProdTable, ProdTable.__k_CollectRefLevel_ID), new valueNode(0), 20), andOperator), subProdTable);
+                        while (subProdTable.NextRec())
                         {
                             prodMultiSchedulingOperation = (ProdMultiSchedulingOperation)ProdMultiScheduling.construct(ProdSchedMethod.OperationScheduling);
                             RunBaseMultiParm.initParm((RunBaseMultiParm)prodMultiSchedulingOperation);
-                            prodParmScheduling = (ProdParmScheduling)((Common)((ProdMultiScheduling)prodMultiSchedulingOperation).defaultParmBuffer()).GetMapTable();
-                            prodMultiSchedulingOperation.insert((Common)prodTable2, CastHelper.CastCommon<ParmBuffer>((Common)prodParmScheduling, CommonCastMode.Implicit, CommonCastContext.None));
+                            prodParmScheduling = (ProdParmScheduling)prodMultiSchedulingOperation.defaultParmBuffer().GetMapTable();
+                            prodMultiSchedulingOperation.insert(subProdTable, CastHelper.CastCommon<ParmBuffer>(prodParmScheduling, CommonCastMode.Implicit, CommonCastContext.None));
                             prodParmScheduling.SchedDirection = Dynamics.AX.Application.ExtensibleEnumValues.ProdSchedDirection_Values.BackwardFromSchedDate;
                             prodParmScheduling.SchedDate = this.dlvDate;
-                            ((Common)prodParmScheduling).Update();
+                            prodParmScheduling.Update();
                             if (this.processSchedulingInBatch != 0)
                             {
                                 batchHeader.addTask((Batchable)prodMultiSchedulingOperation);
