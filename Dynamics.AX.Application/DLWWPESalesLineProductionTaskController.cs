@@ -444,7 +444,7 @@ namespace Dynamics.AX.Application
                 contract = (DLWWPESalesLineProductionTaskContract)controller.getDataContractObject();
                 if (contract is DLWWPESalesLineProductionTaskContract)
                 {
-                    contract.parmSalesLineCon((object[])salesLineSet.pack());
+                    contract.parmSalesLineCon(salesLineSet.pack());
                 }
 
                 if (controller.mustPrompt(contract, multiselectionHelper))
@@ -453,7 +453,7 @@ namespace Dynamics.AX.Application
 
                     if (startResult == SysOperationStartResult.Success)
                     {
-                        controller.updateStatusBatchOnSalesLine((object[])salesLineSet.pack());
+                        controller.updateStatusBatchOnSalesLine(salesLineSet.pack());
                     }
 
                 }
@@ -519,7 +519,7 @@ namespace Dynamics.AX.Application
         [SuppressBPWarningAttribute("BPUnusedStrFmtArgument", "Needed")]
         private bool mustPrompt(DLWWPESalesLineProductionTaskContract _contract, MultiSelectionHelper _multiselectionHelper)
         {
-            SalesLine tempSalesLineVar = null;
+            SalesLine earliestSalesLine = null;
             bool ret;
             try
             {
@@ -615,20 +615,20 @@ namespace Dynamics.AX.Application
                                 this.useCompanyLevelSODateParameter = true;
 
                                 // henter tidligste ønskede forsendelsesdato på salgsordren
-                                tempSalesLineVar = new SalesLine();
-                                tempSalesLineVar.Find(tempSalesLineVar.__tablehandle());
+                                earliestSalesLine = new SalesLine();
+                                earliestSalesLine.Find(earliestSalesLine.__tablehandle());
                                 FieldList fieldList = new FieldList();
                                 fieldList.Add(SalesLine.__k_SalesId_ID, 0);
                                 fieldList.Add(SalesLine.__k_ShippingDateRequested_ID, 0);
-                                tempSalesLineVar.AggregationList(fieldList);
-                                tempSalesLineVar.FirstOnly();
-                                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(tempSalesLineVar, SalesLine.__k_SalesId_ID), new valueNode(tempSalesLine.SalesId), 18), tempSalesLineVar);
+                                earliestSalesLine.AggregationList(fieldList);
+                                earliestSalesLine.FirstOnly();
+                                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(earliestSalesLine, SalesLine.__k_SalesId_ID), new valueNode(tempSalesLine.SalesId), 18), earliestSalesLine);
                                 Dictionary<Common, FieldList> orderByFields = PredefinedFunctions.GetFieldQCollection();
-                                PredefinedFunctions.AddFieldQ(orderByFields, tempSalesLineVar, tempSalesLineVar.__tablehandle(), SalesLine.__k_ShippingDateRequested_ID, 0, 0);
+                                PredefinedFunctions.AddFieldQ(orderByFields, earliestSalesLine, earliestSalesLine.__tablehandle(), SalesLine.__k_ShippingDateRequested_ID, 0, 0);
                                 PredefinedFunctions.OrderQ(orderByFields);
-                                tempSalesLineVar.EndFind();
+                                earliestSalesLine.EndFind();
 
-                                _contract.parmDlvDate(tempSalesLineVar.ShippingDateRequested);
+                                _contract.parmDlvDate(earliestSalesLine.ShippingDateRequested);
                             }
                             else
                             {
@@ -680,7 +680,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(SourcePath, "Dynamics.AX.Application.DLWWPESalesLineProductionTaskController::mustPrompt", 285);
-                tempSalesLineVar?.dispose();
+                earliestSalesLine?.dispose();
             }
 
             return ret;
@@ -741,7 +741,7 @@ namespace Dynamics.AX.Application
                     {
                         xppPrePostArguments_m.addArg("_salesLine", _salesLine);
                         productionTypeForSalesLinePre(xppPrePostArguments_m);
-                        _salesLine = salesLineFromRecord(CastHelper.ObjectToCommon(xppPrePostArguments_m.getArg("_salesLine")) as Common);
+                        _salesLine = salesLineFromRecord(CastHelper.ObjectToCommon(xppPrePostArguments_m.getArg("_salesLine")));
                     }
 
                 }
@@ -911,7 +911,6 @@ namespace Dynamics.AX.Application
 
                 Set salesLineSet = null;
                 SetEnumerator salesLineEnumerator = null;
-                Common obj = new Common();
 
                 if (PredefinedFunctions.qlen(_salesLineContainer) > 0)
                 {
@@ -920,15 +919,14 @@ namespace Dynamics.AX.Application
 
                     while (salesLineEnumerator.Movenext())
                     {
-                        Common current = CastHelper.ObjectToCommon(salesLineEnumerator.Current()) as Common;
+                        Common current = CastHelper.ObjectToCommon(salesLineEnumerator.Current());
                         if (current == null)
                         {
                             current = new Common();
                             current.SetNullCursor();
                         }
-                        obj = current;
 
-                        if (obj.TableId != SalesLine.__k_SalesLineId)
+                        if (current.TableId != SalesLine.__k_SalesLineId)
                         {
                             Global.error(PredefinedFunctions.strfmt(LabelHelper.GetLabel("SYS", "@SYS22828"), new object[] { "DLWWPESalesLineProductionTaskController.updateStatusBatchOnSalesLine" }));
                         }
@@ -1097,18 +1095,16 @@ namespace Dynamics.AX.Application
             [DebuggerHidden]
             public static DLWWPESalesLineProductionTaskController construct(DLWWPESalesLineProductionTaskController instance, SysOperationExecutionMode arg0, bool useDefaultParameters)
             {
-                Stack<int> i = DLWWPESalesLineProductionTaskController.constructInvocationStack;
+                Stack<int> s = DLWWPESalesLineProductionTaskController.constructInvocationStack;
 
-                if (i != null && constructList != null && i.Count != 0)
+                if (s != null && constructList != null && s.Count != 0)
                 {
-                    var j = i.Peek();
-                    if (j < constructList.Count)
+                    int i = s.Peek();
+                    if (i < constructList.Count)
                     {
-                        var f = constructList[j];
-                        var p0 = arg0;
-                        i.Pop();
-                        i.Push(j + 1);
-                        return f(p0);
+                        s.Pop();
+                        s.Push(i + 1);
+                        return constructList[i](arg0);
                     }
                 }
 
@@ -1118,18 +1114,16 @@ namespace Dynamics.AX.Application
             [DebuggerHidden]
             public static void main(DLWWPESalesLineProductionTaskController instance, Args arg0)
             {
-                Stack<int> i = DLWWPESalesLineProductionTaskController.mainInvocationStack;
+                Stack<int> s = DLWWPESalesLineProductionTaskController.mainInvocationStack;
 
-                if (i != null && mainList != null && i.Count != 0)
+                if (s != null && mainList != null && s.Count != 0)
                 {
-                    var j = i.Peek();
-                    if (j < mainList.Count)
+                    int i = s.Peek();
+                    if (i < mainList.Count)
                     {
-                        var f = mainList[j];
-                        var p0 = arg0;
-                        i.Pop();
-                        i.Push(j + 1);
-                        f(p0);
+                        s.Pop();
+                        s.Push(i + 1);
+                        mainList[i](arg0);
                         return;
                     }
                 }
@@ -1140,18 +1134,16 @@ namespace Dynamics.AX.Application
             [DebuggerHidden]
             public static DLWWPEProductionType productionTypeForSalesLine(DLWWPESalesLineProductionTaskController instance, SalesLine arg0)
             {
-                Stack<int> i = DLWWPESalesLineProductionTaskController.productionTypeForSalesLineInvocationStack;
+                Stack<int> s = DLWWPESalesLineProductionTaskController.productionTypeForSalesLineInvocationStack;
 
-                if (i != null && productionTypeForSalesLineList != null && i.Count != 0)
+                if (s != null && productionTypeForSalesLineList != null && s.Count != 0)
                 {
-                    var j = i.Peek();
-                    if (j < productionTypeForSalesLineList.Count)
+                    int i = s.Peek();
+                    if (i < productionTypeForSalesLineList.Count)
                     {
-                        var f = productionTypeForSalesLineList[j];
-                        var p0 = arg0;
-                        i.Pop();
-                        i.Push(j + 1);
-                        return f(p0);
+                        s.Pop();
+                        s.Push(i + 1);
+                        return productionTypeForSalesLineList[i](arg0);
                     }
                 }
 
