@@ -312,8 +312,7 @@ namespace Dynamics.AX.Application
                         validatePre(eventArgs);
                     }
                 }
-                bool ret = true;
-                result = ((this.split != NoYes.No) && (this.splitBy <= 0)) ? Global.checkFailed(LabelHelper.GetLabel("SYS", "@SYS13895")) : ret;
+                result = ((this.split != NoYes.No) && (this.splitBy <= 0)) ? Global.checkFailed(LabelHelper.GetLabel("SYS", "@SYS13895")) : true;
                 if (validatePost != null)
                 {
                     eventArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
@@ -1312,24 +1311,24 @@ namespace Dynamics.AX.Application
             }
         }
 
-        public delegate Microsoft.Dynamics.Ax.Xpp.AxShared.Date ParmDlvDateHandler(DLWWPESalesLineProductionTaskContract p0, Microsoft.Dynamics.Ax.Xpp.AxShared.Date p1);
+        public delegate Microsoft.Dynamics.Ax.Xpp.AxShared.Date ParmDlvDateHandler(DLWWPESalesLineProductionTaskContract _instance, Microsoft.Dynamics.Ax.Xpp.AxShared.Date _dlvDate);
 
-        public delegate string ParmCommentHandler(DLWWPESalesLineProductionTaskContract p0, string p1);
+        public delegate string ParmCommentHandler(DLWWPESalesLineProductionTaskContract _instance, string _comment);
 
-        public delegate NoYes ParmSplitHandler(DLWWPESalesLineProductionTaskContract p0, NoYes p1);
+        public delegate NoYes ParmSplitHandler(DLWWPESalesLineProductionTaskContract _instance, NoYes _split);
 
-        public delegate int ParmSplitByHandler(DLWWPESalesLineProductionTaskContract p0, int p1);
+        public delegate int ParmSplitByHandler(DLWWPESalesLineProductionTaskContract _instance, int _splitBy);
 
-        public delegate string ParmInventLocationIdHandler(DLWWPESalesLineProductionTaskContract p0, string p1);
+        public delegate string ParmInventLocationIdHandler(DLWWPESalesLineProductionTaskContract _instance, string _inventLocationId);
 
-        public delegate bool ValidateHandler(DLWWPESalesLineProductionTaskContract p0);
+        public delegate bool ValidateHandler(DLWWPESalesLineProductionTaskContract _instance);
 
-        public delegate object[] ParmSalesLineConHandler(DLWWPESalesLineProductionTaskContract p0, object[] p1);
+        public delegate object[] ParmSalesLineConHandler(DLWWPESalesLineProductionTaskContract _instance, object[] _salesLineCon);
 
-        public delegate bool ParmProdParameterCompanyUsageHandler(DLWWPESalesLineProductionTaskContract p0, bool p1);
+        public delegate bool ParmProdParameterCompanyUsageHandler(DLWWPESalesLineProductionTaskContract _instance, bool _prodParameterCompanyUsage);
 
-        public delegate bool ParmSiteLevelSODateParameterHandler(DLWWPESalesLineProductionTaskContract p0, bool p1);
+        public delegate bool ParmSiteLevelSODateParameterHandler(DLWWPESalesLineProductionTaskContract _instance, bool _siteLevelSODateParameter);
 
-        public delegate bool ParmSiteLevelSplitParameterHandler(DLWWPESalesLineProductionTaskContract p0, bool p1);
+        public delegate bool ParmSiteLevelSplitParameterHandler(DLWWPESalesLineProductionTaskContract _instance, bool _siteLevelSplitParameter);
     }
 }
