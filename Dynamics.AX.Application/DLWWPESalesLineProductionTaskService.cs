@@ -95,16 +95,16 @@ namespace Dynamics.AX.Application
                         _contract = (DLWWPESalesLineProductionTaskContract)xppPrePostArgs.getArg("_contract");
                     }
                 }
-                Microsoft.Dynamics.Ax.Xpp.Set salesLineCon = null;
-                Microsoft.Dynamics.Ax.Xpp.SetEnumerator SetEnumerator = null;
+                Microsoft.Dynamics.Ax.Xpp.Set salesLineSet = null;
+                Microsoft.Dynamics.Ax.Xpp.SetEnumerator salesLineEnumerator = null;
                 Microsoft.Dynamics.Ax.Xpp.Common common = new Microsoft.Dynamics.Ax.Xpp.Common();
                 if (Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.qlen(_contract.parmSalesLineCon()) > 0)
                 {
-                    salesLineCon = Microsoft.Dynamics.Ax.Xpp.Set.create(_contract.parmSalesLineCon());
-                    SetEnumerator = salesLineCon.getEnumerator();
-                    while (SetEnumerator.Movenext())
+                    salesLineSet = Microsoft.Dynamics.Ax.Xpp.Set.create(_contract.parmSalesLineCon());
+                    salesLineEnumerator = salesLineSet.getEnumerator();
+                    while (salesLineEnumerator.Movenext())
                     {
-                        common = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToCommon(SetEnumerator.Current());
+                        common = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToCommon(salesLineEnumerator.Current());
                         if (common == null)
                         {
                             common = new Microsoft.Dynamics.Ax.Xpp.Common();
@@ -434,7 +434,7 @@ namespace Dynamics.AX.Application
                 TmpInventTransMark tmpInventTrans = new TmpInventTransMark();
                 string whatToMark = Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.GetNullString();
                 object[] container = Microsoft.Dynamics.Ax.Xpp.ContainerHelper.connull;
-                long qty = 0L;
+                long inventTransOriginId = 0L;
                 long ownRecId = 0L;
                 InventTransMarkCollection insertCollection = null;
                 Microsoft.Dynamics.Ax.Xpp.Map updateMap = null;
@@ -449,11 +449,11 @@ namespace Dynamics.AX.Application
                 {
                     tmpInventTrans.Find(tmpInventTrans.__tablehandle());
                     tmpInventTrans.DeleteAll();
-                    qty = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToInt64(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.qpeek(container, c));
-                    inventTrans = InventTrans.findByInventTransOrigin(qty);
+                    inventTransOriginId = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToInt64(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.qpeek(container, c));
+                    inventTrans = InventTrans.findByInventTransOrigin(inventTransOriginId);
                     InventDim inventDim = inventTrans.inventDim();
                     inventDim.inventSerialId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated("", "InventSerialId");
-                    insertCollection = TmpInventTransMark.markingCollection(InventTransOrigin.find(qty), inventDim, inventTrans.Qty);
+                    insertCollection = TmpInventTransMark.markingCollection(InventTransOrigin.find(inventTransOriginId), inventDim, inventTrans.Qty);
                     insertCollection.insertCollectionToTmpTable(tmpInventTrans);
                     tmpInventTrans.Find(tmpInventTrans.__tablehandle());
                     tmpInventTrans.FirstOnly();
@@ -478,7 +478,7 @@ namespace Dynamics.AX.Application
                         tmpInventTrans.QtyRemain = decimal.Subtract(tmpInventTrans.QtyRemain, tmpInventTrans.qtyMarkNow);
                         updateMap = new Microsoft.Dynamics.Ax.Xpp.Map(Microsoft.Dynamics.Ax.Xpp.Types.Int64, Microsoft.Dynamics.Ax.Xpp.Types.Class);
                         updateMap.insert(tmpInventTrans.RecId, tmpInventTrans);
-                        TmpInventTransMark.updateTmpMark(qty, inventDim, Microsoft.Dynamics.Ax.Xpp.UnaryMinusHelper.UnaryMinus(qtyRemainTotalMark), (object[])updateMap.pack(), true, true);
+                        TmpInventTransMark.updateTmpMark(inventTransOriginId, inventDim, Microsoft.Dynamics.Ax.Xpp.UnaryMinusHelper.UnaryMinus(qtyRemainTotalMark), (object[])updateMap.pack(), true, true);
                     }
                     c++;
                 }
@@ -519,17 +519,17 @@ namespace Dynamics.AX.Application
                 prodBom = new ProdBOM();
                 inventDim = new InventDim();
                 inventDimParm = new InventDimParm();
-                ProdTable prodTable2 = new ProdTable();
-                prodTable2.Dirs();
-                prodTable2.FirstOnly();
+                ProdTable existingProdTable = new ProdTable();
+                existingProdTable.Dirs();
+                existingProdTable.FirstOnly();
                 Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(
                     Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(
-                        Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(prodTable2, Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(prodTable2.__tablehandle(), "DLWWPESalesLineTransId")),
+                        Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(existingProdTable, Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(existingProdTable.__tablehandle(), "DLWWPESalesLineTransId")),
                         new Microsoft.Dynamics.Ax.Xpp.valueNode(_salesLine.InventTransId),
                         18),
-                    prodTable2);
-                prodTable2.DirFld(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(prodTable2.__tablehandle(), "RecId"));
-                prodExisted = !Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(prodTable2.RecId, 0);
+                    existingProdTable);
+                existingProdTable.DirFld(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(existingProdTable.__tablehandle(), "RecId"));
+                prodExisted = !Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(existingProdTable.RecId, 0);
                 if (prodExisted)
                 {
                     Global.warning(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.strfmt(Microsoft.Dynamics.Ax.Xpp.LabelHelper.GetLabel("DLWWPE", "DLWWPE1028"), _salesLine.LineNum, _salesLine.ItemId));
@@ -610,17 +610,17 @@ namespace Dynamics.AX.Application
                 ProdTable productionTable = new ProdTable();
                 InventDim inventDim = new InventDim();
                 InventDimParm inventDimParm = new InventDimParm();
-                ProdTable prodTable2 = new ProdTable();
-                prodTable2.Dirs();
-                prodTable2.FirstOnly();
+                ProdTable existingProdTable = new ProdTable();
+                existingProdTable.Dirs();
+                existingProdTable.FirstOnly();
                 Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(
                     Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(
-                        Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(prodTable2, Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(prodTable2.__tablehandle(), "DLWWPESalesLineTransId")),
+                        Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(existingProdTable, Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(existingProdTable.__tablehandle(), "DLWWPESalesLineTransId")),
                         new Microsoft.Dynamics.Ax.Xpp.valueNode(_salesLine.InventTransId),
                         18),
-                    prodTable2);
-                prodTable2.DirFld(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(prodTable2.__tablehandle(), "RecId"));
-                bool prodExisted = !Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(prodTable2.RecId, 0);
+                    existingProdTable);
+                existingProdTable.DirFld(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(existingProdTable.__tablehandle(), "RecId"));
+                bool prodExisted = !Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(existingProdTable.RecId, 0);
                 if (prodExisted)
                 {
                     Global.warning(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.strfmt(Microsoft.Dynamics.Ax.Xpp.LabelHelper.GetLabel("DLWWPE", "DLWWPE1028"), _salesLine.LineNum, _salesLine.ItemId));
@@ -709,17 +709,17 @@ namespace Dynamics.AX.Application
                     useDateExpected = _contract.parmSiteLevelSODateParameter();
                 }
                 curDate = InventTrans.findByInventTransOrigin(InventTransOrigin.findByInventTransId(_salesLine.InventTransId).RecId).DateExpected;
-                ProdTable prodTable2 = new ProdTable();
-                prodTable2.Dirs();
-                prodTable2.FirstOnly();
+                ProdTable existingProdTable = new ProdTable();
+                existingProdTable.Dirs();
+                existingProdTable.FirstOnly();
                 Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(
                     Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(
-                        Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(prodTable2, Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(prodTable2.__tablehandle(), "DLWWPESalesLineTransId")),
+                        Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(existingProdTable, Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(existingProdTable.__tablehandle(), "DLWWPESalesLineTransId")),
                         new Microsoft.Dynamics.Ax.Xpp.valueNode(_salesLine.InventTransId),
                         18),
-                    prodTable2);
-                prodTable2.DirFld(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(prodTable2.__tablehandle(), "RecId"));
-                prodExisted = !Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(prodTable2.RecId, 0);
+                    existingProdTable);
+                existingProdTable.DirFld(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(existingProdTable.__tablehandle(), "RecId"));
+                prodExisted = !Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(existingProdTable.RecId, 0);
                 if (prodExisted)
                 {
                     Global.warning(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.strfmt(Microsoft.Dynamics.Ax.Xpp.LabelHelper.GetLabel("DLWWPE", "DLWWPE1028"), _salesLine.LineNum, _salesLine.ItemId));
@@ -843,17 +843,17 @@ namespace Dynamics.AX.Application
                 }
                 prodExisted = false;
                 curDate = InventTrans.findByInventTransOrigin(InventTransOrigin.findByInventTransId(_salesLine.InventTransId).RecId).DateExpected;
-                ProdTable prodTable2 = new ProdTable();
-                prodTable2.Dirs();
-                prodTable2.FirstOnly();
+                ProdTable existingProdTable = new ProdTable();
+                existingProdTable.Dirs();
+                existingProdTable.FirstOnly();
                 Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(
                     Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(
-                        Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(prodTable2, Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(prodTable2.__tablehandle(), "DLWWPESalesLineTransId")),
+                        Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(existingProdTable, Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(existingProdTable.__tablehandle(), "DLWWPESalesLineTransId")),
                         new Microsoft.Dynamics.Ax.Xpp.valueNode(_salesLine.InventTransId),
                         18),
-                    prodTable2);
-                prodTable2.DirFld(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(prodTable2.__tablehandle(), "RecId"));
-                prodExisted = !Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(prodTable2.RecId, 0);
+                    existingProdTable);
+                existingProdTable.DirFld(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(existingProdTable.__tablehandle(), "RecId"));
+                prodExisted = !Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(existingProdTable.RecId, 0);
                 if (prodExisted)
                 {
                     Global.warning(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.strfmt(Microsoft.Dynamics.Ax.Xpp.LabelHelper.GetLabel("DLWWPE", "DLWWPE1028"), _salesLine.LineNum, _salesLine.ItemId));
@@ -1341,8 +1341,8 @@ namespace Dynamics.AX.Application
             }
         }
 
-        public delegate void MarkInventTransOK__k__BackingDelegate(DLWWPESalesLineProductionTaskService p0, string p1, object[] p2);
-        public delegate void process__k__BackingDelegate(DLWWPESalesLineProductionTaskService p0, DLWWPESalesLineProductionTaskContract p1);
+        public delegate void MarkInventTransOK__k__BackingDelegate(DLWWPESalesLineProductionTaskService _instance, string _inventMarkingIssueTransId, object[] _container);
+        public delegate void process__k__BackingDelegate(DLWWPESalesLineProductionTaskService _instance, DLWWPESalesLineProductionTaskContract _contract);
     }
 }
 #pragma warning restore 1591
