@@ -433,7 +433,6 @@ namespace Dynamics.AX.Application
                 decimal qtyRemainTotalMark = 0m;
                 TmpInventTransMark tmpInventTrans = new TmpInventTransMark();
                 string whatToMark = Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.GetNullString();
-                object[] container = Microsoft.Dynamics.Ax.Xpp.ContainerHelper.connull;
                 long inventTransOriginId = 0L;
                 long ownRecId = 0L;
                 InventTransMarkCollection insertCollection = null;
@@ -443,13 +442,12 @@ namespace Dynamics.AX.Application
                 whatToMark = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(_inventMarkingIssueTransId, "InventTransId");
                 ownRecId = InventTransOrigin.findByInventTransId(whatToMark).RecId;
                 inventTransOrig = InventTrans.findByInventTransOrigin(ownRecId);
-                container = _container;
                 int c = 1;
-                while (c <= Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.qlen(container))
+                while (c <= Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.qlen(_container))
                 {
                     tmpInventTrans.Find(tmpInventTrans.__tablehandle());
                     tmpInventTrans.DeleteAll();
-                    inventTransOriginId = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToInt64(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.qpeek(container, c));
+                    inventTransOriginId = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToInt64(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.qpeek(_container, c));
                     inventTrans = InventTrans.findByInventTransOrigin(inventTransOriginId);
                     InventDim inventDim = inventTrans.inventDim();
                     inventDim.inventSerialId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated("", "InventSerialId");
@@ -478,7 +476,7 @@ namespace Dynamics.AX.Application
                         tmpInventTrans.QtyRemain = decimal.Subtract(tmpInventTrans.QtyRemain, tmpInventTrans.qtyMarkNow);
                         updateMap = new Microsoft.Dynamics.Ax.Xpp.Map(Microsoft.Dynamics.Ax.Xpp.Types.Int64, Microsoft.Dynamics.Ax.Xpp.Types.Class);
                         updateMap.insert(tmpInventTrans.RecId, tmpInventTrans);
-                        TmpInventTransMark.updateTmpMark(inventTransOriginId, inventDim, Microsoft.Dynamics.Ax.Xpp.UnaryMinusHelper.UnaryMinus(qtyRemainTotalMark), (object[])updateMap.pack(), true, true);
+                        TmpInventTransMark.updateTmpMark(inventTransOriginId, inventDim, Microsoft.Dynamics.Ax.Xpp.UnaryMinusHelper.UnaryMinus(qtyRemainTotalMark), updateMap.pack(), true, true);
                     }
                     c++;
                 }
@@ -1135,19 +1133,19 @@ namespace Dynamics.AX.Application
                     try
                     {
                         Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.EnterTryBlock();
-                        if (Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal((System.Enum)_targetStatus, (System.Enum)Dynamics.AX.Application.ExtensibleEnumValues.ProdStatus_Values.CostEstimated))
+                        if (Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(_targetStatus, Dynamics.AX.Application.ExtensibleEnumValues.ProdStatus_Values.CostEstimated))
                         {
                             this.estimateProduction(_prodTable);
                         }
-                        else if (Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal((System.Enum)_targetStatus, (System.Enum)Dynamics.AX.Application.ExtensibleEnumValues.ProdStatus_Values.Scheduled))
+                        else if (Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(_targetStatus, Dynamics.AX.Application.ExtensibleEnumValues.ProdStatus_Values.Scheduled))
                         {
                             this.scheduleProduction(_prodTable);
                         }
-                        else if (Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal((System.Enum)_targetStatus, (System.Enum)Dynamics.AX.Application.ExtensibleEnumValues.ProdStatus_Values.Released))
+                        else if (Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(_targetStatus, Dynamics.AX.Application.ExtensibleEnumValues.ProdStatus_Values.Released))
                         {
                             this.releaseProduction(_prodTable);
                         }
-                        else if (Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal((System.Enum)_targetStatus, (System.Enum)Dynamics.AX.Application.ExtensibleEnumValues.ProdStatus_Values.StartedUp))
+                        else if (Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(_targetStatus, Dynamics.AX.Application.ExtensibleEnumValues.ProdStatus_Values.StartedUp))
                         {
                             this.startUpProduction(_prodTable);
                         }
