@@ -26,10 +26,10 @@ namespace Dynamics.AX.Application.Forms
                 set => _element = value;
             }
 
-            public ProdTableDataSource(IntPtr _p0, object obj)
-                : base(_p0)
+            public ProdTableDataSource(IntPtr _formHandle, object _formRun)
+                : base(_formHandle)
             {
-                this.form = (DLWWPEAppMobileProdTracking)obj;
+                this.form = (DLWWPEAppMobileProdTracking)_formRun;
                 this.element = this.form;
             }
 
@@ -37,8 +37,8 @@ namespace Dynamics.AX.Application.Forms
                 : base()
             { }
 
-            public ProdTableDataSource(IntPtr _p0)
-                : base(_p0)
+            public ProdTableDataSource(IntPtr _formHandle)
+                : base(_formHandle)
             { }
 
             [DebuggerHidden]
@@ -153,11 +153,11 @@ namespace Dynamics.AX.Application.Forms
                         "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking+ProdTable::executeQuery", 368);
                     enter = ManagedSessionState.EnterPublisherScope("form:DLWWPEAppMobileProdTracking.executeQuery", 1, "ixsalio");
                     base.executeQuery();
-                    string tc = EdtHelper.GetEdtStringTruncated(this.form.prodId_Ctrl.text(), "ProdId");
-                    if (!string.IsNullOrEmpty(tc))
+                    string prodId = EdtHelper.GetEdtStringTruncated(this.form.prodId_Ctrl.text(), "ProdId");
+                    if (!string.IsNullOrEmpty(prodId))
                     {
                         SysQuery.findOrCreateRange(this.form.ProdBom_ds.query().dataSourceTable(ProdBOM.__k_ProdBOMId), ProdBOM.__k_ProdId_ID)
-                            .value(tc);
+                            .value(prodId);
                     }
                     else
                     {
@@ -197,10 +197,10 @@ namespace Dynamics.AX.Application.Forms
                 set => _element = value;
             }
 
-            public ProdBOMTrackingTmpDataSource(IntPtr _p0, object obj)
-                : base(_p0)
+            public ProdBOMTrackingTmpDataSource(IntPtr _formHandle, object _formRun)
+                : base(_formHandle)
             {
-                this.form = (DLWWPEAppMobileProdTracking)obj;
+                this.form = (DLWWPEAppMobileProdTracking)_formRun;
                 this.element = this.form;
             }
 
@@ -208,8 +208,8 @@ namespace Dynamics.AX.Application.Forms
                 : base()
             { }
 
-            public ProdBOMTrackingTmpDataSource(IntPtr _p0)
-                : base(_p0)
+            public ProdBOMTrackingTmpDataSource(IntPtr _formHandle)
+                : base(_formHandle)
             { }
 
             [DebuggerHidden]
@@ -288,8 +288,8 @@ namespace Dynamics.AX.Application.Forms
                     decimal ret = 0;
                     if (TrueFalseHelper.TrueFalse(_DLWWPEProdBOMTrackingTmp.RefRecId))
                     {
-                        var _ProdBOM = ProdBOM.find(_DLWWPEProdBOMTrackingTmp.RefRecId);
-                        ret = _ProdBOM.RemainInventPhysical;
+                        var prodBOM = ProdBOM.find(_DLWWPEProdBOMTrackingTmp.RefRecId);
+                        ret = prodBOM.RemainInventPhysical;
                     }
 
                     return ret;
@@ -420,10 +420,10 @@ namespace Dynamics.AX.Application.Forms
                 set => _element = value;
             }
 
-            public ReportAsFinishedTrackingTmpDataSource(IntPtr _p0, object obj)
-                : base(_p0)
+            public ReportAsFinishedTrackingTmpDataSource(IntPtr _formHandle, object _formRun)
+                : base(_formHandle)
             {
-                this.form = (DLWWPEAppMobileProdTracking)obj;
+                this.form = (DLWWPEAppMobileProdTracking)_formRun;
                 this.element = this.form;
             }
 
@@ -431,8 +431,8 @@ namespace Dynamics.AX.Application.Forms
                 : base()
             { }
 
-            public ReportAsFinishedTrackingTmpDataSource(IntPtr _p0)
-                : base(_p0)
+            public ReportAsFinishedTrackingTmpDataSource(IntPtr _formHandle)
+                : base(_formHandle)
             { }
 
             [DebuggerHidden]
@@ -498,10 +498,10 @@ namespace Dynamics.AX.Application.Forms
                 set => _element = value;
             }
 
-            public EndJob(IntPtr _p0, object obj)
-                : base(_p0)
+            public EndJob(IntPtr _formHandle, object _formRun)
+                : base(_formHandle)
             {
-                this.form = (DLWWPEAppMobileProdTracking)obj;
+                this.form = (DLWWPEAppMobileProdTracking)_formRun;
                 this.element = this.form;
             }
 
@@ -509,8 +509,8 @@ namespace Dynamics.AX.Application.Forms
                 : base()
             { }
 
-            public EndJob(IntPtr _p0)
-                : base(_p0)
+            public EndJob(IntPtr _formHandle)
+                : base(_formHandle)
             { }
         }
 

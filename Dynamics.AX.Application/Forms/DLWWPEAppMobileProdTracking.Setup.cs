@@ -102,21 +102,21 @@ namespace Dynamics.AX.Application.Forms
             }
         }
 
-        System.Collections.Generic.Stack<int> __EnterCallStackGuard(string _t)
+        System.Collections.Generic.Stack<int> __EnterCallStackGuard(string _methodName)
         {
             if (callStackGuards == null)
                 callStackGuards = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.Stack<int>>();
             System.Collections.Generic.Stack<int> stack;
-            if (callStackGuards.TryGetValue(_t, out stack) == false)
+            if (callStackGuards.TryGetValue(_methodName, out stack) == false)
             {
                 stack = new System.Collections.Generic.Stack<int>();
-                callStackGuards.Add(_t, stack);
+                callStackGuards.Add(_methodName, stack);
             }
             return stack;
         }
-        void __ExitCallStackGuard(string _t)
+        void __ExitCallStackGuard(string _methodName)
         {
-            callStackGuards.Remove(_t);
+            callStackGuards.Remove(_methodName);
         }
 
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.RootHidden)]
