@@ -13,7 +13,7 @@ namespace Dynamics.AX.Application.Forms
     public partial class DLWWPEAppMobileProdTracking : FormRun
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public static readonly int n;
+        public static readonly int formRunClassId;
 
         public InventDimCtrl_Frm_EditDimensions inventDimFormSetupBOM;
 
@@ -127,9 +127,9 @@ namespace Dynamics.AX.Application.Forms
                 base()
         {
             this.__InitFields();
-            Args _dup_args_init_trick_2 = new Args();
-            _dup_args_init_trick_2.name(@"DLWWPEAppMobileProdTracking");
-            this.__SetupArgs(_dup_args_init_trick_2);
+            Args tmpxArgs = new Args();
+            tmpxArgs.name(@"DLWWPEAppMobileProdTracking");
+            this.__SetupArgs(tmpxArgs);
         }
 
         private void __InitFields()
@@ -138,12 +138,12 @@ namespace Dynamics.AX.Application.Forms
 
         public override int handle()
         {
-            return DLWWPEAppMobileProdTracking.n;
+            return DLWWPEAppMobileProdTracking.formRunClassId;
         }
 
         public override int kernelhandle()
         {
-            return DLWWPEAppMobileProdTracking.n;
+            return DLWWPEAppMobileProdTracking.formRunClassId;
         }
 
         [GeneratedCode("xppc", "7.0.0.0")]
@@ -179,7 +179,7 @@ namespace Dynamics.AX.Application.Forms
         {
             try
             {
-                DLWWPEAppMobileProdTracking.n = PredefinedFunctions.ClassName2Id(@"FormRun");
+                DLWWPEAppMobileProdTracking.formRunClassId = PredefinedFunctions.ClassName2Id(@"FormRun");
                 ReflectionCallHelper.InitializeXppType(@"Form.DLWWPEAppMobileProdTracking");
             }
             catch (Exception ex)
@@ -757,15 +757,15 @@ namespace Dynamics.AX.Application.Forms
                     {
                         closeAllTabs_pre_call_delegate(args);
                     }
-                    FormTabPageControl control = this.design().controlName(@"BOM") as FormTabPageControl;
-                    FormTabPageControl control1 = this.design().controlName(@"Route") as FormTabPageControl;
-                    FormTabPageControl control2 = this.design().controlName(@"ReportAsFinished") as FormTabPageControl;
-                    control.visible(false);
-                    control.fastTabExpanded(2);
-                    control1.visible(false);
-                    control1.fastTabExpanded(2);
-                    control2.visible(false);
-                    control2.fastTabExpanded(2);
+                    FormTabPageControl bomTabPage = this.design().controlName(@"BOM") as FormTabPageControl;
+                    FormTabPageControl routeTabPage = this.design().controlName(@"Route") as FormTabPageControl;
+                    FormTabPageControl reportAsFinishedTabPage = this.design().controlName(@"ReportAsFinished") as FormTabPageControl;
+                    bomTabPage.visible(false);
+                    bomTabPage.fastTabExpanded(2);
+                    routeTabPage.visible(false);
+                    routeTabPage.fastTabExpanded(2);
+                    reportAsFinishedTabPage.visible(false);
+                    reportAsFinishedTabPage.fastTabExpanded(2);
                     if (closeAllTabs_post_call_delegate != null)
                     {
                         args.setCalledWhen(XppEventHandlerCalledWhen.Post);
@@ -774,15 +774,15 @@ namespace Dynamics.AX.Application.Forms
                 }
                 else
                 {
-                    FormTabPageControl control = this.design().controlName(@"BOM") as FormTabPageControl;
-                    FormTabPageControl control1 = this.design().controlName(@"Route") as FormTabPageControl;
-                    FormTabPageControl control2 = this.design().controlName(@"ReportAsFinished") as FormTabPageControl;
-                    control.visible(false);
-                    control.fastTabExpanded(2);
-                    control1.visible(false);
-                    control1.fastTabExpanded(2);
-                    control2.visible(false);
-                    control2.fastTabExpanded(2);
+                    FormTabPageControl bomTabPage = this.design().controlName(@"BOM") as FormTabPageControl;
+                    FormTabPageControl routeTabPage = this.design().controlName(@"Route") as FormTabPageControl;
+                    FormTabPageControl reportAsFinishedTabPage = this.design().controlName(@"ReportAsFinished") as FormTabPageControl;
+                    bomTabPage.visible(false);
+                    bomTabPage.fastTabExpanded(2);
+                    routeTabPage.visible(false);
+                    routeTabPage.fastTabExpanded(2);
+                    reportAsFinishedTabPage.visible(false);
+                    reportAsFinishedTabPage.fastTabExpanded(2);
                 }
             }
             finally
@@ -876,15 +876,15 @@ namespace Dynamics.AX.Application.Forms
                     this.DLWWPEProdBOMTrackingTmp.linkPhysicalTableInstance(this.appMobileProdTrackingHelper.getProdBOMTmpTable());
                     this.DLWWPEProdRouteTrackingTmp.linkPhysicalTableInstance(this.appMobileProdTrackingHelper.getProdRouteTmpTable());
                     this.DLWWPEReportAsFinishedTrackingTmp.linkPhysicalTableInstance(this.appMobileProdTrackingHelper.getRAFTmpTable());
-                    FormTabPageControl control = this.design().controlName(@"BOM") as FormTabPageControl;
-                    FormTabPageControl control1 = this.design().controlName(@"Route") as FormTabPageControl;
-                    FormTabPageControl control2 = this.design().controlName(@"ReportAsFinished") as FormTabPageControl;
-                    control.visible(true);
-                    control.fastTabExpanded(1);
-                    control1.visible(true);
-                    control1.fastTabExpanded(1);
-                    control2.visible(true);
-                    control2.fastTabExpanded(1);
+                    FormTabPageControl bomTabPage = this.design().controlName(@"BOM") as FormTabPageControl;
+                    FormTabPageControl routeTabPage = this.design().controlName(@"Route") as FormTabPageControl;
+                    FormTabPageControl reportAsFinishedTabPage = this.design().controlName(@"ReportAsFinished") as FormTabPageControl;
+                    bomTabPage.visible(true);
+                    bomTabPage.fastTabExpanded(1);
+                    routeTabPage.visible(true);
+                    routeTabPage.fastTabExpanded(1);
+                    reportAsFinishedTabPage.visible(true);
+                    reportAsFinishedTabPage.fastTabExpanded(1);
                     this.refreshAllTmpDS();
                 }
                 else

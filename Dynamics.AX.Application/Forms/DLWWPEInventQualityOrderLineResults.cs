@@ -12,7 +12,7 @@ namespace Dynamics.AX.Application.Forms
     public  class DLWWPEInventQualityOrderLineResults : FormRun
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public static readonly System.Int32 m;
+        public static readonly System.Int32 formRunClassId;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private InventQualityOrderTable _InventQualityOrderTable;
         public FormDataSource InventQualityOrderTable_ds;
@@ -60,12 +60,12 @@ namespace Dynamics.AX.Application.Forms
 
         public override int handle()
         {
-            return m;
+            return formRunClassId;
         }
 
         public override int kernelhandle()
         {
-            return m;
+            return formRunClassId;
         }
 
         [System.CodeDom.Compiler.GeneratedCode("xppc", "7.0.0.0")]
@@ -73,7 +73,7 @@ namespace Dynamics.AX.Application.Forms
         {
             try
             {
-                m = PredefinedFunctions.ClassName2Id("FormRun");
+                formRunClassId = PredefinedFunctions.ClassName2Id("FormRun");
                 ReflectionCallHelper.InitializeXppType("Form.DLWWPEInventQualityOrderLineResults");
             }
             catch (System.Exception e)
