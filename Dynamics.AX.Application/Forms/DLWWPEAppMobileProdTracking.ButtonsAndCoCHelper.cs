@@ -145,11 +145,9 @@ namespace Dynamics.AX.Application.Forms
                         if (currentIndex < inventDimSetupObjectList.Count)
                         {
                             DLWWPEAppMobileProdTracking.inventDimSetupObjectDelegate methodToInvoke = inventDimSetupObjectList[currentIndex];
-                            DLWWPEAppMobileProdTracking currentInstance = _instance;
-                            System.Collections.Generic.Stack<int> stackToUpdate = nextIndexStack;
-                            stackToUpdate.Pop();
-                            stackToUpdate.Push(currentIndex + 1);
-                            return methodToInvoke(currentInstance);
+                            nextIndexStack.Pop();
+                            nextIndexStack.Push(currentIndex + 1);
+                            return methodToInvoke(_instance);
                         }
                         nextIndexStack.Pop();
                         nextIndexStack.Push(currentIndex);
@@ -175,11 +173,9 @@ namespace Dynamics.AX.Application.Forms
                         if (currentIndex < initList.Count)
                         {
                             DLWWPEAppMobileProdTracking.initDelegate methodToInvoke = initList[currentIndex];
-                            DLWWPEAppMobileProdTracking currentInstance = _instance;
-                            System.Collections.Generic.Stack<int> stackToUpdate = nextIndexStack;
-                            stackToUpdate.Pop();
-                            stackToUpdate.Push(currentIndex + 1);
-                            methodToInvoke(currentInstance);
+                            nextIndexStack.Pop();
+                            nextIndexStack.Push(currentIndex + 1);
+                            methodToInvoke(_instance);
                             return;
                         }
                         nextIndexStack.Pop();
@@ -206,11 +202,9 @@ namespace Dynamics.AX.Application.Forms
                         if (currentIndex < clearAllRangesList.Count)
                         {
                             DLWWPEAppMobileProdTracking.clearAllRangesDelegate methodToInvoke = clearAllRangesList[currentIndex];
-                            DLWWPEAppMobileProdTracking currentInstance = _instance;
-                            System.Collections.Generic.Stack<int> stackToUpdate = nextIndexStack;
-                            stackToUpdate.Pop();
-                            stackToUpdate.Push(currentIndex + 1);
-                            methodToInvoke(currentInstance);
+                            nextIndexStack.Pop();
+                            nextIndexStack.Push(currentIndex + 1);
+                            methodToInvoke(_instance);
                             return;
                         }
                         nextIndexStack.Pop();
@@ -237,11 +231,9 @@ namespace Dynamics.AX.Application.Forms
                         if (currentIndex < clearAllTmpDSList.Count)
                         {
                             DLWWPEAppMobileProdTracking.clearAllTmpDSDelegate methodToInvoke = clearAllTmpDSList[currentIndex];
-                            DLWWPEAppMobileProdTracking currentInstance = _instance;
-                            System.Collections.Generic.Stack<int> stackToUpdate = nextIndexStack;
-                            stackToUpdate.Pop();
-                            stackToUpdate.Push(currentIndex + 1);
-                            methodToInvoke(currentInstance);
+                            nextIndexStack.Pop();
+                            nextIndexStack.Push(currentIndex + 1);
+                            methodToInvoke(_instance);
                             return;
                         }
                         nextIndexStack.Pop();
@@ -268,11 +260,9 @@ namespace Dynamics.AX.Application.Forms
                         if (currentIndex < refreshAllTmpDSList.Count)
                         {
                             DLWWPEAppMobileProdTracking.refreshAllTmpDSDelegate methodToInvoke = refreshAllTmpDSList[currentIndex];
-                            DLWWPEAppMobileProdTracking currentInstance = _instance;
-                            System.Collections.Generic.Stack<int> stackToUpdate = nextIndexStack;
-                            stackToUpdate.Pop();
-                            stackToUpdate.Push(currentIndex + 1);
-                            methodToInvoke(currentInstance);
+                            nextIndexStack.Pop();
+                            nextIndexStack.Push(currentIndex + 1);
+                            methodToInvoke(_instance);
                             return;
                         }
                         nextIndexStack.Pop();
@@ -299,11 +289,9 @@ namespace Dynamics.AX.Application.Forms
                         if (currentIndex < closeAllTabsList.Count)
                         {
                             DLWWPEAppMobileProdTracking.closeAllTabsDelegate methodToInvoke = closeAllTabsList[currentIndex];
-                            DLWWPEAppMobileProdTracking currentInstance = _instance;
-                            System.Collections.Generic.Stack<int> stackToUpdate = nextIndexStack;
-                            stackToUpdate.Pop();
-                            stackToUpdate.Push(currentIndex + 1);
-                            methodToInvoke(currentInstance);
+                            nextIndexStack.Pop();
+                            nextIndexStack.Push(currentIndex + 1);
+                            methodToInvoke(_instance);
                             return;
                         }
                         nextIndexStack.Pop();
@@ -330,12 +318,9 @@ namespace Dynamics.AX.Application.Forms
                         if (currentIndex < updateDesignList.Count)
                         {
                             DLWWPEAppMobileProdTracking.updateDesignDelegate methodToInvoke = updateDesignList[currentIndex];
-                            DLWWPEAppMobileProdTracking currentInstance = _instance;
-                            InventDimFormDesignUpdate methodArgument0 = _arg0;
-                            System.Collections.Generic.Stack<int> stackToUpdate = nextIndexStack;
-                            stackToUpdate.Pop();
-                            stackToUpdate.Push(currentIndex + 1);
-                            methodToInvoke(currentInstance, methodArgument0);
+                            nextIndexStack.Pop();
+                            nextIndexStack.Push(currentIndex + 1);
+                            methodToInvoke(_instance, _arg0);
                             return;
                         }
                         nextIndexStack.Pop();
@@ -362,11 +347,9 @@ namespace Dynamics.AX.Application.Forms
                         if (currentIndex < processList.Count)
                         {
                             DLWWPEAppMobileProdTracking.processDelegate methodToInvoke = processList[currentIndex];
-                            DLWWPEAppMobileProdTracking currentInstance = _instance;
-                            System.Collections.Generic.Stack<int> stackToUpdate = nextIndexStack;
-                            stackToUpdate.Pop();
-                            stackToUpdate.Push(currentIndex + 1);
-                            methodToInvoke(currentInstance);
+                            nextIndexStack.Pop();
+                            nextIndexStack.Push(currentIndex + 1);
+                            methodToInvoke(_instance);
                             return;
                         }
                         nextIndexStack.Pop();
@@ -393,11 +376,9 @@ namespace Dynamics.AX.Application.Forms
                         if (currentIndex < updateCallersList.Count)
                         {
                             DLWWPEAppMobileProdTracking.updateCallersDelegate methodToInvoke = updateCallersList[currentIndex];
-                            DLWWPEAppMobileProdTracking currentInstance = _instance;
-                            System.Collections.Generic.Stack<int> stackToUpdate = nextIndexStack;
-                            stackToUpdate.Pop();
-                            stackToUpdate.Push(currentIndex + 1);
-                            methodToInvoke(currentInstance);
+                            nextIndexStack.Pop();
+                            nextIndexStack.Push(currentIndex + 1);
+                            methodToInvoke(_instance);
                             return;
                         }
                         nextIndexStack.Pop();
