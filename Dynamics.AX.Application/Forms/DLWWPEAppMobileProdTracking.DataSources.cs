@@ -523,7 +523,7 @@ namespace Dynamics.AX.Application.Forms
                     "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp",
                     "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking::__InitializeExtDesign", 273);
                 enter = ManagedSessionState.EnterPublisherScope("form:DLWWPEAppMobileProdTracking.__InitializeExtDesign", 1, "ixsalio");
-                Form buildForm = ((xFormRun)formRun).form();
+                Form buildForm = formRun.form();
                 FormBuildDesign design = null;
                 FormBuildDataSource prodTableDataSource = null;
                 FormBuildDataSource inventDimProdTableDataSource = null;

@@ -156,8 +156,8 @@ namespace Dynamics.AX.Application.Forms
             {
                 if ((object)this._ProdTable_q == null)
                 {
-                    var fds = this.dataSource(@"ProdTable") as FormDataSource;
-                    this._ProdTable_q = fds.query() as Query;
+                    var fds = this.dataSource(@"ProdTable");
+                    this._ProdTable_q = fds.query();
                 }
                 return this._ProdTable_q;
             }
@@ -174,8 +174,8 @@ namespace Dynamics.AX.Application.Forms
             {
                 if ((object)this._ProdTable_qr == null)
                 {
-                    var fds = this.dataSource(@"ProdTable") as FormDataSource;
-                    this._ProdTable_qr = fds.queryRun() as QueryRun;
+                    var fds = this.dataSource(@"ProdTable");
+                    this._ProdTable_qr = fds.queryRun();
                 }
                 return this._ProdTable_qr;
             }
@@ -214,8 +214,8 @@ namespace Dynamics.AX.Application.Forms
             {
                 if ((object)this._InventDimProdTable_q == null)
                 {
-                    var fds = this.dataSource(@"InventDimProdTable") as FormDataSource;
-                    this._InventDimProdTable_q = fds.query() as Query;
+                    var fds = this.dataSource(@"InventDimProdTable");
+                    this._InventDimProdTable_q = fds.query();
                 }
                 return this._InventDimProdTable_q;
             }
@@ -232,8 +232,8 @@ namespace Dynamics.AX.Application.Forms
             {
                 if ((object)this._InventDimProdTable_qr == null)
                 {
-                    var fds = this.dataSource(@"InventDimProdTable") as FormDataSource;
-                    this._InventDimProdTable_qr = fds.queryRun() as QueryRun;
+                    var fds = this.dataSource(@"InventDimProdTable");
+                    this._InventDimProdTable_qr = fds.queryRun();
                 }
                 return this._InventDimProdTable_qr;
             }
@@ -272,8 +272,8 @@ namespace Dynamics.AX.Application.Forms
             {
                 if ((object)this._DLWWPEProdBOMTrackingTmp_q == null)
                 {
-                    var fds = this.dataSource(@"DLWWPEProdBOMTrackingTmp") as FormDataSource;
-                    this._DLWWPEProdBOMTrackingTmp_q = fds.query() as Query;
+                    var fds = this.dataSource(@"DLWWPEProdBOMTrackingTmp");
+                    this._DLWWPEProdBOMTrackingTmp_q = fds.query();
                 }
                 return this._DLWWPEProdBOMTrackingTmp_q;
             }
@@ -290,8 +290,8 @@ namespace Dynamics.AX.Application.Forms
             {
                 if ((object)this._DLWWPEProdBOMTrackingTmp_qr == null)
                 {
-                    var fds = this.dataSource(@"DLWWPEProdBOMTrackingTmp") as FormDataSource;
-                    this._DLWWPEProdBOMTrackingTmp_qr = fds.queryRun() as QueryRun;
+                    var fds = this.dataSource(@"DLWWPEProdBOMTrackingTmp");
+                    this._DLWWPEProdBOMTrackingTmp_qr = fds.queryRun();
                 }
                 return this._DLWWPEProdBOMTrackingTmp_qr;
             }
@@ -330,8 +330,8 @@ namespace Dynamics.AX.Application.Forms
             {
                 if ((object)this._InventDim_q == null)
                 {
-                    var fds = this.dataSource(@"InventDim") as FormDataSource;
-                    this._InventDim_q = fds.query() as Query;
+                    var fds = this.dataSource(@"InventDim");
+                    this._InventDim_q = fds.query();
                 }
                 return this._InventDim_q;
             }
@@ -348,8 +348,8 @@ namespace Dynamics.AX.Application.Forms
             {
                 if ((object)this._InventDim_qr == null)
                 {
-                    var fds = this.dataSource(@"InventDim") as FormDataSource;
-                    this._InventDim_qr = fds.queryRun() as QueryRun;
+                    var fds = this.dataSource(@"InventDim");
+                    this._InventDim_qr = fds.queryRun();
                 }
                 return this._InventDim_qr;
             }
@@ -388,8 +388,8 @@ namespace Dynamics.AX.Application.Forms
             {
                 if ((object)this._ProdBom_q == null)
                 {
-                    var fds = this.dataSource(@"ProdBom") as FormDataSource;
-                    this._ProdBom_q = fds.query() as Query;
+                    var fds = this.dataSource(@"ProdBom");
+                    this._ProdBom_q = fds.query();
                 }
                 return this._ProdBom_q;
             }
@@ -406,8 +406,8 @@ namespace Dynamics.AX.Application.Forms
             {
                 if ((object)this._ProdBom_qr == null)
                 {
-                    var fds = this.dataSource(@"ProdBom") as FormDataSource;
-                    this._ProdBom_qr = fds.queryRun() as QueryRun;
+                    var fds = this.dataSource(@"ProdBom");
+                    this._ProdBom_qr = fds.queryRun();
                 }
                 return this._ProdBom_qr;
             }
@@ -446,8 +446,8 @@ namespace Dynamics.AX.Application.Forms
             {
                 if ((object)this._DLWWPEProdRouteTrackingTmp_q == null)
                 {
-                    var fds = this.dataSource(@"DLWWPEProdRouteTrackingTmp") as FormDataSource;
-                    this._DLWWPEProdRouteTrackingTmp_q = fds.query() as Query;
+                    var fds = this.dataSource(@"DLWWPEProdRouteTrackingTmp");
+                    this._DLWWPEProdRouteTrackingTmp_q = fds.query();
                 }
                 return this._DLWWPEProdRouteTrackingTmp_q;
             }
@@ -464,8 +464,8 @@ namespace Dynamics.AX.Application.Forms
             {
                 if ((object)this._DLWWPEProdRouteTrackingTmp_qr == null)
                 {
-                    var fds = this.dataSource(@"DLWWPEProdRouteTrackingTmp") as FormDataSource;
-                    this._DLWWPEProdRouteTrackingTmp_qr = fds.queryRun() as QueryRun;
+                    var fds = this.dataSource(@"DLWWPEProdRouteTrackingTmp");
+                    this._DLWWPEProdRouteTrackingTmp_qr = fds.queryRun();
                 }
                 return this._DLWWPEProdRouteTrackingTmp_qr;
             }
@@ -504,8 +504,8 @@ namespace Dynamics.AX.Application.Forms
             {
                 if ((object)this._DLWWPEReportAsFinishedTrackingTmp_q == null)
                 {
-                    var fds = this.dataSource(@"DLWWPEReportAsFinishedTrackingTmp") as FormDataSource;
-                    this._DLWWPEReportAsFinishedTrackingTmp_q = fds.query() as Query;
+                    var fds = this.dataSource(@"DLWWPEReportAsFinishedTrackingTmp");
+                    this._DLWWPEReportAsFinishedTrackingTmp_q = fds.query();
                 }
                 return this._DLWWPEReportAsFinishedTrackingTmp_q;
             }
@@ -522,8 +522,8 @@ namespace Dynamics.AX.Application.Forms
             {
                 if ((object)this._DLWWPEReportAsFinishedTrackingTmp_qr == null)
                 {
-                    var fds = this.dataSource(@"DLWWPEReportAsFinishedTrackingTmp") as FormDataSource;
-                    this._DLWWPEReportAsFinishedTrackingTmp_qr = fds.queryRun() as QueryRun;
+                    var fds = this.dataSource(@"DLWWPEReportAsFinishedTrackingTmp");
+                    this._DLWWPEReportAsFinishedTrackingTmp_qr = fds.queryRun();
                 }
                 return this._DLWWPEReportAsFinishedTrackingTmp_qr;
             }
@@ -562,8 +562,8 @@ namespace Dynamics.AX.Application.Forms
             {
                 if ((object)this._InventDimReportAsFinished_q == null)
                 {
-                    var fds = this.dataSource(@"InventDimReportAsFinished") as FormDataSource;
-                    this._InventDimReportAsFinished_q = fds.query() as Query;
+                    var fds = this.dataSource(@"InventDimReportAsFinished");
+                    this._InventDimReportAsFinished_q = fds.query();
                 }
                 return this._InventDimReportAsFinished_q;
             }
@@ -580,8 +580,8 @@ namespace Dynamics.AX.Application.Forms
             {
                 if ((object)this._InventDimReportAsFinished_qr == null)
                 {
-                    var fds = this.dataSource(@"InventDimReportAsFinished") as FormDataSource;
-                    this._InventDimReportAsFinished_qr = fds.queryRun() as QueryRun;
+                    var fds = this.dataSource(@"InventDimReportAsFinished");
+                    this._InventDimReportAsFinished_qr = fds.queryRun();
                 }
                 return this._InventDimReportAsFinished_qr;
             }

@@ -154,14 +154,14 @@ namespace Dynamics.AX.Application.Forms
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp", "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking::__InitMember", 0U);
                 publisherScopeEntered = ManagedSessionState.EnterPublisherScope(@"form:DLWWPEAppMobileProdTracking.__InitMember", 1, @"ixsalio");
-                this.ProdTable_ds = (FormDataSource)(this.dataSource(@"ProdTable"));
-                this.InventDimProdTable_ds = (FormDataSource)(this.dataSource(@"InventDimProdTable"));
-                this.DLWWPEProdBOMTrackingTmp_ds = (FormDataSource)(this.dataSource(@"DLWWPEProdBOMTrackingTmp"));
-                this.InventDim_ds = (FormDataSource)(this.dataSource(@"InventDim"));
-                this.ProdBom_ds = (FormDataSource)(this.dataSource(@"ProdBom"));
-                this.DLWWPEProdRouteTrackingTmp_ds = (FormDataSource)(this.dataSource(@"DLWWPEProdRouteTrackingTmp"));
-                this.DLWWPEReportAsFinishedTrackingTmp_ds = (FormDataSource)(this.dataSource(@"DLWWPEReportAsFinishedTrackingTmp"));
-                this.InventDimReportAsFinished_ds = (FormDataSource)(this.dataSource(@"InventDimReportAsFinished"));
+                this.ProdTable_ds = this.dataSource(@"ProdTable");
+                this.InventDimProdTable_ds = this.dataSource(@"InventDimProdTable");
+                this.DLWWPEProdBOMTrackingTmp_ds = this.dataSource(@"DLWWPEProdBOMTrackingTmp");
+                this.InventDim_ds = this.dataSource(@"InventDim");
+                this.ProdBom_ds = this.dataSource(@"ProdBom");
+                this.DLWWPEProdRouteTrackingTmp_ds = this.dataSource(@"DLWWPEProdRouteTrackingTmp");
+                this.DLWWPEReportAsFinishedTrackingTmp_ds = this.dataSource(@"DLWWPEReportAsFinishedTrackingTmp");
+                this.InventDimReportAsFinished_ds = this.dataSource(@"InventDimReportAsFinished");
                 this.prodId_Ctrl = (FormStringControl)(this.design().controlName(@"ProdTable_ProdId"));
             }
             finally
