@@ -90,10 +90,10 @@ namespace Dynamics.AX.Application.Forms
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxForm_DLWWPEInventQualityOrderLineResults.xpp", "Dynamics.AX.Application.Forms.DLWWPEInventQualityOrderLineResults::__InitMember", 0U);
                 inPublisherScope = ManagedSessionState.EnterPublisherScope("form:DLWWPEInventQualityOrderLineResults.__InitMember", 1, "ixsalio");
-                InventQualityOrderTable_ds = (FormDataSource)(dataSource(@"InventQualityOrderTable"));
-                InventQualityOrderLine_ds = (FormDataSource)(dataSource(@"InventQualityOrderLine"));
-                InventQualityOrderLineResults_ds = (FormDataSource)(dataSource(@"InventQualityOrderLineResults"));
-                InventDim_ds = (FormDataSource)(dataSource(@"InventDim"));
+                InventQualityOrderTable_ds = dataSource(@"InventQualityOrderTable");
+                InventQualityOrderLine_ds = dataSource(@"InventQualityOrderLine");
+                InventQualityOrderLineResults_ds = dataSource(@"InventQualityOrderLineResults");
+                InventDim_ds = dataSource(@"InventDim");
             }
             finally
             {
@@ -137,7 +137,7 @@ namespace Dynamics.AX.Application.Forms
                 {
                     CreateFunctionForRegisteringExtensionDataMethodsUsedByFormExtensions = FormExtensionDataMethodResolver.CreateFunctionForRegisteringExtensionDataMethodsUsedByFormExtensions("DLWWPEInventQualityOrderLineResults");
                 }
-                CreateFunctionForRegisteringExtensionDataMethodsUsedByFormExtensions.Invoke((xFormRun)this);
+                CreateFunctionForRegisteringExtensionDataMethodsUsedByFormExtensions.Invoke(this);
             }
             finally
             {
@@ -161,7 +161,7 @@ namespace Dynamics.AX.Application.Forms
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxForm_DLWWPEInventQualityOrderLineResults.xpp", "Dynamics.AX.Application.Forms.DLWWPEInventQualityOrderLineResults::init", 0U);
                 inPublisherScope = ManagedSessionState.EnterPublisherScope("form:DLWWPEInventQualityOrderLineResults.init", 1, "ixsalio");
-                ReflectionCallHelper.TrackFormInitializationMethodStarted(@"init", (xFormRun)this);
+                ReflectionCallHelper.TrackFormInitializationMethodStarted(@"init", this);
                 try
                 {
                     using (ReflectionCallHelper.DisposableInitExtDesignETWEvent())
@@ -172,7 +172,7 @@ namespace Dynamics.AX.Application.Forms
                 }
                 finally
                 {
-                    ReflectionCallHelper.TrackFormInitializationMethodEnded(@"init", (xFormRun)this);
+                    ReflectionCallHelper.TrackFormInitializationMethodEnded(@"init", this);
                 }
             }
             finally
@@ -222,7 +222,7 @@ namespace Dynamics.AX.Application.Forms
                 if (this._InventQualityOrderTable_q == null)
                 {
                     FormObjectSet formObjectSet = this.dataSource("InventQualityOrderTable");
-                    this._InventQualityOrderTable_q = ((FormDataSource)formObjectSet).query() as Query;
+                    this._InventQualityOrderTable_q = ((FormDataSource)formObjectSet).query();
                 }
                 return this._InventQualityOrderTable_q;
             }
@@ -239,7 +239,7 @@ namespace Dynamics.AX.Application.Forms
                 if (this._InventQualityOrderTable_qr == null)
                 {
                     FormObjectSet formObjectSet = this.dataSource("InventQualityOrderTable");
-                    this._InventQualityOrderTable_qr = ((FormDataSource)formObjectSet).queryRun() as QueryRun;
+                    this._InventQualityOrderTable_qr = ((FormDataSource)formObjectSet).queryRun();
                 }
                 return this._InventQualityOrderTable_qr;
             }
@@ -277,7 +277,7 @@ namespace Dynamics.AX.Application.Forms
                 if (this._InventQualityOrderLine_q == null)
                 {
                     FormObjectSet formObjectSet = this.dataSource("InventQualityOrderLine");
-                    this._InventQualityOrderLine_q = ((FormDataSource)formObjectSet).query() as Query;
+                    this._InventQualityOrderLine_q = ((FormDataSource)formObjectSet).query();
                 }
                 return this._InventQualityOrderLine_q;
             }
@@ -294,7 +294,7 @@ namespace Dynamics.AX.Application.Forms
                 if (this._InventQualityOrderLine_qr == null)
                 {
                     FormObjectSet formObjectSet = this.dataSource("InventQualityOrderLine");
-                    this._InventQualityOrderLine_qr = ((FormDataSource)formObjectSet).queryRun() as QueryRun;
+                    this._InventQualityOrderLine_qr = ((FormDataSource)formObjectSet).queryRun();
                 }
                 return this._InventQualityOrderLine_qr;
             }
@@ -332,7 +332,7 @@ namespace Dynamics.AX.Application.Forms
                 if (this._InventQualityOrderLineResults_q == null)
                 {
                     FormObjectSet formObjectSet = this.dataSource("InventQualityOrderLineResults");
-                    this._InventQualityOrderLineResults_q = ((FormDataSource)formObjectSet).query() as Query;
+                    this._InventQualityOrderLineResults_q = ((FormDataSource)formObjectSet).query();
                 }
                 return this._InventQualityOrderLineResults_q;
             }
@@ -349,7 +349,7 @@ namespace Dynamics.AX.Application.Forms
                 if (this._InventQualityOrderLineResults_qr == null)
                 {
                     FormObjectSet formObjectSet = this.dataSource("InventQualityOrderLineResults");
-                    this._InventQualityOrderLineResults_qr = ((FormDataSource)formObjectSet).queryRun() as QueryRun;
+                    this._InventQualityOrderLineResults_qr = ((FormDataSource)formObjectSet).queryRun();
                 }
                 return this._InventQualityOrderLineResults_qr;
             }
@@ -387,7 +387,7 @@ namespace Dynamics.AX.Application.Forms
                 if (this._InventDim_q == null)
                 {
                     FormObjectSet formObjectSet = this.dataSource("InventDim");
-                    this._InventDim_q = ((FormDataSource)formObjectSet).query() as Query;
+                    this._InventDim_q = ((FormDataSource)formObjectSet).query();
                 }
                 return this._InventDim_q;
             }
@@ -404,7 +404,7 @@ namespace Dynamics.AX.Application.Forms
                 if (this._InventDim_qr == null)
                 {
                     FormObjectSet formObjectSet = this.dataSource("InventDim");
-                    this._InventDim_qr = ((FormDataSource)formObjectSet).queryRun() as QueryRun;
+                    this._InventDim_qr = ((FormDataSource)formObjectSet).queryRun();
                 }
                 return this._InventDim_qr;
             }
@@ -445,7 +445,7 @@ namespace Dynamics.AX.Application.Forms
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxForm_DLWWPEInventQualityOrderLineResults.xpp", "Dynamics.AX.Application.Forms.DLWWPEInventQualityOrderLineResults::__InitializeExtDesign", 57U);
                 inPublisherScope = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:DLWWPEInventQualityOrderLineResults.__InitializeExtDesign", 1, "ixsalio");
-                Form runForm = ((xFormRun)formRun).form();
+                Form runForm = formRun.form();
                 FormBuildDesign design = null;
                 FormBuildDataSource orderTableDataSource = null;
                 FormBuildDataSource orderLineDataSource = null;
