@@ -59,13 +59,13 @@ namespace Dynamics.AX.Application.Forms
 
             public void initImpl()
             {
-                var enter = false;
+                var publisherScopeEntered = false;
                 try
                 {
                     Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(
                         "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp",
                         "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking+ProdTable::init", 325);
-                    enter = ManagedSessionState.EnterPublisherScope("form:DLWWPEAppMobileProdTracking.init", 1, "ixsalio");
+                    publisherScopeEntered = ManagedSessionState.EnterPublisherScope("form:DLWWPEAppMobileProdTracking.init", 1, "ixsalio");
                     base.init();
                 }
                 finally
@@ -73,7 +73,7 @@ namespace Dynamics.AX.Application.Forms
                     Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(
                         "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp",
                         "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking+ProdTable::init", 325);
-                    if (enter)
+                    if (publisherScopeEntered)
                     {
                         ManagedSessionState.LeavePublisherScope("form:DLWWPEAppMobileProdTracking.init", 1, "ixsalio");
                     }
@@ -98,13 +98,13 @@ namespace Dynamics.AX.Application.Forms
 
             public int activeImpl()
             {
-                var enter = false;
+                var publisherScopeEntered = false;
                 try
                 {
                     Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(
                         "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp",
                         "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking+ProdTable::active", 348);
-                    enter = ManagedSessionState.EnterPublisherScope("form:DLWWPEAppMobileProdTracking.active", 1, "ixsalio");
+                    publisherScopeEntered = ManagedSessionState.EnterPublisherScope("form:DLWWPEAppMobileProdTracking.active", 1, "ixsalio");
                     int ret = 0;
                     this.element.process();
                     ret = base.active();
@@ -120,7 +120,7 @@ namespace Dynamics.AX.Application.Forms
                     Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(
                         "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp",
                         "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking+ProdTable::active", 348);
-                    if (enter)
+                    if (publisherScopeEntered)
                     {
                         ManagedSessionState.LeavePublisherScope("form:DLWWPEAppMobileProdTracking.active", 1, "ixsalio");
                     }
@@ -145,13 +145,13 @@ namespace Dynamics.AX.Application.Forms
 
             public void executeQueryImpl()
             {
-                var enter = false;
+                var publisherScopeEntered = false;
                 try
                 {
                     Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(
                         "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp",
                         "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking+ProdTable::executeQuery", 368);
-                    enter = ManagedSessionState.EnterPublisherScope("form:DLWWPEAppMobileProdTracking.executeQuery", 1, "ixsalio");
+                    publisherScopeEntered = ManagedSessionState.EnterPublisherScope("form:DLWWPEAppMobileProdTracking.executeQuery", 1, "ixsalio");
                     base.executeQuery();
                     string prodId = EdtHelper.GetEdtStringTruncated(this.form.prodId_Ctrl.text(), "ProdId");
                     if (!string.IsNullOrEmpty(prodId))
@@ -172,7 +172,7 @@ namespace Dynamics.AX.Application.Forms
                     Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(
                         "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp",
                         "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking+ProdTable::executeQuery", 368);
-                    if (enter)
+                    if (publisherScopeEntered)
                     {
                         ManagedSessionState.LeavePublisherScope("form:DLWWPEAppMobileProdTracking.executeQuery", 1, "ixsalio");
                     }
@@ -230,14 +230,14 @@ namespace Dynamics.AX.Application.Forms
 
             public int activeImpl()
             {
-                var enter = false;
+                var publisherScopeEntered = false;
                 try
                 {
                     Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(
                         "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp",
                         "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking+DLWWPEProdBOMTrackingTmp::active",
                         388);
-                    enter = ManagedSessionState.EnterPublisherScope("form:DLWWPEAppMobileProdTracking.active", 1,
+                    publisherScopeEntered = ManagedSessionState.EnterPublisherScope("form:DLWWPEAppMobileProdTracking.active", 1,
                         "ixsalio");
                     int ret = 0;
                     ret = base.active();
@@ -250,7 +250,7 @@ namespace Dynamics.AX.Application.Forms
                         "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp",
                         "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking+DLWWPEProdBOMTrackingTmp::active",
                         388);
-                    if (enter)
+                    if (publisherScopeEntered)
                     {
                         ManagedSessionState.LeavePublisherScope("form:DLWWPEAppMobileProdTracking.active", 1,
                             "ixsalio");
@@ -276,14 +276,14 @@ namespace Dynamics.AX.Application.Forms
 
             public decimal RemainingQtyImpl([In] DLWWPEProdBOMTrackingTmp _DLWWPEProdBOMTrackingTmp)
             {
-                var enter = false;
+                var publisherScopeEntered = false;
                 try
                 {
                     Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(
                         "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp",
                         "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking+DLWWPEProdBOMTrackingTmp::RemainingQty",
                         402);
-                    enter = ManagedSessionState.EnterPublisherScope("form:DLWWPEAppMobileProdTracking.RemainingQty",
+                    publisherScopeEntered = ManagedSessionState.EnterPublisherScope("form:DLWWPEAppMobileProdTracking.RemainingQty",
                         1, "ixsalio");
                     decimal ret = 0;
                     if (TrueFalseHelper.TrueFalse(_DLWWPEProdBOMTrackingTmp.RefRecId))
@@ -300,7 +300,7 @@ namespace Dynamics.AX.Application.Forms
                         "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp",
                         "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking+DLWWPEProdBOMTrackingTmp::RemainingQty",
                         402);
-                    if (enter)
+                    if (publisherScopeEntered)
                     {
                         ManagedSessionState.LeavePublisherScope("form:DLWWPEAppMobileProdTracking.RemainingQty", 1,
                             "ixsalio");
@@ -332,14 +332,14 @@ namespace Dynamics.AX.Application.Forms
             public void createImpl([In] bool _append,
                 [In] [DefaultParameterValue(true)] bool _usedefault)
             {
-                var enter = false;
+                var publisherScopeEntered = false;
                 try
                 {
                     Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(
                         "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp",
                         "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking+DLWWPEProdBOMTrackingTmp::create",
                         413);
-                    enter = ManagedSessionState.EnterPublisherScope("form:DLWWPEAppMobileProdTracking.create", 1,
+                    publisherScopeEntered = ManagedSessionState.EnterPublisherScope("form:DLWWPEAppMobileProdTracking.create", 1,
                         "ixsalio");
                     base.create(_append);
                     this.form.DLWWPEProdBOMTrackingTmp.ProdId =
@@ -351,7 +351,7 @@ namespace Dynamics.AX.Application.Forms
                         "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp",
                         "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking+DLWWPEProdBOMTrackingTmp::create",
                         413);
-                    if (enter)
+                    if (publisherScopeEntered)
                     {
                         ManagedSessionState.LeavePublisherScope("form:DLWWPEAppMobileProdTracking.create", 1,
                             "ixsalio");
@@ -377,14 +377,14 @@ namespace Dynamics.AX.Application.Forms
 
             public void initValueImpl()
             {
-                var enter = false;
+                var publisherScopeEntered = false;
                 try
                 {
                     Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(
                         "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp",
                         "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking+DLWWPEProdBOMTrackingTmp::initValue",
                         421);
-                    enter = ManagedSessionState.EnterPublisherScope("form:DLWWPEAppMobileProdTracking.initValue", 1,
+                    publisherScopeEntered = ManagedSessionState.EnterPublisherScope("form:DLWWPEAppMobileProdTracking.initValue", 1,
                         "ixsalio");
                     base.initValue();
                 }
@@ -394,7 +394,7 @@ namespace Dynamics.AX.Application.Forms
                         "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp",
                         "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking+DLWWPEProdBOMTrackingTmp::initValue",
                         421);
-                    if (enter)
+                    if (publisherScopeEntered)
                     {
                         ManagedSessionState.LeavePublisherScope("form:DLWWPEAppMobileProdTracking.initValue", 1,
                             "ixsalio");
@@ -453,14 +453,14 @@ namespace Dynamics.AX.Application.Forms
 
             public int activeImpl()
             {
-                var enter = false;
+                var publisherScopeEntered = false;
                 try
                 {
                     Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(
                         "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp",
                         "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking+DLWWPEReportAsFinishedTrackingTmp::active",
                         438);
-                    enter = ManagedSessionState.EnterPublisherScope("form:DLWWPEAppMobileProdTracking.active", 1,
+                    publisherScopeEntered = ManagedSessionState.EnterPublisherScope("form:DLWWPEAppMobileProdTracking.active", 1,
                         "ixsalio");
                     var ret = CastHelper.ToBoolean(base.active());
                     this.element.updateDesign(InventDimFormDesignUpdate.Active);
@@ -472,7 +472,7 @@ namespace Dynamics.AX.Application.Forms
                         "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp",
                         "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking+DLWWPEReportAsFinishedTrackingTmp::active",
                         438);
-                    if (enter)
+                    if (publisherScopeEntered)
                     {
                         ManagedSessionState.LeavePublisherScope("form:DLWWPEAppMobileProdTracking.active", 1,
                             "ixsalio");
@@ -516,13 +516,13 @@ namespace Dynamics.AX.Application.Forms
 
         internal static Form __InitializeExtDesign([In] FormRun formRun)
         {
-            var enter = false;
+            var publisherScopeEntered = false;
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(
                     "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp",
                     "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking::__InitializeExtDesign", 273);
-                enter = ManagedSessionState.EnterPublisherScope("form:DLWWPEAppMobileProdTracking.__InitializeExtDesign", 1, "ixsalio");
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope("form:DLWWPEAppMobileProdTracking.__InitializeExtDesign", 1, "ixsalio");
                 Form buildForm = formRun.form();
                 FormBuildDesign design = null;
                 FormBuildDataSource prodTableDataSource = null;
@@ -551,7 +551,7 @@ namespace Dynamics.AX.Application.Forms
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(
                     "xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxForm_DLWWPEAppMobileProdTracking.xpp",
                     "Dynamics.AX.Application.Forms.DLWWPEAppMobileProdTracking::__InitializeExtDesign", 273);
-                if (enter)
+                if (publisherScopeEntered)
                 {
                     ManagedSessionState.LeavePublisherScope("form:DLWWPEAppMobileProdTracking.__InitializeExtDesign", 1, "ixsalio");
                 }
