@@ -41,21 +41,21 @@ namespace Dynamics.AX.Application
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         public static readonly int __k_RemainingQty_ID;
         
-        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate dp;
+        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate inventDimPreHandler;
         
-        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate dq;
+        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate inventDimPostHandler;
         
-        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate dr;
+        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate modifyInventDimPreHandler;
         
-        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate ds;
+        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate modifyInventDimPostHandler;
         
-        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate dt;
+        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate modifyInventDimSetPreHandler;
         
-        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate du;
+        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate modifyInventDimSetPostHandler;
         
-        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate dv;
+        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate existNotReceivedSubContractedWorkPreHandler;
         
-        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate dw;
+        public static Microsoft.Dynamics.Ax.Xpp.XppPrePostDelegate existNotReceivedSubContractedWorkPostHandler;
         
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         private System.Collections.Generic.Dictionary<string, System.Collections.Generic.Stack<int>> callDepthByMethod = null;
@@ -277,7 +277,7 @@ namespace Dynamics.AX.Application
                 {
                     callDepth = this.getCallDepth(@"inventDim");
                     callDepth.Push(0);
-                    return DLWWPEReportAsFinishedTrackingTmpCoCHelper.pe(this, _forUpdate, _optional);
+                    return DLWWPEReportAsFinishedTrackingTmpCoCHelper.inventDimNext(this, _forUpdate, _optional);
                 }
                 finally
                 {
@@ -290,11 +290,11 @@ namespace Dynamics.AX.Application
             }
             else
             {
-                return this.dy(_forUpdate, _optional);
+                return this.inventDimBase(_forUpdate, _optional);
             }
         }
         
-        public InventDim dy([System.Runtime.InteropServices.InAttribute()] bool _forUpdate, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.DefaultParameterValueAttribute(true)] bool _optional)
+        public InventDim inventDimBase([System.Runtime.InteropServices.InAttribute()] bool _forUpdate, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.DefaultParameterValueAttribute(true)] bool _optional)
         {
             Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs pre_prepost_args = default(Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs);
             bool publisherCallExit = false;
@@ -302,25 +302,25 @@ namespace Dynamics.AX.Application
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxTable_DLWWPEReportAsFinishedTrackingTmp.xpp", @"Dynamics.AX.Application.DLWWPEReportAsFinishedTrackingTmp::inventDim", 7);
                 publisherCallExit = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope(@"table:DLWWPEReportAsFinishedTrackingTmp.inventDim", 1, @"ixsalio");
-                if ((((dp != null) 
-                            || (dq != null)) 
+                if ((((inventDimPreHandler != null) 
+                            || (inventDimPostHandler != null)) 
                             == true))
                 {
                     pre_prepost_args = new Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs(this);
-                    if ((dp != null))
+                    if ((inventDimPreHandler != null))
                     {
                         pre_prepost_args.addArg(@"_forUpdate", _forUpdate);
-                        dp(pre_prepost_args);
+                        inventDimPreHandler(pre_prepost_args);
                         _forUpdate = Microsoft.Dynamics.Ax.Xpp.CastHelper.ToBoolean(pre_prepost_args.getArg(@"_forUpdate"));
                     }
                 }
                 InventDim xppReturns__ = InventDim.find(this.InventDimId, _forUpdate);
-                if ((dq != null))
+                if ((inventDimPostHandler != null))
                 {
                     pre_prepost_args.setArg(@"_forUpdate", _forUpdate);
                     pre_prepost_args.setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
                     pre_prepost_args.setReturnValue(xppReturns__);
-                    dq(pre_prepost_args);
+                    inventDimPostHandler(pre_prepost_args);
                     Microsoft.Dynamics.Ax.Xpp.Common returnedRecord = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToCommon(pre_prepost_args.getReturnValue()) as Microsoft.Dynamics.Ax.Xpp.Common;
                     if ((returnedRecord != null) && ((object)returnedRecord.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common)))
                     {
@@ -354,7 +354,7 @@ namespace Dynamics.AX.Application
                 {
                     callDepth = this.getCallDepth(@"modifyInventDim");
                     callDepth.Push(0);
-                    return DLWWPEReportAsFinishedTrackingTmpCoCHelper.pf(this, _inventDim, _dimFieldId);
+                    return DLWWPEReportAsFinishedTrackingTmpCoCHelper.modifyInventDimNext(this, _inventDim, _dimFieldId);
                 }
                 finally
                 {
@@ -367,11 +367,11 @@ namespace Dynamics.AX.Application
             }
             else
             {
-                return this.dz(_inventDim, _dimFieldId);
+                return this.modifyInventDimBase(_inventDim, _dimFieldId);
             }
         }
         
-        public bool dz([System.Runtime.InteropServices.InAttribute()] InventDim _inventDim, [System.Runtime.InteropServices.InAttribute()] int _dimFieldId)
+        public bool modifyInventDimBase([System.Runtime.InteropServices.InAttribute()] InventDim _inventDim, [System.Runtime.InteropServices.InAttribute()] int _dimFieldId)
         {
             Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs pre_prepost_args = default(Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs);
             bool publisherCallExit = false;
@@ -380,16 +380,16 @@ namespace Dynamics.AX.Application
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxTable_DLWWPEReportAsFinishedTrackingTmp.xpp", @"Dynamics.AX.Application.DLWWPEReportAsFinishedTrackingTmp::modifyInventDim", 19);
                 publisherCallExit = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope(@"table:DLWWPEReportAsFinishedTrackingTmp.modifyInventDim", 1, @"ixsalio");
-                if ((((dr != null) 
-                            || (ds != null)) 
+                if ((((modifyInventDimPreHandler != null) 
+                            || (modifyInventDimPostHandler != null)) 
                             == true))
                 {
                     pre_prepost_args = new Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs(this);
-                    if ((dr != null))
+                    if ((modifyInventDimPreHandler != null))
                     {
                         pre_prepost_args.addArg(@"_inventDim", _inventDim);
                         pre_prepost_args.addArg(@"_dimFieldId", _dimFieldId);
-                        dr(pre_prepost_args);
+                        modifyInventDimPreHandler(pre_prepost_args);
                         Microsoft.Dynamics.Ax.Xpp.Common returnedInventDim = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToCommon(pre_prepost_args.getArg(@"_inventDim")) as Microsoft.Dynamics.Ax.Xpp.Common;
                         if ((returnedInventDim != null) && ((object)returnedInventDim.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common)))
                         {
@@ -407,13 +407,13 @@ namespace Dynamics.AX.Application
                 _dimFieldIdSet.add(_dimFieldId);
                 bool xppReturns__ = this.modifyInventDimSet(_inventDim, _dimFieldIdSet);
                 _modifyInventDim_parameter = xppReturns__;
-                if ((ds != null))
+                if ((modifyInventDimPostHandler != null))
                 {
                     pre_prepost_args.setArg(@"_inventDim", _inventDim);
                     pre_prepost_args.setArg(@"_dimFieldId", _dimFieldId);
                     pre_prepost_args.setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
                     pre_prepost_args.setReturnValue(_modifyInventDim_parameter);
-                    ds(pre_prepost_args);
+                    modifyInventDimPostHandler(pre_prepost_args);
                     _modifyInventDim_parameter = Microsoft.Dynamics.Ax.Xpp.CastHelper.ToBoolean(pre_prepost_args.getReturnValue());
                 }
                 return _modifyInventDim_parameter;
@@ -439,7 +439,7 @@ namespace Dynamics.AX.Application
                 {
                     callDepth = this.getCallDepth(@"modifyInventDimSet");
                     callDepth.Push(0);
-                    return DLWWPEReportAsFinishedTrackingTmpCoCHelper.pg(this, _inventDim, _dimFieldIdSet);
+                    return DLWWPEReportAsFinishedTrackingTmpCoCHelper.modifyInventDimSetNext(this, _inventDim, _dimFieldIdSet);
                 }
                 finally
                 {
@@ -452,11 +452,11 @@ namespace Dynamics.AX.Application
             }
             else
             {
-                return this.ea(_inventDim, _dimFieldIdSet);
+                return this.modifyInventDimSetBase(_inventDim, _dimFieldIdSet);
             }
         }
         
-        public bool ea([System.Runtime.InteropServices.InAttribute()] InventDim _inventDim, [System.Runtime.InteropServices.InAttribute()] Microsoft.Dynamics.Ax.Xpp.Set _dimFieldIdSet)
+        public bool modifyInventDimSetBase([System.Runtime.InteropServices.InAttribute()] InventDim _inventDim, [System.Runtime.InteropServices.InAttribute()] Microsoft.Dynamics.Ax.Xpp.Set _dimFieldIdSet)
         {
             Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs pre_prepost_args = default(Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs);
             bool publisherCallExit = false;
@@ -465,16 +465,16 @@ namespace Dynamics.AX.Application
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxTable_DLWWPEReportAsFinishedTrackingTmp.xpp", @"Dynamics.AX.Application.DLWWPEReportAsFinishedTrackingTmp::modifyInventDimSet", 46);
                 publisherCallExit = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope(@"table:DLWWPEReportAsFinishedTrackingTmp.modifyInventDimSet", 1, @"ixsalio");
-                if ((((dt != null) 
-                            || (du != null)) 
+                if ((((modifyInventDimSetPreHandler != null) 
+                            || (modifyInventDimSetPostHandler != null)) 
                             == true))
                 {
                     pre_prepost_args = new Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs(this);
-                    if ((dt != null))
+                    if ((modifyInventDimSetPreHandler != null))
                     {
                         pre_prepost_args.addArg(@"_inventDim", _inventDim);
                         pre_prepost_args.addArg(@"_dimFieldIdSet", _dimFieldIdSet);
-                        dt(pre_prepost_args);
+                        modifyInventDimSetPreHandler(pre_prepost_args);
                         Microsoft.Dynamics.Ax.Xpp.Common returnedInventDim = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToCommon(pre_prepost_args.getArg(@"_inventDim")) as Microsoft.Dynamics.Ax.Xpp.Common;
                         if ((returnedInventDim != null) && ((object)returnedInventDim.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common)))
                         {
@@ -489,27 +489,27 @@ namespace Dynamics.AX.Application
                     }
                 }
                 InventDimGroupSetup invtDimGrpSetup = InventDimGroupSetup.newItemId(this.ItemId);
-                InventDim tmpInventDim1 = InventDim.findOrCreate(_inventDim);
+                InventDim tmpInventDim = InventDim.findOrCreate(_inventDim);
                 if ((Microsoft.Dynamics.Ax.Xpp.TrueFalseHelper.TrueFalse(this.ItemId) == false))
                 {
                     _modifyInventDimSet_parameter = false;
                 }
-                else if ((InventDistinctProductValidator.construct().isDistinctProductFullySpecified(this.ItemId, tmpInventDim1) == false))
+                else if ((InventDistinctProductValidator.construct().isDistinctProductFullySpecified(this.ItemId, tmpInventDim) == false))
                 {
                     _modifyInventDimSet_parameter = false;
                 }
                 else
                 {
-                    this.InventDimId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(InventDim.findOrCreate(tmpInventDim1).inventDimId, @"InventDimId");
+                    this.InventDimId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(InventDim.findOrCreate(tmpInventDim).inventDimId, @"InventDimId");
                     _modifyInventDimSet_parameter = true;
                 }
-                if ((du != null))
+                if ((modifyInventDimSetPostHandler != null))
                 {
                     pre_prepost_args.setArg(@"_inventDim", _inventDim);
                     pre_prepost_args.setArg(@"_dimFieldIdSet", _dimFieldIdSet);
                     pre_prepost_args.setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
                     pre_prepost_args.setReturnValue(_modifyInventDimSet_parameter);
-                    du(pre_prepost_args);
+                    modifyInventDimSetPostHandler(pre_prepost_args);
                     _modifyInventDimSet_parameter = Microsoft.Dynamics.Ax.Xpp.CastHelper.ToBoolean(pre_prepost_args.getReturnValue());
                 }
                 return _modifyInventDimSet_parameter;
@@ -534,7 +534,7 @@ namespace Dynamics.AX.Application
                 {
                     callDepth = this.getCallDepth(@"existNotReceivedSubContractedWork");
                     callDepth.Push(0);
-                    return DLWWPEReportAsFinishedTrackingTmpCoCHelper.ph(this);
+                    return DLWWPEReportAsFinishedTrackingTmpCoCHelper.existNotReceivedSubContractedWorkNext(this);
                 }
                 finally
                 {
@@ -547,11 +547,11 @@ namespace Dynamics.AX.Application
             }
             else
             {
-                return this.eb();
+                return this.existNotReceivedSubContractedWorkBase();
             }
         }
         
-        public bool eb()
+        public bool existNotReceivedSubContractedWorkBase()
         {
             Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs pre_prepost_args = default(Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs);
             bool publisherCallExit = false;
@@ -560,14 +560,14 @@ namespace Dynamics.AX.Application
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxTable_DLWWPEReportAsFinishedTrackingTmp.xpp", @"Dynamics.AX.Application.DLWWPEReportAsFinishedTrackingTmp::existNotReceivedSubContractedWork", 78);
                 publisherCallExit = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope(@"table:DLWWPEReportAsFinishedTrackingTmp.existNotReceivedSubContractedWork", 1, @"ixsalio");
-                if ((((dv != null) 
-                            || (dw != null)) 
+                if ((((existNotReceivedSubContractedWorkPreHandler != null) 
+                            || (existNotReceivedSubContractedWorkPostHandler != null)) 
                             == true))
                 {
                     pre_prepost_args = new Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs(this);
-                    if ((dv != null))
+                    if ((existNotReceivedSubContractedWorkPreHandler != null))
                     {
-                        dv(pre_prepost_args);
+                        existNotReceivedSubContractedWorkPreHandler(pre_prepost_args);
                     }
                 }
                 ProdBOM tmpProdBOM = new ProdBOM();
@@ -597,11 +597,11 @@ namespace Dynamics.AX.Application
                         }
                     }
                 }
-                if ((dw != null))
+                if ((existNotReceivedSubContractedWorkPostHandler != null))
                 {
                     pre_prepost_args.setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
                     pre_prepost_args.setReturnValue(existNotReceivedSubContractedWork_parameter);
-                    dw(pre_prepost_args);
+                    existNotReceivedSubContractedWorkPostHandler(pre_prepost_args);
                     existNotReceivedSubContractedWork_parameter = Microsoft.Dynamics.Ax.Xpp.CastHelper.ToBoolean(pre_prepost_args.getReturnValue());
                 }
                 return existNotReceivedSubContractedWork_parameter;
@@ -648,24 +648,24 @@ namespace Dynamics.AX.Application
 
         public class DLWWPEReportAsFinishedTrackingTmpCoCHelper
         {
-            public static System.Collections.Generic.List<DLWWPEReportAsFinishedTrackingTmp.h> inventDimList = new System.Collections.Generic.List<DLWWPEReportAsFinishedTrackingTmp.h>(4);
+            public static System.Collections.Generic.List<DLWWPEReportAsFinishedTrackingTmp.InventDimDelegate> inventDimList = new System.Collections.Generic.List<DLWWPEReportAsFinishedTrackingTmp.InventDimDelegate>(4);
 
             public static System.Collections.Generic.List<System.Type> inventDimTypeList = new System.Collections.Generic.List<System.Type>(4);
 
-            public static System.Collections.Generic.List<DLWWPEReportAsFinishedTrackingTmp.i> modifyInventDimList = new System.Collections.Generic.List<DLWWPEReportAsFinishedTrackingTmp.i>(4);
+            public static System.Collections.Generic.List<DLWWPEReportAsFinishedTrackingTmp.ModifyInventDimDelegate> modifyInventDimList = new System.Collections.Generic.List<DLWWPEReportAsFinishedTrackingTmp.ModifyInventDimDelegate>(4);
 
             public static System.Collections.Generic.List<System.Type> modifyInventDimTypeList = new System.Collections.Generic.List<System.Type>(4);
 
-            public static System.Collections.Generic.List<DLWWPEReportAsFinishedTrackingTmp.j> modifyInventDimSetList = new System.Collections.Generic.List<DLWWPEReportAsFinishedTrackingTmp.j>(4);
+            public static System.Collections.Generic.List<DLWWPEReportAsFinishedTrackingTmp.ModifyInventDimSetDelegate> modifyInventDimSetList = new System.Collections.Generic.List<DLWWPEReportAsFinishedTrackingTmp.ModifyInventDimSetDelegate>(4);
 
             public static System.Collections.Generic.List<System.Type> modifyInventDimSetTypeList = new System.Collections.Generic.List<System.Type>(4);
 
-            public static System.Collections.Generic.List<DLWWPEReportAsFinishedTrackingTmp.k> existNotReceivedSubContractedWorkList = new System.Collections.Generic.List<DLWWPEReportAsFinishedTrackingTmp.k>(4);
+            public static System.Collections.Generic.List<DLWWPEReportAsFinishedTrackingTmp.ExistNotReceivedSubContractedWorkDelegate> existNotReceivedSubContractedWorkList = new System.Collections.Generic.List<DLWWPEReportAsFinishedTrackingTmp.ExistNotReceivedSubContractedWorkDelegate>(4);
 
             public static System.Collections.Generic.List<System.Type> existNotReceivedSubContractedWorkTypeList = new System.Collections.Generic.List<System.Type>(4);
 
             [System.Diagnostics.DebuggerHidden()]
-            public static Dynamics.AX.Application.InventDim pe(DLWWPEReportAsFinishedTrackingTmp instance, bool _forUpdate, bool _optional)
+            public static Dynamics.AX.Application.InventDim inventDimNext(DLWWPEReportAsFinishedTrackingTmp instance, bool _forUpdate, bool _optional)
             {
                 var callDepth = instance.getCallDepth(@"inventDim");
                 var next = callDepth;
@@ -695,11 +695,11 @@ namespace Dynamics.AX.Application
                     }
                 }
 
-                return instance.dy(_forUpdate, _optional);
+                return instance.inventDimBase(_forUpdate, _optional);
             }
 
             [System.Diagnostics.DebuggerHidden()]
-            public static bool pf(DLWWPEReportAsFinishedTrackingTmp instance, InventDim _inventDim, int _dimFieldId)
+            public static bool modifyInventDimNext(DLWWPEReportAsFinishedTrackingTmp instance, InventDim _inventDim, int _dimFieldId)
             {
                 var callDepth = instance.getCallDepth(@"modifyInventDim");
                 var next = callDepth;
@@ -729,11 +729,11 @@ namespace Dynamics.AX.Application
                     }
                 }
 
-                return instance.dz(_inventDim, _dimFieldId);
+                return instance.modifyInventDimBase(_inventDim, _dimFieldId);
             }
 
             [System.Diagnostics.DebuggerHidden()]
-            public static bool pg(DLWWPEReportAsFinishedTrackingTmp instance, InventDim _inventDim, Set _dimFieldIdSet)
+            public static bool modifyInventDimSetNext(DLWWPEReportAsFinishedTrackingTmp instance, InventDim _inventDim, Set _dimFieldIdSet)
             {
                 var callDepth = instance.getCallDepth(@"modifyInventDimSet");
                 var next = callDepth;
@@ -763,11 +763,11 @@ namespace Dynamics.AX.Application
                     }
                 }
 
-                return instance.ea(_inventDim, _dimFieldIdSet);
+                return instance.modifyInventDimSetBase(_inventDim, _dimFieldIdSet);
             }
 
             [System.Diagnostics.DebuggerHidden()]
-            public static bool ph(DLWWPEReportAsFinishedTrackingTmp instance)
+            public static bool existNotReceivedSubContractedWorkNext(DLWWPEReportAsFinishedTrackingTmp instance)
             {
                 var callDepth = instance.getCallDepth(@"existNotReceivedSubContractedWork");
                 var next = callDepth;
@@ -797,7 +797,7 @@ namespace Dynamics.AX.Application
                     }
                 }
 
-                return instance.eb();
+                return instance.existNotReceivedSubContractedWorkBase();
             }
         }
 
@@ -940,12 +940,12 @@ namespace Dynamics.AX.Application
             }
         }
         
-        public delegate bool k(Dynamics.AX.Application.DLWWPEReportAsFinishedTrackingTmp p0);
+        public delegate bool ExistNotReceivedSubContractedWorkDelegate(Dynamics.AX.Application.DLWWPEReportAsFinishedTrackingTmp _record);
         
-        public delegate Dynamics.AX.Application.InventDim h(Dynamics.AX.Application.DLWWPEReportAsFinishedTrackingTmp p0, bool p1);
+        public delegate Dynamics.AX.Application.InventDim InventDimDelegate(Dynamics.AX.Application.DLWWPEReportAsFinishedTrackingTmp _record, bool _forUpdate);
         
-        public delegate bool i(Dynamics.AX.Application.DLWWPEReportAsFinishedTrackingTmp p0, Dynamics.AX.Application.InventDim p1, int p2);
+        public delegate bool ModifyInventDimDelegate(Dynamics.AX.Application.DLWWPEReportAsFinishedTrackingTmp _record, Dynamics.AX.Application.InventDim _inventDim, int _dimFieldId);
         
-        public delegate bool j(Dynamics.AX.Application.DLWWPEReportAsFinishedTrackingTmp p0, Dynamics.AX.Application.InventDim p1, Microsoft.Dynamics.Ax.Xpp.Set p2);
+        public delegate bool ModifyInventDimSetDelegate(Dynamics.AX.Application.DLWWPEReportAsFinishedTrackingTmp _record, Dynamics.AX.Application.InventDim _inventDim, Microsoft.Dynamics.Ax.Xpp.Set _dimFieldIdSet);
     }
 }
