@@ -224,7 +224,7 @@ namespace Dynamics.AX.Application
                 DLWWPEProdBOMTrackingTmp v_t;
                 v_t = new DLWWPEProdBOMTrackingTmp();
                 v_t.SetNullCursor();
-                return (DLWWPEProdBOMTrackingTmp)v_t;
+                return v_t;
             }
             else
             {
@@ -241,7 +241,7 @@ namespace Dynamics.AX.Application
                 DLWWPEProdBOMTrackingTmp v_t;
                 v_t = new DLWWPEProdBOMTrackingTmp();
                 v_t.SetNullCursor();
-                return (DLWWPEProdBOMTrackingTmp)v_t;
+                return v_t;
             }
             else
             {
@@ -258,7 +258,7 @@ namespace Dynamics.AX.Application
                 DLWWPEProdBOMTrackingTmp v_t;
                 v_t = new DLWWPEProdBOMTrackingTmp();
                 v_t.SetNullCursor();
-                return (DLWWPEProdBOMTrackingTmp)v_t;
+                return v_t;
             }
             else
             {

@@ -107,7 +107,7 @@ namespace Dynamics.AX.Application
         {
             get
             {
-                return (string)((string)(this.Field(__k_ProdId_ID)));
+                return (string)this.Field(__k_ProdId_ID);
             }
             set
             {
@@ -119,7 +119,7 @@ namespace Dynamics.AX.Application
         {
             get
             {
-                return (long)((long)(this.Field(__k_RefRecId_ID)));
+                return (long)this.Field(__k_RefRecId_ID);
             }
             set
             {
@@ -131,7 +131,7 @@ namespace Dynamics.AX.Application
         {
             get
             {
-                return (string)((string)(this.Field(__k_ItemId_ID)));
+                return (string)this.Field(__k_ItemId_ID);
             }
             set
             {
@@ -143,7 +143,7 @@ namespace Dynamics.AX.Application
         {
             get
             {
-                return (string)((string)(this.Field(__k_ProductName_ID)));
+                return (string)this.Field(__k_ProductName_ID);
             }
             set
             {
@@ -155,7 +155,7 @@ namespace Dynamics.AX.Application
         {
             get
             {
-                return (string)((string)(this.Field(__k_InventDimId_ID)));
+                return (string)this.Field(__k_InventDimId_ID);
             }
             set
             {
@@ -167,7 +167,7 @@ namespace Dynamics.AX.Application
         {
             get
             {
-                return (string)((string)(this.Field(__k_UnitId_ID)));
+                return (string)this.Field(__k_UnitId_ID);
             }
             set
             {
@@ -179,7 +179,7 @@ namespace Dynamics.AX.Application
         {
             get
             {
-                return (decimal)((decimal)(this.Field(__k_QtyGood_ID)));
+                return (decimal)this.Field(__k_QtyGood_ID);
             }
             set
             {
@@ -191,7 +191,7 @@ namespace Dynamics.AX.Application
         {
             get
             {
-                return (Microsoft.Dynamics.Ax.Xpp.NoYes)((Microsoft.Dynamics.Ax.Xpp.NoYes)(this.Field(__k_EndJob_ID)));
+                return (Microsoft.Dynamics.Ax.Xpp.NoYes)this.Field(__k_EndJob_ID);
             }
             set
             {
@@ -203,7 +203,7 @@ namespace Dynamics.AX.Application
         {
             get
             {
-                return (decimal)((decimal)(this.Field(__k_RemainingQty_ID)));
+                return (decimal)this.Field(__k_RemainingQty_ID);
             }
             set
             {
@@ -221,7 +221,7 @@ namespace Dynamics.AX.Application
             Microsoft.Dynamics.Ax.Xpp.Common xppReturns__ = base.orig();
             if ((object)xppReturns__.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))
             {
-                return ((DLWWPEReportAsFinishedTrackingTmp)((Microsoft.Dynamics.Ax.Xpp.Common)xppReturns__).GetMapTable());
+                return ((DLWWPEReportAsFinishedTrackingTmp)xppReturns__.GetMapTable());
             }
             else
             {
@@ -236,7 +236,7 @@ namespace Dynamics.AX.Application
             Microsoft.Dynamics.Ax.Xpp.Common xppReturns__ = base.data();
             if ((object)xppReturns__.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))
             {
-                return ((DLWWPEReportAsFinishedTrackingTmp)((Microsoft.Dynamics.Ax.Xpp.Common)xppReturns__).GetMapTable());
+                return ((DLWWPEReportAsFinishedTrackingTmp)xppReturns__.GetMapTable());
             }
             else
             {
@@ -251,7 +251,7 @@ namespace Dynamics.AX.Application
             Microsoft.Dynamics.Ax.Xpp.Common xppReturns__ = base.data(r);
             if ((object)xppReturns__.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))
             {
-                return ((DLWWPEReportAsFinishedTrackingTmp)((Microsoft.Dynamics.Ax.Xpp.Common)xppReturns__).GetMapTable());
+                return ((DLWWPEReportAsFinishedTrackingTmp)xppReturns__.GetMapTable());
             }
             else
             {
@@ -405,8 +405,7 @@ namespace Dynamics.AX.Application
                 }
                 Microsoft.Dynamics.Ax.Xpp.Set _dimFieldIdSet = new Microsoft.Dynamics.Ax.Xpp.Set(Microsoft.Dynamics.Ax.Xpp.Types.Integer);
                 _dimFieldIdSet.add(_dimFieldId);
-                bool xppReturns__ = this.modifyInventDimSet(_inventDim, _dimFieldIdSet);
-                _modifyInventDim_parameter = xppReturns__;
+                _modifyInventDim_parameter = this.modifyInventDimSet(_inventDim, _dimFieldIdSet);
                 if ((modifyInventDimPostHandler != null))
                 {
                     pre_prepost_args.setArg(@"_inventDim", _inventDim);
