@@ -479,14 +479,14 @@ namespace Dynamics.AX.Application
                 inventDim = new InventDim();
                 dlwwpeProdGroupSetupPerWarehouse = new DLWWPEProdGroupSetupPerWarehouse();
                 prodGroup = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(prodTable.ProdGroupId, @"ProdGroupId");
-                InventTable inventTable1;
-                inventTable1 = Dynamics.AX.Application.InventTable.find(prodTable.ItemId);
+                InventTable inventTable;
+                inventTable = Dynamics.AX.Application.InventTable.find(prodTable.ItemId);
                 _prodId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(_prodId, @"ProdId");
                 this.DLWWPEReportAsFinishedTrackingTmp.Clear();
                 this.DLWWPEReportAsFinishedTrackingTmp.setTmp();
                 this.DLWWPEReportAsFinishedTrackingTmp.ItemId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(prodTable.ItemId, @"ItemIdInventoried");
                 inventDim = Dynamics.AX.Application.InventDim.find(prodTable.InventDimId);
-                if ((Microsoft.Dynamics.Ax.Xpp.NoYes.No != Dynamics.AX.Application.EcoResStorageDimensionGroupFldSetup.findByDimensionGroupFieldId(inventTable1.storageDimensionGroup(), Dynamics.AX.Application.InventDim.__k_wMSLocationId_ID).IsActive))
+                if ((Microsoft.Dynamics.Ax.Xpp.NoYes.No != Dynamics.AX.Application.EcoResStorageDimensionGroupFldSetup.findByDimensionGroupFieldId(inventTable.storageDimensionGroup(), Dynamics.AX.Application.InventDim.__k_wMSLocationId_ID).IsActive))
                 {
                     if ((((!(Microsoft.Dynamics.Ax.Xpp.TrueFalseHelper.TrueFalse(inventDim.wMSLocationId)))
                                 && (!(string.IsNullOrEmpty(prodGroup))))
@@ -500,7 +500,7 @@ namespace Dynamics.AX.Application
                     }
                 }
                 this.DLWWPEReportAsFinishedTrackingTmp.InventDimId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(InventDim.findOrCreate(inventDim).inventDimId, @"InventDimId");
-                this.DLWWPEReportAsFinishedTrackingTmp.ProductName = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(inventTable1.productNameInUserLanguage(), @"EcoResProductName");
+                this.DLWWPEReportAsFinishedTrackingTmp.ProductName = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(inventTable.productNameInUserLanguage(), @"EcoResProductName");
                 this.DLWWPEReportAsFinishedTrackingTmp.UnitId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(Dynamics.AX.Application.InventTableModule.find(prodTable.ItemId, Dynamics.AX.Application.ExtensibleEnumValues.ModuleInventPurchSales_Values.Invent).UnitId, @"UnitOfMeasureSymbol");
                 this.DLWWPEReportAsFinishedTrackingTmp.RemainingQty = prodTable.RemainInventPhysical;
                 this.DLWWPEReportAsFinishedTrackingTmp.ProdId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(_prodId, @"ProdId");
@@ -809,8 +809,8 @@ namespace Dynamics.AX.Application
                 prodMultiStartUp = null;
                 ProdParmStartUp prodParmStartUp;
                 prodParmStartUp = new ProdParmStartUp();
-                ProdParmStartUp prodParmStartUp_2;
-                prodParmStartUp_2 = new ProdParmStartUp();
+                ProdParmStartUp prodParmStartUpForUpdate;
+                prodParmStartUpForUpdate = new ProdParmStartUp();
                 _prodId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(_prodId, @"ProdId");
                 prodTable = Dynamics.AX.Application.ProdTable.find(_prodId);
                 prodMultiStartUp = ProdMultiStartUp.construct((Args)(new Args().VerifyKernelClass() as Microsoft.Dynamics.Ax.Xpp.XppObjectBase));
@@ -818,10 +818,10 @@ namespace Dynamics.AX.Application
                 prodParmStartUp = (ProdParmStartUp)((Microsoft.Dynamics.Ax.Xpp.Common)prodMultiStartUp.defaultParmBuffer()).GetMapTable();
                 prodMultiStartUp.insert(prodTable, Microsoft.Dynamics.Ax.Xpp.CastHelper.CastCommon<ParmBuffer>((prodParmStartUp), Microsoft.Dynamics.Ax.Xpp.CommonCastMode.Throw, Microsoft.Dynamics.Ax.Xpp.CommonCastContext.None));
                 Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.ttsbegin();
-                prodParmStartUp_2 = Dynamics.AX.Application.ProdParmStartUp.find(prodParmStartUp.ParmId, prodParmStartUp.ProdId, true);
-                prodParmStartUp_2.RouteAutoConsump = RouteAutoConsump.RouteDependent;
-                prodParmStartUp_2.BOMAutoConsump = BOMAutoConsump.FlushingPrincip;
-                prodParmStartUp_2.update();
+                prodParmStartUpForUpdate = Dynamics.AX.Application.ProdParmStartUp.find(prodParmStartUp.ParmId, prodParmStartUp.ProdId, true);
+                prodParmStartUpForUpdate.RouteAutoConsump = RouteAutoConsump.RouteDependent;
+                prodParmStartUpForUpdate.BOMAutoConsump = BOMAutoConsump.FlushingPrincip;
+                prodParmStartUpForUpdate.update();
                 Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.ttscommit();
                 ((Runbase)prodMultiStartUp).runOperation();
                 if ((prodStartUpModifyParams_Post != null))
@@ -895,8 +895,8 @@ namespace Dynamics.AX.Application
                 prodJournalTable = new ProdJournalTable();
                 ProdJournalBOM prodJournalBOM;
                 prodJournalBOM = new ProdJournalBOM();
-                RecordInsertList list_1;
-                list_1 = ((RecordInsertList)(new RecordInsertList(ProdJournalBOM.__k_ProdJournalBOMId).VerifyKernelClass() as Microsoft.Dynamics.Ax.Xpp.XppObjectBase));
+                RecordInsertList recordInsertList;
+                recordInsertList = ((RecordInsertList)(new RecordInsertList(ProdJournalBOM.__k_ProdJournalBOMId).VerifyKernelClass() as Microsoft.Dynamics.Ax.Xpp.XppObjectBase));
                 _prodId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(_prodId, @"ProdId");
                 this.DLWWPEProdBOMTrackingTmp.Find(this.DLWWPEProdBOMTrackingTmp.__tablehandle());
                 this.DLWWPEProdBOMTrackingTmp.FirstOnly();
@@ -958,9 +958,9 @@ namespace Dynamics.AX.Application
                         prodJournalBOM.BOMProposal = ((decimal)(timePerCycle));
                         prodJournalBOM.EndConsump = this.DLWWPEProdBOMTrackingTmp.EndConsump;
                         prodJournalBOM.InventConsump = Dynamics.AX.Application.EcoResProductUnitConverter.convertGivenUnitSymbolsForReleasedProduct(prodJournalBOM.ItemId, prodJournalBOM.InventDimId, this.DLWWPEProdBOMTrackingTmp.BOMQty, prodJournalBOM.BOMUnitId, prodJournalBOM.inventUnit(), Microsoft.Dynamics.Ax.Xpp.NoYes.No);
-                        list_1.add(prodJournalBOM);
+                        recordInsertList.add(prodJournalBOM);
                     }
-                    list_1.insertDatabase();
+                    recordInsertList.insertDatabase();
                     prodJournalTable.selectForUpdate(true);
                     prodJournalTable.NumOfLines = Dynamics.AX.Application.ProdJournalBOM.journalLineCount(prodJournalTable.JournalId);
                     prodJournalTable.update();
@@ -1038,10 +1038,10 @@ namespace Dynamics.AX.Application
                 prodJournalTable = new ProdJournalTable();
                 ProdJournalRoute prodJournalRoute;
                 prodJournalRoute = new ProdJournalRoute();
-                RecordInsertList list_2;
-                list_2 = ((RecordInsertList)(new RecordInsertList(ProdJournalRoute.__k_ProdJournalRouteId).VerifyKernelClass() as Microsoft.Dynamics.Ax.Xpp.XppObjectBase));
-                decimal spanHours;
-                spanHours = new decimal(0);
+                RecordInsertList recordInsertList;
+                recordInsertList = ((RecordInsertList)(new RecordInsertList(ProdJournalRoute.__k_ProdJournalRouteId).VerifyKernelClass() as Microsoft.Dynamics.Ax.Xpp.XppObjectBase));
+                decimal executedPct;
+                executedPct = new decimal(0);
                 _prodId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(_prodId, @"ProdId");
                 this.DLWWPEProdRouteTrackingTmp.Find(this.DLWWPEProdRouteTrackingTmp.__tablehandle());
                 this.DLWWPEProdRouteTrackingTmp.AggregationList(new Microsoft.Dynamics.Ax.Xpp.FieldList()
@@ -1096,9 +1096,9 @@ namespace Dynamics.AX.Application
                         prodJournalRoute.Hours = this.DLWWPEProdRouteTrackingTmp.SetupTime;
                         if ((Microsoft.Dynamics.Ax.Xpp.TrueFalseHelper.TrueFalse(prodRoute.CalcSetUp)))
                         {
-                            spanHours = Microsoft.Dynamics.Ax.Xpp.MultiplyHelper.Multiply((prodJournalRoute.Hours / prodRoute.CalcSetUp), 100);
-                            spanHours = ((Microsoft.Dynamics.Ax.Xpp.GreaterThanHelper.GreaterThan(spanHours, 100)) ? (decimal)defaultPercent : spanHours);
-                            prodJournalRoute.ExecutedPct = spanHours;
+                            executedPct = Microsoft.Dynamics.Ax.Xpp.MultiplyHelper.Multiply((prodJournalRoute.Hours / prodRoute.CalcSetUp), 100);
+                            executedPct = ((Microsoft.Dynamics.Ax.Xpp.GreaterThanHelper.GreaterThan(executedPct, 100)) ? (decimal)defaultPercent : executedPct);
+                            prodJournalRoute.ExecutedPct = executedPct;
                         }
                         prodJournalRoute.ProdId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(_prodId, @"ProdId");
                         prodJournalRoute.JobType = RouteJobType.Setup;
@@ -1108,7 +1108,7 @@ namespace Dynamics.AX.Application
                         prodJournalRoute.setCategoryHours(prodRoute.SetUpCategoryId);
                         prodJournalRoute.setCategoryQty(prodRoute.ProcessCategoryId);
                         prodJournalRoute.DefaultDimension = prodRoute.DefaultDimension;
-                        list_2.add(prodJournalRoute);
+                        recordInsertList.add(prodJournalRoute);
                     }
                     this.DLWWPEProdRouteTrackingTmp.Search(this.DLWWPEProdRouteTrackingTmp.__tablehandle());
                     DLWWPEProdRouteTrackingTmp dlwwpeProdRouteTrackingTmp_3;
@@ -1125,33 +1125,33 @@ namespace Dynamics.AX.Application
                     , this.DLWWPEProdRouteTrackingTmp);
                     while (((Microsoft.Dynamics.Ax.Xpp.Common)this.DLWWPEProdRouteTrackingTmp).NextRec())
                     {
-                        ProdRoute prodRoute_2;
-                        prodRoute_2 = Dynamics.AX.Application.ProdRoute.findRecId(this.DLWWPEProdRouteTrackingTmp.RefRecId);
+                        ProdRoute prodRoute;
+                        prodRoute = Dynamics.AX.Application.ProdRoute.findRecId(this.DLWWPEProdRouteTrackingTmp.RefRecId);
                         prodJournalRoute.Clear();
                         prodJournalRoute.initValue();
                         prodJournalRoute.TransDate = Dynamics.AX.Application.DateTimeUtil.getToday(Dynamics.AX.Application.DateTimeUtil.getUserPreferredTimeZone());
                         prodJournalRoute.JournalId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(prodJournalTable.JournalId, @"ProdJournalIdRoute");
                         prodJournalRoute.OprId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(this.DLWWPEProdRouteTrackingTmp.OprId, @"RouteOprId");
                         prodJournalRoute.Hours = this.DLWWPEProdRouteTrackingTmp.ProcessTime;
-                        if ((Microsoft.Dynamics.Ax.Xpp.TrueFalseHelper.TrueFalse(prodRoute_2.CalcProc)))
+                        if ((Microsoft.Dynamics.Ax.Xpp.TrueFalseHelper.TrueFalse(prodRoute.CalcProc)))
                         {
-                            spanHours = Microsoft.Dynamics.Ax.Xpp.MultiplyHelper.Multiply((prodJournalRoute.Hours / prodRoute_2.CalcProc), 100);
-                            spanHours = ((Microsoft.Dynamics.Ax.Xpp.GreaterThanHelper.GreaterThan(spanHours, 100)) ? (decimal)defaultPercent : spanHours);
-                            prodJournalRoute.ExecutedPct = spanHours;
+                            executedPct = Microsoft.Dynamics.Ax.Xpp.MultiplyHelper.Multiply((prodJournalRoute.Hours / prodRoute.CalcProc), 100);
+                            executedPct = ((Microsoft.Dynamics.Ax.Xpp.GreaterThanHelper.GreaterThan(executedPct, 100)) ? (decimal)defaultPercent : executedPct);
+                            prodJournalRoute.ExecutedPct = executedPct;
                         }
                         prodJournalRoute.ProdId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(_prodId, @"ProdId");
                         prodJournalRoute.JobType = RouteJobType.Process;
                         prodJournalRoute.WrkCtrId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(this.DLWWPEProdRouteTrackingTmp.WrkCtrId, @"WrkCtrIdBase");
                         prodJournalRoute.OprFinished = this.DLWWPEProdRouteTrackingTmp.OprFinished;
-                        prodJournalRoute.OprNum = prodRoute_2.OprNum;
-                        prodJournalRoute.setCategoryHours(prodRoute_2.ProcessCategoryId);
-                        prodJournalRoute.setCategoryQty(prodRoute_2.ProcessCategoryId);
-                        prodJournalRoute.DefaultDimension = prodRoute_2.DefaultDimension;
+                        prodJournalRoute.OprNum = prodRoute.OprNum;
+                        prodJournalRoute.setCategoryHours(prodRoute.ProcessCategoryId);
+                        prodJournalRoute.setCategoryQty(prodRoute.ProcessCategoryId);
+                        prodJournalRoute.DefaultDimension = prodRoute.DefaultDimension;
                         prodJournalRoute.QtyGood = this.DLWWPEProdRouteTrackingTmp.QtyGood;
                         prodJournalRoute.QtyError = this.DLWWPEProdRouteTrackingTmp.QtyError;
-                        list_2.add(prodJournalRoute);
+                        recordInsertList.add(prodJournalRoute);
                     }
-                    list_2.insertDatabase();
+                    recordInsertList.insertDatabase();
                     prodJournalTable.selectForUpdate(true);
                     prodJournalTable.NumOfLines = Dynamics.AX.Application.ProdJournalRoute.journalLineCount(prodJournalTable.JournalId);
                     prodJournalTable.update();
@@ -1323,8 +1323,8 @@ namespace Dynamics.AX.Application
                 prodJournalTable = new ProdJournalTable();
                 ProdJournalProd prodJournalProd;
                 prodJournalProd = new ProdJournalProd();
-                RecordInsertList list_3;
-                list_3 = ((RecordInsertList)(new RecordInsertList(ProdJournalProd.__k_ProdJournalProdId).VerifyKernelClass() as Microsoft.Dynamics.Ax.Xpp.XppObjectBase));
+                RecordInsertList recordInsertList;
+                recordInsertList = ((RecordInsertList)(new RecordInsertList(ProdJournalProd.__k_ProdJournalProdId).VerifyKernelClass() as Microsoft.Dynamics.Ax.Xpp.XppObjectBase));
                 _prodId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(_prodId, @"ProdId");
                 this.DLWWPEReportAsFinishedTrackingTmp.Find(this.DLWWPEReportAsFinishedTrackingTmp.__tablehandle());
                 this.DLWWPEReportAsFinishedTrackingTmp.AggregationList(new Microsoft.Dynamics.Ax.Xpp.FieldList()
@@ -1374,9 +1374,9 @@ namespace Dynamics.AX.Application
                         prodJournalProd.InventDimId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(this.DLWWPEReportAsFinishedTrackingTmp.InventDimId, @"InventDimId");
                         prodJournalProd.QtyGood = this.DLWWPEReportAsFinishedTrackingTmp.QtyGood;
                         prodJournalProd.ProdFinished = this.DLWWPEReportAsFinishedTrackingTmp.EndJob;
-                        list_3.add(prodJournalProd);
+                        recordInsertList.add(prodJournalProd);
                     }
-                    list_3.insertDatabase();
+                    recordInsertList.insertDatabase();
                     prodJournalTable.selectForUpdate(true);
                     prodJournalTable.NumOfLines = Dynamics.AX.Application.ProdJournalProd.journalLineCount(prodJournalTable.JournalId);
                     prodJournalTable.update();
@@ -2208,30 +2208,30 @@ namespace Dynamics.AX.Application
             }
         }
         
-        public delegate bool checkDoNotOverReportAsFinished_Delegate(DLWWPEAppMobileProdTrackingHelper p0, string p1);
+        public delegate bool checkDoNotOverReportAsFinished_Delegate(DLWWPEAppMobileProdTrackingHelper _instance, string _prodId);
         
-        public delegate DLWWPEProdBOMTrackingTmp getProdBOMTmpTable_Delegate(DLWWPEAppMobileProdTrackingHelper p0);
+        public delegate DLWWPEProdBOMTrackingTmp getProdBOMTmpTable_Delegate(DLWWPEAppMobileProdTrackingHelper _instance);
         
-        public delegate DLWWPEProdRouteTrackingTmp getProdRouteTmpTable_Delegate(DLWWPEAppMobileProdTrackingHelper p0);
+        public delegate DLWWPEProdRouteTrackingTmp getProdRouteTmpTable_Delegate(DLWWPEAppMobileProdTrackingHelper _instance);
         
-        public delegate DLWWPEReportAsFinishedTrackingTmp getRAFTmpTable_Delegate(DLWWPEAppMobileProdTrackingHelper p0);
+        public delegate DLWWPEReportAsFinishedTrackingTmp getRAFTmpTable_Delegate(DLWWPEAppMobileProdTrackingHelper _instance);
         
-        public delegate DLWWPEProdBOMTrackingTmp insertBOMTmpRecords_Delegate(DLWWPEAppMobileProdTrackingHelper p0, string p1);
+        public delegate DLWWPEProdBOMTrackingTmp insertBOMTmpRecords_Delegate(DLWWPEAppMobileProdTrackingHelper _instance, string _prodId);
         
-        public delegate DLWWPEReportAsFinishedTrackingTmp insertRAFTmpRecords_Delegate(DLWWPEAppMobileProdTrackingHelper p0, string p1);
+        public delegate DLWWPEReportAsFinishedTrackingTmp insertRAFTmpRecords_Delegate(DLWWPEAppMobileProdTrackingHelper _instance, string _prodId);
         
-        public delegate DLWWPEProdRouteTrackingTmp insertRouteTmpRecords_Delegate(DLWWPEAppMobileProdTrackingHelper p0, string p1);
+        public delegate DLWWPEProdRouteTrackingTmp insertRouteTmpRecords_Delegate(DLWWPEAppMobileProdTrackingHelper _instance, string _prodId);
         
-        public delegate void postBOMTmp_Delegate(DLWWPEAppMobileProdTrackingHelper p0, string p1);
+        public delegate void postBOMTmp_Delegate(DLWWPEAppMobileProdTrackingHelper _instance, string _prodId);
         
-        public delegate void postRAFTmp_Delegate(DLWWPEAppMobileProdTrackingHelper p0, string p1);
+        public delegate void postRAFTmp_Delegate(DLWWPEAppMobileProdTrackingHelper _instance, string _prodId);
         
-        public delegate void postRouteTmp_Delegate(DLWWPEAppMobileProdTrackingHelper p0, string p1);
+        public delegate void postRouteTmp_Delegate(DLWWPEAppMobileProdTrackingHelper _instance, string _prodId);
         
-        public delegate void printCustomLabel_Prod_Delegate(DLWWPEAppMobileProdTrackingHelper p0, string p1);
+        public delegate void printCustomLabel_Prod_Delegate(DLWWPEAppMobileProdTrackingHelper _instance, string _prodId);
         
-        public delegate void prodStartUp_Delegate(string p0);
+        public delegate void prodStartUp_Delegate(string _prodId);
         
-        public delegate void prodStartUpModifyParams_Delegate(string p0);
+        public delegate void prodStartUpModifyParams_Delegate(string _prodId);
     }
 }
