@@ -349,9 +349,7 @@ namespace Dynamics.AX.Application
                 _prodId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(_prodId, @"ProdId");
                 Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.ttsbegin();
                 ((Microsoft.Dynamics.Ax.Xpp.Common)prodBOM).Search(prodBOM.__tablehandle());
-                ProdBOM prodBOM_2;
-                prodBOM_2 = prodBOM;
-                Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(prodBOM_2, Dynamics.AX.Application.ProdBOM.__k_ProdId_ID)
+                Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(prodBOM, Dynamics.AX.Application.ProdBOM.__k_ProdId_ID)
                 , new Microsoft.Dynamics.Ax.Xpp.valueNode(_prodId)
                 , 18)
                 , prodBOM);
@@ -596,9 +594,7 @@ namespace Dynamics.AX.Application
                 prodRoute = new ProdRoute();
                 _prodId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(_prodId, @"ProdId");
                 ((Microsoft.Dynamics.Ax.Xpp.Common)prodRoute).Search(prodRoute.__tablehandle());
-                ProdRoute prodRoute_2;
-                prodRoute_2 = prodRoute;
-                Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(prodRoute_2, Dynamics.AX.Application.ProdRoute.__k_ProdId_ID)
+                Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(prodRoute, Dynamics.AX.Application.ProdRoute.__k_ProdId_ID)
                 , new Microsoft.Dynamics.Ax.Xpp.valueNode(_prodId)
                 , 18)
                 , prodRoute);
@@ -607,16 +603,14 @@ namespace Dynamics.AX.Application
                     prodRouteSchedulingView = new ProdRouteSchedulingView();
                     ((Microsoft.Dynamics.Ax.Xpp.Common)prodRouteSchedulingView).Find(prodRouteSchedulingView.__tablehandle());
                     ((Microsoft.Dynamics.Ax.Xpp.Common)prodRouteSchedulingView).FirstOnly();
-                    ProdRouteSchedulingView prodRouteSchedulingView_2;
-                    prodRouteSchedulingView_2 = prodRouteSchedulingView;
-                    Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(prodRouteSchedulingView_2, Dynamics.AX.Application.ProdRouteSchedulingView.__k_ProdId_ID)
+                    Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(prodRouteSchedulingView, Dynamics.AX.Application.ProdRouteSchedulingView.__k_ProdId_ID)
                 , new Microsoft.Dynamics.Ax.Xpp.valueNode(_prodId)
                 , 18)
-                , Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(prodRouteSchedulingView_2, Dynamics.AX.Application.ProdRouteSchedulingView.__k_OprNum_ID)
+                , Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(prodRouteSchedulingView, Dynamics.AX.Application.ProdRouteSchedulingView.__k_OprNum_ID)
                 , new Microsoft.Dynamics.Ax.Xpp.valueNode(prodRoute.OprNum)
                 , 18)
                 , 13)
-                , Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(prodRouteSchedulingView_2, Dynamics.AX.Application.ProdRouteSchedulingView.__k_OprPriority_ID)
+                , Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(prodRouteSchedulingView, Dynamics.AX.Application.ProdRouteSchedulingView.__k_OprPriority_ID)
                 , new Microsoft.Dynamics.Ax.Xpp.valueNode((int)prodRoute.OprPriority)
                 , 18)
                 , 13)
@@ -900,15 +894,13 @@ namespace Dynamics.AX.Application
                 _prodId = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(_prodId, @"ProdId");
                 this.DLWWPEProdBOMTrackingTmp.Find(this.DLWWPEProdBOMTrackingTmp.__tablehandle());
                 this.DLWWPEProdBOMTrackingTmp.FirstOnly();
-                DLWWPEProdBOMTrackingTmp dlwwpeProdBOMTrackingTmp;
-                dlwwpeProdBOMTrackingTmp = this.DLWWPEProdBOMTrackingTmp;
-                Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(dlwwpeProdBOMTrackingTmp, Dynamics.AX.Application.DLWWPEProdBOMTrackingTmp.__k_ProdId_ID)
+                Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(this.DLWWPEProdBOMTrackingTmp, Dynamics.AX.Application.DLWWPEProdBOMTrackingTmp.__k_ProdId_ID)
                 , new Microsoft.Dynamics.Ax.Xpp.valueNode(_prodId)
                 , 18)
-                , Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(dlwwpeProdBOMTrackingTmp, Dynamics.AX.Application.DLWWPEProdBOMTrackingTmp.__k_BOMQty_ID)
+                , Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(this.DLWWPEProdBOMTrackingTmp, Dynamics.AX.Application.DLWWPEProdBOMTrackingTmp.__k_BOMQty_ID)
                 , new Microsoft.Dynamics.Ax.Xpp.valueNode(0)
                 , 19)
-                , Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(dlwwpeProdBOMTrackingTmp, Dynamics.AX.Application.DLWWPEProdBOMTrackingTmp.__k_EndConsump_ID)
+                , Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(this.DLWWPEProdBOMTrackingTmp, Dynamics.AX.Application.DLWWPEProdBOMTrackingTmp.__k_EndConsump_ID)
                 , 14)
                 , 13)
                 , this.DLWWPEProdBOMTrackingTmp);
@@ -926,15 +918,13 @@ namespace Dynamics.AX.Application
                     prodJournalTable.JournalType = Dynamics.AX.Application.ExtensibleEnumValues.ProdJournalType_Values.Picklist;
                     prodJournalTable.insert();
                     this.DLWWPEProdBOMTrackingTmp.Search(this.DLWWPEProdBOMTrackingTmp.__tablehandle());
-                    DLWWPEProdBOMTrackingTmp dlwwpeProdBOMTrackingTmp_2;
-                    dlwwpeProdBOMTrackingTmp_2 = this.DLWWPEProdBOMTrackingTmp;
-                    Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(dlwwpeProdBOMTrackingTmp_2, Dynamics.AX.Application.DLWWPEProdBOMTrackingTmp.__k_ProdId_ID)
+                    Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(this.DLWWPEProdBOMTrackingTmp, Dynamics.AX.Application.DLWWPEProdBOMTrackingTmp.__k_ProdId_ID)
                     , new Microsoft.Dynamics.Ax.Xpp.valueNode(_prodId)
                     , 18)
-                    , Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(dlwwpeProdBOMTrackingTmp_2, Dynamics.AX.Application.DLWWPEProdBOMTrackingTmp.__k_BOMQty_ID)
+                    , Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(this.DLWWPEProdBOMTrackingTmp, Dynamics.AX.Application.DLWWPEProdBOMTrackingTmp.__k_BOMQty_ID)
                     , new Microsoft.Dynamics.Ax.Xpp.valueNode(0)
                     , 19)
-                    , Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(dlwwpeProdBOMTrackingTmp_2, Dynamics.AX.Application.DLWWPEProdBOMTrackingTmp.__k_EndConsump_ID)
+                    , Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(this.DLWWPEProdBOMTrackingTmp, Dynamics.AX.Application.DLWWPEProdBOMTrackingTmp.__k_EndConsump_ID)
                     , 14)
                     , 13)
                     , this.DLWWPEProdBOMTrackingTmp);
@@ -1051,9 +1041,7 @@ namespace Dynamics.AX.Application
                     {Dynamics.AX.Application.DLWWPEProdRouteTrackingTmp.__k_QtyGood_ID, 119},
                     {Dynamics.AX.Application.DLWWPEProdRouteTrackingTmp.__k_QtyError_ID, 119}
                 });
-                DLWWPEProdRouteTrackingTmp dlwwpeProdRouteTrackingTmp;
-                dlwwpeProdRouteTrackingTmp = this.DLWWPEProdRouteTrackingTmp;
-                Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(dlwwpeProdRouteTrackingTmp, Dynamics.AX.Application.DLWWPEProdRouteTrackingTmp.__k_ProdId_ID)
+                Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(this.DLWWPEProdRouteTrackingTmp, Dynamics.AX.Application.DLWWPEProdRouteTrackingTmp.__k_ProdId_ID)
                 , new Microsoft.Dynamics.Ax.Xpp.valueNode(_prodId)
                 , 18)
                 , this.DLWWPEProdRouteTrackingTmp);
@@ -1074,12 +1062,10 @@ namespace Dynamics.AX.Application
                     prodJournalTable.JournalType = Dynamics.AX.Application.ExtensibleEnumValues.ProdJournalType_Values.RouteCard;
                     prodJournalTable.insert();
                     this.DLWWPEProdRouteTrackingTmp.Search(this.DLWWPEProdRouteTrackingTmp.__tablehandle());
-                    DLWWPEProdRouteTrackingTmp dlwwpeProdRouteTrackingTmp_2;
-                    dlwwpeProdRouteTrackingTmp_2 = this.DLWWPEProdRouteTrackingTmp;
-                    Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(dlwwpeProdRouteTrackingTmp_2, Dynamics.AX.Application.DLWWPEProdRouteTrackingTmp.__k_ProdId_ID)
+                    Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(this.DLWWPEProdRouteTrackingTmp, Dynamics.AX.Application.DLWWPEProdRouteTrackingTmp.__k_ProdId_ID)
                     , new Microsoft.Dynamics.Ax.Xpp.valueNode(_prodId)
                     , 18)
-                    , Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(dlwwpeProdRouteTrackingTmp_2, Dynamics.AX.Application.DLWWPEProdRouteTrackingTmp.__k_SetupTime_ID)
+                    , Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(this.DLWWPEProdRouteTrackingTmp, Dynamics.AX.Application.DLWWPEProdRouteTrackingTmp.__k_SetupTime_ID)
                     , new Microsoft.Dynamics.Ax.Xpp.valueNode(0)
                     , 19)
                     , 13)
@@ -1111,15 +1097,13 @@ namespace Dynamics.AX.Application
                         recordInsertList.add(prodJournalRoute);
                     }
                     this.DLWWPEProdRouteTrackingTmp.Search(this.DLWWPEProdRouteTrackingTmp.__tablehandle());
-                    DLWWPEProdRouteTrackingTmp dlwwpeProdRouteTrackingTmp_3;
-                    dlwwpeProdRouteTrackingTmp_3 = this.DLWWPEProdRouteTrackingTmp;
-                    Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(dlwwpeProdRouteTrackingTmp_3, Dynamics.AX.Application.DLWWPEProdRouteTrackingTmp.__k_ProdId_ID)
+                    Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(this.DLWWPEProdRouteTrackingTmp, Dynamics.AX.Application.DLWWPEProdRouteTrackingTmp.__k_ProdId_ID)
                     , new Microsoft.Dynamics.Ax.Xpp.valueNode(_prodId)
                     , 18)
-                    , Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(dlwwpeProdRouteTrackingTmp_3, Dynamics.AX.Application.DLWWPEProdRouteTrackingTmp.__k_ProcessTime_ID)
-                    , Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(dlwwpeProdRouteTrackingTmp_3, Dynamics.AX.Application.DLWWPEProdRouteTrackingTmp.__k_QtyGood_ID)
+                    , Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(this.DLWWPEProdRouteTrackingTmp, Dynamics.AX.Application.DLWWPEProdRouteTrackingTmp.__k_ProcessTime_ID)
+                    , Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(this.DLWWPEProdRouteTrackingTmp, Dynamics.AX.Application.DLWWPEProdRouteTrackingTmp.__k_QtyGood_ID)
                     , 14)
-                    , Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(dlwwpeProdRouteTrackingTmp_3, Dynamics.AX.Application.DLWWPEProdRouteTrackingTmp.__k_QtyError_ID)
+                    , Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(this.DLWWPEProdRouteTrackingTmp, Dynamics.AX.Application.DLWWPEProdRouteTrackingTmp.__k_QtyError_ID)
                     , 14)
                     , 13)
                     , this.DLWWPEProdRouteTrackingTmp);
@@ -1233,9 +1217,7 @@ namespace Dynamics.AX.Application
                 {
                     {Dynamics.AX.Application.DLWWPEReportAsFinishedTrackingTmp.__k_QtyGood_ID, 119}
                 });
-                DLWWPEReportAsFinishedTrackingTmp dlwwpeReportAsFinishedTrackingTmp;
-                dlwwpeReportAsFinishedTrackingTmp = this.DLWWPEReportAsFinishedTrackingTmp;
-                Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(dlwwpeReportAsFinishedTrackingTmp, Dynamics.AX.Application.DLWWPEReportAsFinishedTrackingTmp.__k_ProdId_ID)
+                Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(this.DLWWPEReportAsFinishedTrackingTmp, Dynamics.AX.Application.DLWWPEReportAsFinishedTrackingTmp.__k_ProdId_ID)
                 , new Microsoft.Dynamics.Ax.Xpp.valueNode(_prodId)
                 , 18)
                 , this.DLWWPEReportAsFinishedTrackingTmp);
@@ -1331,9 +1313,7 @@ namespace Dynamics.AX.Application
                 {
                     {Dynamics.AX.Application.DLWWPEReportAsFinishedTrackingTmp.__k_QtyGood_ID, 119}
                 });
-                DLWWPEReportAsFinishedTrackingTmp dlwwpeReportAsFinishedTrackingTmp;
-                dlwwpeReportAsFinishedTrackingTmp = this.DLWWPEReportAsFinishedTrackingTmp;
-                Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(dlwwpeReportAsFinishedTrackingTmp, Dynamics.AX.Application.DLWWPEReportAsFinishedTrackingTmp.__k_ProdId_ID)
+                Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(this.DLWWPEReportAsFinishedTrackingTmp, Dynamics.AX.Application.DLWWPEReportAsFinishedTrackingTmp.__k_ProdId_ID)
                 , new Microsoft.Dynamics.Ax.Xpp.valueNode(_prodId)
                 , 18)
                 , this.DLWWPEReportAsFinishedTrackingTmp);
@@ -1351,12 +1331,10 @@ namespace Dynamics.AX.Application
                     prodJournalTable.JournalType = Dynamics.AX.Application.ExtensibleEnumValues.ProdJournalType_Values.ReportFinished;
                     prodJournalTable.insert();
                     this.DLWWPEReportAsFinishedTrackingTmp.Search(this.DLWWPEReportAsFinishedTrackingTmp.__tablehandle());
-                    DLWWPEReportAsFinishedTrackingTmp dlwwpeReportAsFinishedTrackingTmp_2;
-                    dlwwpeReportAsFinishedTrackingTmp_2 = this.DLWWPEReportAsFinishedTrackingTmp;
-                    Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(dlwwpeReportAsFinishedTrackingTmp_2, Dynamics.AX.Application.DLWWPEReportAsFinishedTrackingTmp.__k_ProdId_ID)
+                    Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(this.DLWWPEReportAsFinishedTrackingTmp, Dynamics.AX.Application.DLWWPEReportAsFinishedTrackingTmp.__k_ProdId_ID)
                     , new Microsoft.Dynamics.Ax.Xpp.valueNode(_prodId)
                     , 18)
-                    , Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(dlwwpeReportAsFinishedTrackingTmp_2, Dynamics.AX.Application.DLWWPEReportAsFinishedTrackingTmp.__k_QtyGood_ID)
+                    , Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(this.DLWWPEReportAsFinishedTrackingTmp, Dynamics.AX.Application.DLWWPEReportAsFinishedTrackingTmp.__k_QtyGood_ID)
                     , new Microsoft.Dynamics.Ax.Xpp.valueNode(0)
                     , 19)
                     , 13)
