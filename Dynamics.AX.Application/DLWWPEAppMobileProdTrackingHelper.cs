@@ -1593,11 +1593,11 @@ namespace Dynamics.AX.Application
                     next = stackCounter.Peek();
                     while ((next < getProdBOMTmpTableTypeList.Count))
                     {
-                        bool flag1;
+                        bool typeMatches;
 
-                        flag1 = instance.GetType().Equals(getProdBOMTmpTableTypeList[next]) 
+                        typeMatches = instance.GetType().Equals(getProdBOMTmpTableTypeList[next]) 
                                     || instance.GetType().IsSubclassOf(getProdBOMTmpTableTypeList[next]);
-                        if (flag1)
+                        if (typeMatches)
                         {
                             break;
                         }
@@ -1641,11 +1641,11 @@ namespace Dynamics.AX.Application
                     next = stackCounter.Peek();
                     while ((next < getProdRouteTmpTableTypeList.Count))
                     {
-                        bool flag1;
+                        bool typeMatches;
 
-                        flag1 = instance.GetType().Equals(getProdRouteTmpTableTypeList[next]) 
+                        typeMatches = instance.GetType().Equals(getProdRouteTmpTableTypeList[next]) 
                                     || instance.GetType().IsSubclassOf(getProdRouteTmpTableTypeList[next]);
-                        if (flag1)
+                        if (typeMatches)
                         {
                             break;
                         }
@@ -1689,11 +1689,11 @@ namespace Dynamics.AX.Application
                     next = stackCounter.Peek();
                     while ((next < getRAFTmpTableTypeList.Count))
                     {
-                        bool flag1;
+                        bool typeMatches;
 
-                        flag1 = instance.GetType().Equals(getRAFTmpTableTypeList[next]) 
+                        typeMatches = instance.GetType().Equals(getRAFTmpTableTypeList[next]) 
                                     || instance.GetType().IsSubclassOf(getRAFTmpTableTypeList[next]);
-                        if (flag1)
+                        if (typeMatches)
                         {
                             break;
                         }
@@ -1737,11 +1737,11 @@ namespace Dynamics.AX.Application
                     next = stackCounter.Peek();
                     while ((next < insertBOMTmpRecordsTypeList.Count))
                     {
-                        bool flag1;
+                        bool typeMatches;
 
-                        flag1 = instance.GetType().Equals(insertBOMTmpRecordsTypeList[next]) 
+                        typeMatches = instance.GetType().Equals(insertBOMTmpRecordsTypeList[next]) 
                                     || instance.GetType().IsSubclassOf(insertBOMTmpRecordsTypeList[next]);
-                        if (flag1)
+                        if (typeMatches)
                         {
                             break;
                         }
@@ -1787,11 +1787,11 @@ namespace Dynamics.AX.Application
                     next = stackCounter.Peek();
                     while ((next < insertRAFTmpRecordsTypeList.Count))
                     {
-                        bool flag1;
+                        bool typeMatches;
 
-                        flag1 = instance.GetType().Equals(insertRAFTmpRecordsTypeList[next]) 
+                        typeMatches = instance.GetType().Equals(insertRAFTmpRecordsTypeList[next]) 
                                     || instance.GetType().IsSubclassOf(insertRAFTmpRecordsTypeList[next]);
-                        if (flag1)
+                        if (typeMatches)
                         {
                             break;
                         }
@@ -1837,11 +1837,11 @@ namespace Dynamics.AX.Application
                     next = stackCounter.Peek();
                     while ((next < insertRouteTmpRecordsTypeList.Count))
                     {
-                        bool flag1;
+                        bool typeMatches;
 
-                        flag1 = instance.GetType().Equals(insertRouteTmpRecordsTypeList[next]) 
+                        typeMatches = instance.GetType().Equals(insertRouteTmpRecordsTypeList[next]) 
                                     || instance.GetType().IsSubclassOf(insertRouteTmpRecordsTypeList[next]);
-                        if (flag1)
+                        if (typeMatches)
                         {
                             break;
                         }
@@ -1945,11 +1945,11 @@ namespace Dynamics.AX.Application
                     next = stackCounter.Peek();
                     while ((next < postBOMTmpTypeList.Count))
                     {
-                        bool flag1;
+                        bool typeMatches;
 
-                        flag1 = instance.GetType().Equals(postBOMTmpTypeList[next]) 
+                        typeMatches = instance.GetType().Equals(postBOMTmpTypeList[next]) 
                                     || instance.GetType().IsSubclassOf(postBOMTmpTypeList[next]);
-                        if (flag1)
+                        if (typeMatches)
                         {
                             break;
                         }
@@ -1996,11 +1996,11 @@ namespace Dynamics.AX.Application
                     next = stackCounter.Peek();
                     while ((next < postRouteTmpTypeList.Count))
                     {
-                        bool flag1;
+                        bool typeMatches;
 
-                        flag1 = instance.GetType().Equals(postRouteTmpTypeList[next]) 
+                        typeMatches = instance.GetType().Equals(postRouteTmpTypeList[next]) 
                                     || instance.GetType().IsSubclassOf(postRouteTmpTypeList[next]);
-                        if (flag1)
+                        if (typeMatches)
                         {
                             break;
                         }
@@ -2047,11 +2047,11 @@ namespace Dynamics.AX.Application
                     next = stackCounter.Peek();
                     while ((next < checkDoNotOverReportAsFinishedTypeList.Count))
                     {
-                        bool flag1;
+                        bool typeMatches;
 
-                        flag1 = instance.GetType().Equals(checkDoNotOverReportAsFinishedTypeList[next]) 
+                        typeMatches = instance.GetType().Equals(checkDoNotOverReportAsFinishedTypeList[next]) 
                                     || instance.GetType().IsSubclassOf(checkDoNotOverReportAsFinishedTypeList[next]);
-                        if (flag1)
+                        if (typeMatches)
                         {
                             break;
                         }
@@ -2097,11 +2097,11 @@ namespace Dynamics.AX.Application
                     next = stackCounter.Peek();
                     while ((next < postRAFTmpTypeList.Count))
                     {
-                        bool flag1;
+                        bool typeMatches;
 
-                        flag1 = instance.GetType().Equals(postRAFTmpTypeList[next]) 
+                        typeMatches = instance.GetType().Equals(postRAFTmpTypeList[next]) 
                                     || instance.GetType().IsSubclassOf(postRAFTmpTypeList[next]);
-                        if (flag1)
+                        if (typeMatches)
                         {
                             break;
                         }
@@ -2148,11 +2148,11 @@ namespace Dynamics.AX.Application
                     next = stackCounter.Peek();
                     while ((next < printCustomLabel_ProdTypeList.Count))
                     {
-                        bool flag1;
+                        bool typeMatches;
 
-                        flag1 = instance.GetType().Equals(printCustomLabel_ProdTypeList[next]) 
+                        typeMatches = instance.GetType().Equals(printCustomLabel_ProdTypeList[next]) 
                                     || instance.GetType().IsSubclassOf(printCustomLabel_ProdTypeList[next]);
-                        if (flag1)
+                        if (typeMatches)
                         {
                             break;
                         }
