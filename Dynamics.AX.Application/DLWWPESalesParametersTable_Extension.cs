@@ -18,8 +18,8 @@ namespace Dynamics.AX.Application
         public static readonly int __k_DLWWPESalesParametersTable_ExtensionId;
         [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
         static private ConditionalWeakTable<SalesParameters, DLWWPESalesParametersTable_Extension> __HostToExtensionMap__;
-        public static XppPrePostDelegate  cn;
-        public static XppPrePostDelegate  co;
+        public static XppPrePostDelegate  hasUserSecurityPrivilegePreHandler;
+        public static XppPrePostDelegate  hasUserSecurityPrivilegePostHandler;
         
         [DebuggerHidden]
         public DLWWPESalesParametersTable_Extension()
@@ -70,14 +70,14 @@ namespace Dynamics.AX.Application
                 {
                     _userId = PredefinedFunctions.curusrid();
                 }
-                if (cn != null || co != null)
+                if (hasUserSecurityPrivilegePreHandler != null || hasUserSecurityPrivilegePostHandler != null)
                 {
                     args = new XppPrePostArgs(null);
-                    if (cn != null)
+                    if (hasUserSecurityPrivilegePreHandler != null)
                     {
                         args.addArg("_securityPrivilege", _securityPrivilege);
                         args.addArg("_userId", EdtHelper.GetEdtStringTruncated(_userId, "UserId"));
-                        cn(args);
+                        hasUserSecurityPrivilegePreHandler(args);
                         _securityPrivilege =CastHelper.ObjectToInt64( args.getArg("_securityPrivilege"));
                         _userId =CastHelper.ObjectToString( args.getArg("_userId"));
                     }
@@ -156,13 +156,13 @@ namespace Dynamics.AX.Application
                 privilege.EndFind();
 
                 ret = privilege.RecId != 0;
-                if (co != null)
+                if (hasUserSecurityPrivilegePostHandler != null)
                 {
                     args.setArg("_securityPrivilege", _securityPrivilege);
                     args.setArg("_userId", _userId);
                     args.setCalledWhen(XppEventHandlerCalledWhen.Post);
                     args.setReturnValue(ret);
-                    co(args);
+                    hasUserSecurityPrivilegePostHandler(args);
                     ret =CastHelper.ToBoolean( args.getReturnValue());
                 }
             }

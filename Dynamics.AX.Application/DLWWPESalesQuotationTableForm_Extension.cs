@@ -71,12 +71,12 @@ namespace Dynamics.AX.Application
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXWholesaleProductionEnhancements\AxClass_DLWWPESalesQuotationTableForm_Extension.xpp", @"Dynamics.AX.Application.DLWWPESalesQuotationTableForm_Extension::enableHeaderUpdateActions", 24);
 
                 __XppAoTracer_managedSessionStateChange = ManagedSessionState.EnterPublisherScope(@"class:DLWWPESalesQuotationTableForm_Extension.enableHeaderUpdateActions", 1, @"ixsalio");
-                if(iw != null || ix != null)
+                if(enableHeaderUpdateActionsPreHandler != null || enableHeaderUpdateActionsPostHandler != null)
                 {
                     xppEventArgs = new XppPrePostArgs(_this);            
 
-                    if(iw != null)
-                        iw.Invoke(xppEventArgs);
+                    if(enableHeaderUpdateActionsPreHandler != null)
+                        enableHeaderUpdateActionsPreHandler.Invoke(xppEventArgs);
 
                 }
 
@@ -104,10 +104,10 @@ namespace Dynamics.AX.Application
                     ((FormFunctionButtonControl)_this.design().controlName(@"buttonUpdateQuotation")).enabled(false);
                 }
 
-                if(ix != null)
+                if(enableHeaderUpdateActionsPostHandler != null)
                 {
                     xppEventArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                    ix.Invoke(xppEventArgs);
+                    enableHeaderUpdateActionsPostHandler.Invoke(xppEventArgs);
 
                 }
 
@@ -124,8 +124,8 @@ namespace Dynamics.AX.Application
                 salesQuotationLine?.dispose();
             }
         }
-        public static XppPrePostDelegate iw;
+        public static XppPrePostDelegate enableHeaderUpdateActionsPreHandler;
 
-        public static XppPrePostDelegate ix;
+        public static XppPrePostDelegate enableHeaderUpdateActionsPostHandler;
     }
 }
