@@ -110,31 +110,29 @@ namespace Dynamics.AX.Application
 					_dropInvent = CastHelper.ToBoolean(__xppPrePostArgs.getArg("_dropInvent"));
 					_findMarkup = CastHelper.ToBoolean(__xppPrePostArgs.getArg("_findMarkup"));
 					object obj_childBuffer = CastHelper.ObjectToCommon(__xppPrePostArgs.getArg("_childBuffer"));
-					Common childBuffer;
 					if (obj_childBuffer != null)
-						childBuffer = (Common)obj_childBuffer;
+						_childBuffer = (Common)obj_childBuffer;
 					else
 					{
-						childBuffer = new Common();
-						childBuffer.SetNullCursor();
+						_childBuffer = new Common();
+						_childBuffer.SetNullCursor();
 					}
-					_childBuffer = childBuffer;
 					_skipsalesQuotationTableUpdate = CastHelper.ToBoolean(__xppPrePostArgs.getArg("_skipsalesQuotationTableUpdate"));
 				}
 			}
 			if (!TrueFalseHelper.TrueFalse(((decimal)((Common)(_this)).getFieldValue("DLWWPEMarginCostPrice"))))
 				DLWWPEinitMarginCostPrice(_this);
 			SalesQuotationLine.SalesQuotationLineCoCHelper.insertNext(_this, _dropInvent, _findMarkup, _childBuffer, _skipsalesQuotationTableUpdate, default(bool), default(bool), default(bool), default(bool));
-			SalesQuotationLine SalesQuotationLineTable3 = _this;
-			((Common)(SalesQuotationLineTable3)).selectForUpdate(true);
+			SalesQuotationLine salesQuotationLine = _this;
+			((Common)(salesQuotationLine)).selectForUpdate(true);
 			if ((TrueFalseHelper.TrueFalse(((decimal)((Common)(_this)).getFieldValue("DLWWPEMarginCostPrice")))) && (DLWWPEFindRelatedPriceJournalNotAccountRelated(_this, _this.ItemId)) && (!DLWWPEFindRelatedPriceJournal(_this, _this.ItemId, _this.CustAccount)))
 			{
 				PredefinedFunctions.ttsbegin();
 				DLWWPEmarginControl(_this);
-				SalesQuotationLineTable3.update();
+				salesQuotationLine.update();
 				PredefinedFunctions.ttscommit();
 			}
-			((Common)(SalesQuotationLineTable3)).Reread();
+			((Common)(salesQuotationLine)).Reread();
 			if (DLWWPESalesQuotationLineTable_Extension.postInsertHandler != null)
 			{
 				__xppPrePostArgs.setArg("_dropInvent", _dropInvent);
@@ -173,7 +171,7 @@ namespace Dynamics.AX.Application
 			if (DLWWPESalesQuotationLineTable_Extension.postCalcNetUnitPriceHandler != null)
 			{
 				__xppPrePostArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
-				__xppPrePostArgs.setReturnValue((decimal)returnValue);
+				__xppPrePostArgs.setReturnValue(returnValue);
 				DLWWPESalesQuotationLineTable_Extension.postCalcNetUnitPriceHandler(__xppPrePostArgs);
 				returnValue = CastHelper.ObjectToReal(__xppPrePostArgs.getReturnValue());
 			}
@@ -205,24 +203,23 @@ namespace Dynamics.AX.Application
 				}
 			}
 			SalesQuotationLine.SalesQuotationLineCoCHelper.modifiedFieldNext(_this, _fieldId, _userInput, default(bool));
-			int fieldId = _fieldId;
-			if (EqualHelper.Equal(fieldId, SalesQuotationLine.__k_SalesPrice_ID))
+			if (EqualHelper.Equal(_fieldId, SalesQuotationLine.__k_SalesPrice_ID))
 			{
 				DLWWPEmarginControl(_this);
 			}
-			else if (EqualHelper.Equal(fieldId, SalesQuotationLine.__k_LineDisc_ID))
+			else if (EqualHelper.Equal(_fieldId, SalesQuotationLine.__k_LineDisc_ID))
 			{
 				DLWWPEmarginControl(_this);
 			}
-			else if (EqualHelper.Equal(fieldId, SalesQuotationLine.__k_LinePercent_ID))
+			else if (EqualHelper.Equal(_fieldId, SalesQuotationLine.__k_LinePercent_ID))
 			{
 				DLWWPEmarginControl(_this);
 			}
-			else if (EqualHelper.Equal(fieldId, PredefinedFunctions.Fieldname2id(PredefinedFunctions.Tablename2id("SalesQuotationLine"),"DLWWPEMarginAlert")))
+			else if (EqualHelper.Equal(_fieldId, PredefinedFunctions.Fieldname2id(PredefinedFunctions.Tablename2id("SalesQuotationLine"),"DLWWPEMarginAlert")))
 			{
-				if ((NoYes)((Common)(_this)).getFieldValue("DLWWPEMarginAlert") == ((NoYes)NoYes.No))
+				if ((NoYes)((Common)(_this)).getFieldValue("DLWWPEMarginAlert") == NoYes.No)
 					DLWWPEresetMarginControl(_this);
-				else if ((NoYes)((Common)(_this)).getFieldValue("DLWWPEMarginAlert") != ((NoYes)NoYes.No))
+				else if ((NoYes)((Common)(_this)).getFieldValue("DLWWPEMarginAlert") != NoYes.No)
 					((Common)(_this)).setFieldValue("DLWWPEMarginAlert",NoYes.No);
 			}
 			if (DLWWPESalesQuotationLineTable_Extension.postModifiedFieldHandler != null)
@@ -256,15 +253,13 @@ namespace Dynamics.AX.Application
 					DLWWPESalesQuotationLineTable_Extension.preInitFromInventTableHandler(__xppPrePostArgs);
 					object obj_inventTable = CastHelper.ObjectToCommon(__xppPrePostArgs.getArg("_inventTable"));
 					Common inventTableCommon = (obj_inventTable != null && obj_inventTable.GetType() != typeof(Common)) ? obj_inventTable as Common : null;
-					InventTable inventTableArg;
 					if (inventTableCommon != null)
-						inventTableArg = (InventTable)inventTableCommon.GetMapTable();
+						_inventTable = (InventTable)inventTableCommon.GetMapTable();
 					else
 					{
-						inventTableArg = new InventTable();
-						((Common)inventTableArg).SetNullCursor();
+						_inventTable = new InventTable();
+						((Common)_inventTable).SetNullCursor();
 					}
-					_inventTable = inventTableArg;
 				}
 			}
 			SalesQuotationLine.SalesQuotationLineCoCHelper.initFromInventTableNext(_this, _inventTable);
@@ -304,7 +299,7 @@ namespace Dynamics.AX.Application
 			if (DLWWPESalesQuotationLineTable_Extension.postCalcMarginControlHandler != null)
 			{
 				__xppPrePostArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
-				__xppPrePostArgs.setReturnValue((decimal)returnValue);
+				__xppPrePostArgs.setReturnValue(returnValue);
 				DLWWPESalesQuotationLineTable_Extension.postCalcMarginControlHandler(__xppPrePostArgs);
 				returnValue = CastHelper.ObjectToReal(__xppPrePostArgs.getReturnValue());
 			}
@@ -346,7 +341,7 @@ namespace Dynamics.AX.Application
 			if (DLWWPESalesQuotationLineTable_Extension.postCalcNetUnitPriceWithUnitConvertHandler != null)
 			{
 				__xppPrePostArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
-				__xppPrePostArgs.setReturnValue((decimal)returnValue);
+				__xppPrePostArgs.setReturnValue(returnValue);
 				DLWWPESalesQuotationLineTable_Extension.postCalcNetUnitPriceWithUnitConvertHandler(__xppPrePostArgs);
 				returnValue = CastHelper.ObjectToReal(__xppPrePostArgs.getReturnValue());
 			}
@@ -440,7 +435,7 @@ namespace Dynamics.AX.Application
 				DLWWPESalesQuotationLineTable_Extension.preMarginControlHandler(__xppPrePostArgs);
 			}
 			InventTable inventTable = InventTable.find(_this.ItemId);
-			if ((NoYes)((Common)(_this)).getFieldValue("DLWWPEMarginControlDone") == ((NoYes)NoYes.No))
+			if ((NoYes)((Common)(_this)).getFieldValue("DLWWPEMarginControlDone") == NoYes.No)
 			{
 				decimal lowermargin = DLWWPEcalcMarginControl(_this);
 				if (!(GreaterThanHelper.GreaterThan((decimal)(lowermargin),(decimal)(0))))
@@ -523,15 +518,13 @@ namespace Dynamics.AX.Application
 					DLWWPESalesQuotationLineTable_Extension.preInitFromSalesQuotationLineHandler(__xppPrePostArgs);
 					object obj_salesQuotationLine = CastHelper.ObjectToCommon(__xppPrePostArgs.getArg("_salesQuotationLine"));
 					Common salesQuotationLineCommon = (obj_salesQuotationLine != null && obj_salesQuotationLine.GetType() != typeof(Common)) ? obj_salesQuotationLine as Common : null;
-					SalesQuotationLine salesQuotationLineArg;
 					if (salesQuotationLineCommon != null)
-						salesQuotationLineArg = (SalesQuotationLine)salesQuotationLineCommon.GetMapTable();
+						_salesQuotationLine = (SalesQuotationLine)salesQuotationLineCommon.GetMapTable();
 					else
 					{
-						salesQuotationLineArg = new SalesQuotationLine();
-						((Common)salesQuotationLineArg).SetNullCursor();
+						_salesQuotationLine = new SalesQuotationLine();
+						((Common)_salesQuotationLine).SetNullCursor();
 					}
-					_salesQuotationLine = salesQuotationLineArg;
 					_copyPrecisely = CastHelper.ToBoolean(__xppPrePostArgs.getArg("_copyPrecisely"));
 					_copyPriceDisc = CastHelper.ToBoolean(__xppPrePostArgs.getArg("_copyPriceDisc"));
 					_copyQty = CastHelper.ToBoolean(__xppPrePostArgs.getArg("_copyQty"));
@@ -589,21 +582,20 @@ namespace Dynamics.AX.Application
 			_itemId = EdtHelper.GetEdtStringTruncated(_itemId,"ItemId");
 			((Common)(priceDiscTable)).Find(priceDiscTable.__tablehandle());
 			((Common)(priceDiscTable)).FirstOnly();
-			((Common)(priceDiscAdmTable)).Join(0, (Common)priceDiscTable, priceDiscAdmTable.__tablehandle());
-			binNode itemRelationNode = PredefinedFunctions.newBinNode((exprNode)PredefinedFunctions.newFieldExpr((Common)priceDiscTable, PriceDiscTable.__k_ItemRelation_ID), (exprNode)new valueNode(_itemId), QueryOperatorEqual);
-			binNode itemOrGroupNode = PredefinedFunctions.newBinNode((exprNode)itemRelationNode, (exprNode)PredefinedFunctions.newBinNode((exprNode)PredefinedFunctions.newFieldExpr((Common)priceDiscTable, PriceDiscTable.__k_ItemRelation_ID), (exprNode)new valueNode(inventtablemodule.LineDisc), QueryOperatorEqual), QueryOperatorOr);
-			binNode fromDateNode = PredefinedFunctions.newBinNode((exprNode)itemOrGroupNode, (exprNode)PredefinedFunctions.newBinNode((exprNode)PredefinedFunctions.newFieldExpr((Common)priceDiscTable, PriceDiscTable.__k_FromDate_ID), (exprNode)new valueNode(DateTimeUtil.getSystemDate(DateTimeUtil.getUserPreferredTimeZone())), QueryOperatorLessOrEqual), QueryOperatorAnd);
-			binNode toDateNode = PredefinedFunctions.newBinNode((exprNode)PredefinedFunctions.newFieldExpr((Common)priceDiscTable, PriceDiscTable.__k_ToDate_ID), (exprNode)new valueNode(DateTimeUtil.getSystemDate(DateTimeUtil.getUserPreferredTimeZone())), QueryOperatorGreaterOrEqual);
-			binNode dateRangeNode = PredefinedFunctions.newBinNode((exprNode)fromDateNode, (exprNode)PredefinedFunctions.newBinNode((exprNode)toDateNode, (exprNode)PredefinedFunctions.newBinNode((exprNode)PredefinedFunctions.newFieldExpr((Common)priceDiscTable, PriceDiscTable.__k_ToDate_ID), (exprNode)new valueNode(Global.dateNull()), QueryOperatorEqual), QueryOperatorOr), QueryOperatorAnd);
-			PredefinedFunctions.Where((exprNode)PredefinedFunctions.newBinNode((exprNode)dateRangeNode, (exprNode)PredefinedFunctions.newBinNode((exprNode)PredefinedFunctions.newFieldExpr((Common)priceDiscTable, PriceDiscTable.__k_AccountCode_ID), (exprNode)new valueNode((int)ExtensibleEnumValues.PriceDiscPartyCodeType_Values.Table), QueryOperatorNotEqual), QueryOperatorAnd), (Common)priceDiscAdmTable);
+			((Common)(priceDiscAdmTable)).Join(0, priceDiscTable, priceDiscAdmTable.__tablehandle());
+			binNode itemRelationNode = PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(priceDiscTable, PriceDiscTable.__k_ItemRelation_ID), new valueNode(_itemId), QueryOperatorEqual);
+			binNode itemOrGroupNode = PredefinedFunctions.newBinNode(itemRelationNode, PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(priceDiscTable, PriceDiscTable.__k_ItemRelation_ID), new valueNode(inventtablemodule.LineDisc), QueryOperatorEqual), QueryOperatorOr);
+			binNode fromDateNode = PredefinedFunctions.newBinNode(itemOrGroupNode, PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(priceDiscTable, PriceDiscTable.__k_FromDate_ID), new valueNode(DateTimeUtil.getSystemDate(DateTimeUtil.getUserPreferredTimeZone())), QueryOperatorLessOrEqual), QueryOperatorAnd);
+			binNode toDateNode = PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(priceDiscTable, PriceDiscTable.__k_ToDate_ID), new valueNode(DateTimeUtil.getSystemDate(DateTimeUtil.getUserPreferredTimeZone())), QueryOperatorGreaterOrEqual);
+			binNode dateRangeNode = PredefinedFunctions.newBinNode(fromDateNode, PredefinedFunctions.newBinNode(toDateNode, PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(priceDiscTable, PriceDiscTable.__k_ToDate_ID), new valueNode(Global.dateNull()), QueryOperatorEqual), QueryOperatorOr), QueryOperatorAnd);
+			PredefinedFunctions.Where(PredefinedFunctions.newBinNode(dateRangeNode, PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(priceDiscTable, PriceDiscTable.__k_AccountCode_ID), new valueNode((int)ExtensibleEnumValues.PriceDiscPartyCodeType_Values.Table), QueryOperatorNotEqual), QueryOperatorAnd), priceDiscAdmTable);
 			((Common)(priceDiscTable)).EndFind();
-			bool recordExists = CastHelper.ToBoolean(((Common)(priceDiscTable)).RecId);
-			returnValue = recordExists;
+			returnValue = CastHelper.ToBoolean(((Common)(priceDiscTable)).RecId);
 			if (DLWWPESalesQuotationLineTable_Extension.postFindRelatedPriceJournalNotAccountRelatedHandler != null)
 			{
 				__xppPrePostArgs.setArg("_itemId", _itemId);
 				__xppPrePostArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
-				__xppPrePostArgs.setReturnValue((bool)returnValue);
+				__xppPrePostArgs.setReturnValue(returnValue);
 				DLWWPESalesQuotationLineTable_Extension.postFindRelatedPriceJournalNotAccountRelatedHandler(__xppPrePostArgs);
 				returnValue = CastHelper.ToBoolean(__xppPrePostArgs.getReturnValue());
 			}
@@ -646,22 +638,21 @@ namespace Dynamics.AX.Application
 			_custAccount = EdtHelper.GetEdtStringTruncated(_custAccount,"CustAccount");
 			((Common)(priceDiscTable)).Find(priceDiscTable.__tablehandle());
 			((Common)(priceDiscTable)).FirstOnly();
-			((Common)(priceDiscAdmTable)).Join(0, (Common)priceDiscTable, priceDiscAdmTable.__tablehandle());
-			binNode itemRelationNode = PredefinedFunctions.newBinNode((exprNode)PredefinedFunctions.newFieldExpr((Common)priceDiscTable, PriceDiscTable.__k_ItemRelation_ID), (exprNode)new valueNode(_itemId), QueryOperatorEqual);
-			binNode itemOrGroupNode = PredefinedFunctions.newBinNode((exprNode)itemRelationNode, (exprNode)PredefinedFunctions.newBinNode((exprNode)PredefinedFunctions.newFieldExpr((Common)priceDiscTable, PriceDiscTable.__k_ItemRelation_ID), (exprNode)new valueNode(inventtablemodule.LineDisc), QueryOperatorEqual), QueryOperatorOr);
-			binNode fromDateNode = PredefinedFunctions.newBinNode((exprNode)itemOrGroupNode, (exprNode)PredefinedFunctions.newBinNode((exprNode)PredefinedFunctions.newFieldExpr((Common)priceDiscTable, PriceDiscTable.__k_FromDate_ID), (exprNode)new valueNode(DateTimeUtil.getSystemDate(DateTimeUtil.getUserPreferredTimeZone())), QueryOperatorLessOrEqual), QueryOperatorAnd);
-			binNode toDateNode = PredefinedFunctions.newBinNode((exprNode)PredefinedFunctions.newFieldExpr((Common)priceDiscTable, PriceDiscTable.__k_ToDate_ID), (exprNode)new valueNode(DateTimeUtil.getSystemDate(DateTimeUtil.getUserPreferredTimeZone())), QueryOperatorGreaterOrEqual);
-			binNode dateRangeNode = PredefinedFunctions.newBinNode((exprNode)fromDateNode, (exprNode)PredefinedFunctions.newBinNode((exprNode)toDateNode, (exprNode)PredefinedFunctions.newBinNode((exprNode)PredefinedFunctions.newFieldExpr((Common)priceDiscTable, PriceDiscTable.__k_ToDate_ID), (exprNode)new valueNode(Global.dateNull()), QueryOperatorEqual), QueryOperatorOr), QueryOperatorAnd);
-			PredefinedFunctions.Where((exprNode)PredefinedFunctions.newBinNode((exprNode)dateRangeNode, (exprNode)PredefinedFunctions.newBinNode((exprNode)PredefinedFunctions.newFieldExpr((Common)priceDiscTable, PriceDiscTable.__k_AccountRelation_ID), (exprNode)new valueNode(_custAccount), QueryOperatorEqual), QueryOperatorAnd), (Common)priceDiscAdmTable);
+			((Common)(priceDiscAdmTable)).Join(0, priceDiscTable, priceDiscAdmTable.__tablehandle());
+			binNode itemRelationNode = PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(priceDiscTable, PriceDiscTable.__k_ItemRelation_ID), new valueNode(_itemId), QueryOperatorEqual);
+			binNode itemOrGroupNode = PredefinedFunctions.newBinNode(itemRelationNode, PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(priceDiscTable, PriceDiscTable.__k_ItemRelation_ID), new valueNode(inventtablemodule.LineDisc), QueryOperatorEqual), QueryOperatorOr);
+			binNode fromDateNode = PredefinedFunctions.newBinNode(itemOrGroupNode, PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(priceDiscTable, PriceDiscTable.__k_FromDate_ID), new valueNode(DateTimeUtil.getSystemDate(DateTimeUtil.getUserPreferredTimeZone())), QueryOperatorLessOrEqual), QueryOperatorAnd);
+			binNode toDateNode = PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(priceDiscTable, PriceDiscTable.__k_ToDate_ID), new valueNode(DateTimeUtil.getSystemDate(DateTimeUtil.getUserPreferredTimeZone())), QueryOperatorGreaterOrEqual);
+			binNode dateRangeNode = PredefinedFunctions.newBinNode(fromDateNode, PredefinedFunctions.newBinNode(toDateNode, PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(priceDiscTable, PriceDiscTable.__k_ToDate_ID), new valueNode(Global.dateNull()), QueryOperatorEqual), QueryOperatorOr), QueryOperatorAnd);
+			PredefinedFunctions.Where(PredefinedFunctions.newBinNode(dateRangeNode, PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(priceDiscTable, PriceDiscTable.__k_AccountRelation_ID), new valueNode(_custAccount), QueryOperatorEqual), QueryOperatorAnd), priceDiscAdmTable);
 			((Common)(priceDiscTable)).EndFind();
-			bool recordExists = CastHelper.ToBoolean(((Common)(priceDiscTable)).RecId);
-			returnValue = recordExists;
+			returnValue = CastHelper.ToBoolean(((Common)(priceDiscTable)).RecId);
 			if (DLWWPESalesQuotationLineTable_Extension.postFindRelatedPriceJournalHandler != null)
 			{
 				__xppPrePostArgs.setArg("_itemId", _itemId);
 				__xppPrePostArgs.setArg("_custAccount", _custAccount);
 				__xppPrePostArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
-				__xppPrePostArgs.setReturnValue((bool)returnValue);
+				__xppPrePostArgs.setReturnValue(returnValue);
 				DLWWPESalesQuotationLineTable_Extension.postFindRelatedPriceJournalHandler(__xppPrePostArgs);
 				returnValue = CastHelper.ToBoolean(__xppPrePostArgs.getReturnValue());
 			}
