@@ -135,10 +135,10 @@ namespace Dynamics.AX.Application
                 }
                 bool _priorAlert = CastHelper.ToBoolean((int)(NoYes)((Common)__this.orig()).getFieldValue(@"DLWWPEMarginAlert"));
                 SalesLine.SalesLineCoCHelper.insertNext(__this, _dropInvent, _findMarkup, _childBuffer, _skipCreditLimitCheck, _skipWHSProcesses, _interCompanyInventTransId, false, false, false, false, false, false);
-                SalesTable _saleTable = __this.salesTable();
+                SalesTable _salesTable = __this.salesTable();
                 SalesLine _salesline = __this;
                 ((Common)_salesline).selectForUpdate(true);
-                if (TrueFalseHelper.TrueFalse((decimal)((Common)__this).getFieldValue(@"DLWWPEMarginCostPrice")) && DLWWPEFindRelatedPriceJournalNotAccountRelated(__this, __this.ItemId) && !DLWWPEFindRelatedPriceJournalCustSpecific(__this, __this.ItemId, __this.CustAccount) && __this.MatchingAgreementLine == 0L && !TrueFalseHelper.TrueFalse(_saleTable.QuotationId))
+                if (TrueFalseHelper.TrueFalse((decimal)((Common)__this).getFieldValue(@"DLWWPEMarginCostPrice")) && DLWWPEFindRelatedPriceJournalNotAccountRelated(__this, __this.ItemId) && !DLWWPEFindRelatedPriceJournalCustSpecific(__this, __this.ItemId, __this.CustAccount) && __this.MatchingAgreementLine == 0L && !TrueFalseHelper.TrueFalse(_salesTable.QuotationId))
                 {
                     PredefinedFunctions.ttsbegin();
                     DLWWPEmarginControl(__this);
@@ -834,7 +834,7 @@ namespace Dynamics.AX.Application
                     }
                 }
                 InventTable _inventTable = InventTable.find(__this.ItemId);
-                decimal _allowedMarginPrice = DLWWPEcalcNetUnitPriceWithUnitConvert(__this) - ((decimal)((Common)__this).getFieldValue(@"DLWWPEMarginCostPrice") * (1 + (decimal)((Common)_inventTable).getFieldValue(@"DLWWPEPctTolerance") / (decimal)_percentFull));
+                decimal _allowedMarginPrice = DLWWPEcalcNetUnitPriceWithUnitConvert(__this) - ((decimal)((Common)__this).getFieldValue(@"DLWWPEMarginCostPrice") * (1 + (decimal)((Common)_inventTable).getFieldValue(@"DLWWPEPctTolerance") / _percentFull));
                 __returnValueCoC = _allowedMarginPrice;
                 #region Postconditions
                 if (!(DLWWPESalesLineTable_Extension.calcMarginControlPostHandler == null)) // Any post event registered?
@@ -932,7 +932,7 @@ namespace Dynamics.AX.Application
                         __xppPrePostArgs.addArg(@"_salesTable", _salesTable);
                         __xppPrePostArgs.addArg(@"_ignoreInventDim", _ignoreInventDim);
                         DLWWPESalesLineTable_Extension.initFromSalesTablePreHandler(__xppPrePostArgs);
-                        Common _salesTableArg = CastHelper.ObjectToCommon(__xppPrePostArgs.getArg(@"_salesTable")) as Common;
+                        Common _salesTableArg = CastHelper.ObjectToCommon(__xppPrePostArgs.getArg(@"_salesTable"));
                         if (_salesTableArg != null && _salesTableArg.GetType() != typeof(Common))
                         {
                             _salesTable = (SalesTable)_salesTableArg.GetMapTable();

@@ -63,7 +63,7 @@ namespace Dynamics.AX.Application
 
                 bool productionRequired = false;
 
-                FormDataSource formDataSource = (FormDataSource)FormDataUtil.getFormDataSource(_this.salesLine);
+                FormDataSource formDataSource = FormDataUtil.getFormDataSource(_this.salesLine);
 
                 MultiSelectionHelper multiSelectionHelper = MultiSelectionHelper.construct();
                 multiSelectionHelper.parmDatasource(formDataSource);

@@ -65,7 +65,7 @@ namespace Dynamics.AX.Application
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXWholesaleProductionEnhancements\\AxClass_DLWWPESalesTable_SalesLineDataSource_Extension.xpp", "Dynamics.AX.Application.DLWWPESalesTable_SalesLineDataSource_Extension::active", 33U);
                 _shouldLeavePublisherScope = ManagedSessionState.EnterPublisherScope("class:DLWWPESalesTable_SalesLineDataSource_Extension.active", 1, "ixsalio");
                 int ret = 0;
-                var _contextOrderTable = SalesParameters.find();
+                var _salesParameters = SalesParameters.find();
                 object[] args = new object[] { _this };
                 ret = CastHelper.ObjectToInt(FormNestedElementsCoCSubscriptionsManager.MakeCoCNextCall(nameof(active), args));
                 Common cursor = _this.cursor();
@@ -81,7 +81,7 @@ namespace Dynamics.AX.Application
                 }
                 if ((contextLine.InventRefType == ExtensibleEnumValues.InventRefType_Values.Purch || contextLine.InventRefType == ExtensibleEnumValues.InventRefType_Values.InventTransfer || contextLine.InventRefType == ExtensibleEnumValues.InventRefType_Values.Production) && !string.IsNullOrEmpty(contextLine.InventRefId))
                 {
-                    if (!DLWWPESalesParametersTable_Extension.DLWWPEhasUserSecurityPrivilege((long)_contextOrderTable.getFieldValue("DLWWPEPrivilegeForChangeMarkedSalesline")))
+                    if (!DLWWPESalesParametersTable_Extension.DLWWPEhasUserSecurityPrivilege((long)_salesParameters.getFieldValue("DLWWPEPrivilegeForChangeMarkedSalesline")))
                     {
                         _this.@object(SalesLine.__k_SalesQty_ID).allowEdit(false);
                         _this.@object(SalesLine.__k_SalesUnit_ID).allowEdit(false);
