@@ -120,7 +120,7 @@ namespace Dynamics.AX.Application
                     userCondition,
                     PredefinedFunctions.newBinNode(
                         PredefinedFunctions.newFieldExpr(userRole, SecurityUserRole.__k_AssignmentStatus_ID),
-                        new valueNode(1),
+                        new valueNode((int)RoleAssignmentStatus.Enabled),
                         18),
                     13);
                 binNode validFromCheck = PredefinedFunctions.newBinNode(

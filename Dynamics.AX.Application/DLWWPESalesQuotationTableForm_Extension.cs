@@ -93,7 +93,7 @@ namespace Dynamics.AX.Application
                         quotationIdMatches,
                         PredefinedFunctions.newBinNode(
                             PredefinedFunctions.newFieldExpr(salesQuotationLine, PredefinedFunctions.Fieldname2id(salesQuotationLine.__tablehandle(), @"DLWWPEMarginAlert")),
-                            new valueNode(1),
+                            new valueNode((int)NoYes.Yes),
                             18),
                         13),
                     salesQuotationLine);

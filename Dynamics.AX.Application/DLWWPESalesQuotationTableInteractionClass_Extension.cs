@@ -23,7 +23,7 @@ namespace Dynamics.AX.Application
             // DLWWPEMarginAlert == 1
             binNode marginAlertMatch = PredefinedFunctions.newBinNode(
                 PredefinedFunctions.newFieldExpr(lineBuffer, PredefinedFunctions.Fieldname2id(localSalesQuotationLine.__tablehandle(), "DLWWPEMarginAlert")),
-                new valueNode(1),
+                new valueNode((int)NoYes.Yes),
                 18);
             // both conditions
             PredefinedFunctions.Where(PredefinedFunctions.newBinNode(quotationMatch, marginAlertMatch, 13), lineBuffer);
