@@ -438,7 +438,7 @@ namespace Dynamics.AX.Application
 			if ((NoYes)((Common)(_this)).getFieldValue("DLWWPEMarginControlDone") == NoYes.No)
 			{
 				decimal lowermargin = DLWWPEcalcMarginControl(_this);
-				if (!(GreaterThanHelper.GreaterThan((decimal)(lowermargin),(decimal)(0))))
+				if (!(GreaterThanHelper.GreaterThan(lowermargin,(decimal)(0))))
 				{
 					if ((DLWWPEBlockingType)((Common)(inventTable)).getFieldValue("DLWWPEBlockingType") == ExtensibleEnumValues.DLWWPEBlockingType_Values.None)
 						((Common)(_this)).setFieldValue("DLWWPEMarginAlert",NoYes.No);
